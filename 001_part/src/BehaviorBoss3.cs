@@ -1,0 +1,42 @@
+/// <summary>
+/// Boss that sweeps left and right across the top of the view while aiming and shooting at the
+/// hero.
+/// </summary>
+[System.Serializable]
+public class BehaviorBoss3 : Behavior {
+    public BehaviorBoss3() {
+    }
+    private Boss3 _actor;
+    private float _x;
+    private bool _goingLeft;
+    public override void Init(MetaObject metaObject, Game context) {
+        base.Init((MetaObject) metaObject, (Game) context);
+        _x = (float) 0;
+        _actor = (Boss3) null;
+    }
+    public override void Control(Game context, IControllable obj) {
+        BehaviorBoss3 self = this;
+        base.Control((Game) context, (IControllable) obj);
+        if (((object) _actor) == null) _actor = (Boss3) ((object) obj as Boss3);
+        _actor.handleMove.x = (float) (self.gotoX - _actor.px) * 0.1f * context.speedManager.GetSpeed();
+        _actor.handleMove.y = (float) (self.gotoY - _actor.py) * 0.1f * context.speedManager.GetSpeed();
+        _actor.handleAim.x = (float) SK_Game.instance.hero.px - _actor.px;
+        _actor.handleAim.y = (float) SK_Game.instance.hero.py - _actor.py;
+        _actor.handleAim.normalize((double) 1);
+        _actor.handleShoot = (bool) true;
+        // The sweep runs from -300 to +300 around the camera x and turns around past each edge. It
+        // moves at 1 per speed unit, or 2 once specialActivated2 is set.
+        if (_goingLeft) {
+            _x -= (!_actor.specialActivated2 ? 1 : 2) * context.speedManager.GetSpeed();
+            if (!(_x >= -300)) _goingLeft = !_goingLeft;
+        } else {
+            _x += (!_actor.specialActivated2 ? 1 : 2) * context.speedManager.GetSpeed();
+            if (!(_x <= 300)) _goingLeft = !_goingLeft;
+        }
+    }
+    private int gotoX => (int) (SK_Game.instance.camera.GetX() + _x);
+    /// <summary>
+    /// Stays 100 units below the upper border of the action layer.
+    /// </summary>
+    private int gotoY => (int) (SK_Game.instance.camera.GetYUpBorder(SK_Game.instance.actionLayer) + 100);
+}

@@ -1,0 +1,32 @@
+/// <summary>
+/// Enemy that flies in a straight line at speed 2 toward the fixed point given by param 0 and 1.
+/// </summary>
+[System.Serializable]
+public class BehaviorEnemy1 : Behavior {
+    public BehaviorEnemy1() {
+    }
+    private double _gotoX;
+    private double _gotoY;
+    private Point _moveTo;
+    private SK_Actor _actor;
+    public override void Init(MetaObject metaObject, Game context) {
+        base.Init((MetaObject) metaObject, (Game) context);
+        _gotoX = (double) Boo.Lang.Runtime.RuntimeServices.UnboxDouble((object) metaBehavior.param[0]);
+        _gotoY = (double) Boo.Lang.Runtime.RuntimeServices.UnboxDouble((object) metaBehavior.param[1]);
+        _moveTo = (Point) new Point();
+        _actor = (SK_Actor) null;
+    }
+    public override void Control(Game context, IControllable obj) {
+        base.Control((Game) context, (IControllable) obj);
+        // The direction is fixed on the first Control call from the spawn position. The enemy does
+        // not stop at the target and keeps going past it.
+        if (((object) _actor) == null) {
+            _actor = (SK_Actor) ((object) obj as SK_Actor);
+            _moveTo.x = (float) (_gotoX - _actor.px);
+            _moveTo.y = (float) (_gotoY - _actor.py);
+            _moveTo.normalize((double) 2);
+        }
+        _actor.handleMove.x = (float) _moveTo.x;
+        _actor.handleMove.y = (float) _moveTo.y;
+    }
+}

@@ -1,0 +1,31 @@
+/// <summary>
+/// Same as BehaviorEnemy1 but at speed 4.
+/// </summary>
+[System.Serializable]
+public class BehaviorEnemy2 : Behavior {
+    public BehaviorEnemy2() {
+    }
+    private double _gotoX;
+    private double _gotoY;
+    private Point _moveTo;
+    private SK_Actor _actor;
+    public override void Init(MetaObject metaObject, Game context) {
+        base.Init((MetaObject) metaObject, (Game) context);
+        _gotoX = (double) Boo.Lang.Runtime.RuntimeServices.UnboxDouble((object) metaBehavior.param[0]);
+        _gotoY = (double) Boo.Lang.Runtime.RuntimeServices.UnboxDouble((object) metaBehavior.param[1]);
+        _moveTo = (Point) new Point();
+        _actor = (SK_Actor) null;
+    }
+    public override void Control(Game context, IControllable obj) {
+        base.Control((Game) context, (IControllable) obj);
+        // The heading is computed once on the first Control call and reused afterwards.
+        if (((object) _actor) == null) {
+            _actor = (SK_Actor) ((object) obj as SK_Actor);
+            _moveTo.x = (float) (_gotoX - _actor.px);
+            _moveTo.y = (float) (_gotoY - _actor.py);
+            _moveTo.normalize((double) 4);
+        }
+        _actor.handleMove.x = (float) _moveTo.x;
+        _actor.handleMove.y = (float) _moveTo.y;
+    }
+}

@@ -1,0 +1,95 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class LifeBarView : ObjectView
+{
+	public override TextField lifeTxt
+	{
+		get
+		{
+			return (visual.getChildByName("lifeTxt") as TextField);
+		}
+	}
+
+	public override MovieClip life0
+	{
+		get
+		{
+			return (visual.getChildByName("life0") as MovieClip);
+		}
+	}
+
+	public override MovieClip life1
+	{
+		get
+		{
+			return (visual.getChildByName("life1") as MovieClip);
+		}
+	}
+
+	public override MovieClip life2
+	{
+		get
+		{
+			return (visual.getChildByName("life2") as MovieClip);
+		}
+	}
+
+	public override MovieClip life3
+	{
+		get
+		{
+			return (visual.getChildByName("life3") as MovieClip);
+		}
+	}
+
+	public override MovieClip life4
+	{
+		get
+		{
+			return (visual.getChildByName("life4") as MovieClip);
+		}
+	}
+
+	public LifeBarView(MovieClip visual) : base(visual)
+	{
+	}
+
+	public override void Refresh()
+	{
+		base.Refresh();
+		// Leaves the bar unchanged when there is no hero.
+		if (SK_Game.instance.hero == null)
+		{
+			return;
+		}
+		// hp is truncated to int, so 2.9 shows as 2.
+		int num = (int)(SK_Game.instance.hero.hp);
+		int num2 = 0;
+		if (num > 5)
+		{
+			// Starts at 1, so life0 stays visible beside the text count, e.g. hp 7 shows life0 and
+			// "x7".
+			for (num2 = 1; num2 < 5; num2++)
+			{
+				GetLife(num2).visible = false;
+			}
+			lifeTxt.visible = true;
+			lifeTxt.text = RuntimeServices.op_Addition("x", num);
+			return;
+		}
+		for (num2 = 0; num2 < 5; num2++)
+		{
+			// Icon i shows when hp > i, e.g. hp 3 shows life0 to life2; hp 0 or below shows none.
+			GetLife(num2).visible = (num - 1 >= num2);
+		}
+		lifeTxt.visible = false;
+	}
+
+	public override MovieClip GetLife(int i)
+	{
+		return (visual.getChildByName(RuntimeServices.op_Addition("life", i)) as MovieClip);
+	}
+}

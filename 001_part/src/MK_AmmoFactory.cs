@@ -1,0 +1,15 @@
+/// <summary>
+/// The ammo type ids come from the order of the PushClassLink calls, and the statics are rewritten
+/// each time a factory is built.
+/// </summary>
+[System.Serializable]
+public class MK_AmmoFactory : AmmoFactory {
+    [System.NonSerialized]
+    public static int ID_SHOCKWAVE;
+    [System.NonSerialized]
+    public static int ID_BIGSHOCKWAVE;
+    public MK_AmmoFactory() {
+        ID_SHOCKWAVE = (int) this.PushClassLink((System.Type) typeof(HeroAmmo));
+        ID_BIGSHOCKWAVE = (int) this.PushClassLink((System.Type) typeof(BigShockWave));
+    }
+}

@@ -1,0 +1,190 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class RankView : ObjectView
+{
+	private ProgressBarView _progressView;
+
+	private MetaUpgrade _progressUpgrade;
+
+	private int _highscore;
+
+	private int _bonus;
+
+	private int _bonusGiven;
+
+	private bool _hasToLevelUp;
+
+	public RankView(MovieClip visual) : base(visual)
+	{
+		_progressView = new ProgressBarView(lvlBar);
+		_hasToLevelUp = false;
+		_progressUpgrade = new MetaUpgrade(MiscConstants.GetRankUpgrade());
+		_progressUpgrade.upgradeValue = SK_GameProgress.getgameProgess().xp.upgradeValue;
+		if (_progressUpgrade.isMaxed)
+		{
+			_progressView.SetPrct(1.0);
+		}
+		else
+		{
+			_progressView.SetPrct(_progressUpgrade.lvlProgressPrct);
+		}
+		_progressView.Refresh();
+		_progressView.speed = 0.1f;
+		coinAnim.gotoAndStop(coinAnim.totalFrames);
+		scoreTxt.text = string.Empty;
+		lvlProgressTxt.text = string.Empty;
+		lvlProgressTxt.y += 10f;
+		newHighScore.visible = false;
+		lvlTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(MineNor.ID_AUTO_LEVEL_0), " "), _progressUpgrade.crntLevel);
+		rankTxt.text = TextFactory.getinstance().GetMsg(MineNor.GetIdFromRank(_progressUpgrade.crntLevel));
+		_highscore = SK_GameProgress.getgameProgess().highscore;
+	}
+
+	public override void SetBonus(int bonus)
+	{
+		_bonus = bonus;
+	}
+
+	private void LevelUp()
+	{
+		RankUpScreen rankUpScreen = ScreenManager.getinstance().ShowScreen(SK_ScreenFactory.ID_RANK_UP_SCREEN) as RankUpScreen;
+		rankUpScreen.SetRank(_progressUpgrade.crntLevel);
+		_hasToLevelUp = false;
+		_progressView.SetPrct(1.0);
+	}
+
+	public override void Update()
+	{
+		base.Update();
+		_progressView.Update();
+		// The tally pauses while a rank-up screen is open and resumes once it closes.
+		if (ScreenManager.getinstance().GetNbActiveById(SK_ScreenFactory.ID_RANK_UP_SCREEN) > 0)
+			return;
+		// A payout waits until the coin animation reaches its last frame, so payouts are paced by
+		// that animation.
+		if (coinAnim.currentFrame < coinAnim.totalFrames)
+		{
+			coinAnim.nextFrame();
+			return;
+		}
+		// A deferred level-up shows its screen on its own frame before any further payout.
+		if (_hasToLevelUp)
+		{
+			LevelUp();
+			return;
+		}
+		// Tier counts from the remaining bonus; the first tier with a nonzero count sets this
+		// frame's payout and the coin frame.
+		int num = (int)Math.Floor(_bonus / MiscConstants.CASH3_BONUS);
+		int num2 = (int)Math.Floor(_bonus / MiscConstants.CASH2_BONUS);
+		int num3 = (int)Math.Ceiling(_bonus / MiscConstants.CASH1_BONUS);
+		int num4 = 0;
+		int num5 = 0;
+		// Above 200 the payout is a tenth of the remainder rounded up, so a bonus of 1000 pays 100
+		// first and drains over several frames.
+		if (_bonus > 200)
+		{
+			num4 = (int)Math.Ceiling(_bonus * 0.1f);
+			num5 = 3;
+		}
+		else if (num > 0)
+		{
+			num4 = (int)MiscConstants.CASH3_BONUS;
+			num5 = 3;
+		}
+		else if (num2 > 0)
+		{
+			num4 = (int)MiscConstants.CASH2_BONUS;
+			num5 = 2;
+		}
+		else if (num3 > 0)
+		{
+			num4 = (int)MiscConstants.CASH1_BONUS;
+			num5 = 1;
+		}
+		else
+		{
+			// No tier yields a payout, so the leftover bonus is dropped and the tally ends.
+			_bonus = 0;
+			coinAnim.visible = false;
+			coinAnim.stop();
+		}
+		// At max rank the whole remaining bonus goes in one step.
+		if (_progressUpgrade.isMaxed)
+		{
+			num4 = _bonus;
+		}
+		if (num4 > 0)
+		{
+			int crntLevel = _progressUpgrade.crntLevel;
+			_progressUpgrade.upgradeValue += num4;
+			// Adding xp can raise the level; that shows the rank-up screen at once and shows the
+			// bar full.
+			if (crntLevel < _progressUpgrade.crntLevel)
+			{
+				LevelUp();
+				_progressView.SetPrct(1.0);
+			}
+			else if (!_progressUpgrade.isMaxed)
+			{
+				_progressView.SetPrct(_progressUpgrade.lvlProgressPrct);
+			}
+			else
+			{
+				_progressView.SetPrct(1.0);
+			}
+			_bonus -= num4;
+			_bonusGiven += num4;
+			_progressView.SmallFlash();
+			scoreTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(MineNor.ID_AUTO_SCORE_0), "$"), Utils.PutVirgules(_bonusGiven));
+			allCoins.gotoAndStop(num5);
+			coinAnim.visible = (_bonus > 0);
+			coinAnim.gotoAndStop(1);
+			lvlProgressTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(_progressUpgrade.upgradeValue, " / "), _progressUpgrade.xpToNext);
+			Jukebox.getinstance().PlaySound(SK_SfxFactory.ID_SFX_GET_MONEY);
+			// The high score shown is the larger of the stored best and the running tally.
+			int num6 = (int)Math.Max((float)_bonusGiven, (float)_highscore);
+			if (_bonusGiven > _highscore)
+			{
+				newHighScore.visible = true;
+			}
+			highscoreTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(MineNor.ID_AUTO_HIGHSCORES_0), ": $"), Utils.PutVirgules(num6));
+		}
+		if (_progressUpgrade.isMaxed)
+		{
+			lvlTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(MineNor.ID_AUTO_LEVEL_0), " "), TextFactory.getinstance().GetMsg(MineNor.ID_MAXED));
+			lvlProgressTxt.text = TextFactory.getinstance().GetMsg(MineNor.ID_MAXED);
+		}
+		else
+		{
+			lvlTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(MineNor.ID_AUTO_LEVEL_0), " "), _progressUpgrade.crntLevel);
+		}
+		rankTxt.text = TextFactory.getinstance().GetMsg(MineNor.GetIdFromRank(_progressUpgrade.crntLevel));
+	}
+
+	public override MovieClip lvlBar => visual.getChildByName("lvlBar") as MovieClip;
+
+	public override MovieClip coinAnim => visual.getChildByName("coinAnim") as MovieClip;
+
+	public override MovieClip allCoins => coinAnim.getChildByName("allCoins") as MovieClip;
+
+	public override TextField scoreTxt => visual.getChildByName("scoreTxt") as TextField;
+
+	public override TextField lvlProgressTxt => visual.getChildByName("lvlProgressTxt") as TextField;
+
+	public override MovieClip newHighScore => visual.getChildByName("newHighScore") as MovieClip;
+
+	public override TextField highscoreTxt => visual.getChildByName("highscoreTxt") as TextField;
+
+	public override TextField lvlTxt => visual.getChildByName("lvlTxt") as TextField;
+
+	public override TextField rankTxt => visual.getChildByName("rankTxt") as TextField;
+
+	/// <summary>
+	/// Done once the bonus is spent, either paid out or dropped.
+	/// </summary>
+	public override bool hasFinishedAnim => _bonus <= 0;
+}

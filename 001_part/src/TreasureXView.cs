@@ -1,0 +1,104 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Edge marker that points toward a treasure out of camera view and fades out once it is visible or
+/// gone.
+/// </summary>
+[Serializable]
+public class TreasureXView : ObjectView
+{
+	private EnemyTreasure _treasure;
+
+	public TreasureXView(MovieClip visual) : base(visual)
+	{
+	}
+
+	public override void SetTreasure(EnemyTreasure t)
+	{
+		_treasure = t;
+		visual.x = (float)gotoX;
+		visual.y = (float)gotoY;
+	}
+
+	public override void Refresh()
+	{
+		base.Refresh();
+	}
+
+	public override void Update()
+	{
+		base.Update();
+		// A null treasure only fades the marker; rotation uses treasure coordinates only in the
+		// other branch.
+		if (_treasure == null || SK_Game.instance.camera.IsInFieldOfView(_treasure))
+		{
+			if (!(visual.alpha <= 0f))
+			{
+				visual.alpha -= 0.1f;
+			}
+		}
+		else
+		{
+			if (!(visual.alpha >= 1f))
+			{
+				visual.alpha += 0.1f;
+			}
+			visual.x += (gotoX - visual.x) * 0.1f;
+			visual.y += (gotoY - visual.y) * 0.1f;
+			int xLeftBorder = (int)(camera.GetXLeftBorder(SK_Game.instance.actionLayer) + visual.x);
+			int yUpBorder = (int)(camera.GetYUpBorder(SK_Game.instance.actionLayer) + visual.y);
+			// The +180 turns the angle from treasure-to-marker into marker-to-treasure.
+			backX.rotation = EquationVecto.GetRotation(_treasure.px, xLeftBorder, _treasure.py, yUpBorder) + 180f;
+		}
+		visual.visible = (visual.alpha > 0f);
+	}
+
+	public override MovieClip treasureX => visual.getChildByName("treasureX") as MovieClip;
+
+	public override GameCamera camera => SK_Game.instance.camera;
+
+	public override MovieClip backX => visual.getChildByName("backX") as MovieClip;
+
+	public override int gotoX
+	{
+		get
+		{
+			int result;
+			if (_treasure == null)
+			{
+				result = -1;
+			}
+			else
+			{
+				// Treasure offset from the camera over half the view size, plus 0.5: a treasure at
+				// the camera maps to the middle.
+				float num = (_treasure.px - (float)camera.GetX()) / ((float)SK_Game.instance.metaGame.width * 0.5f) + 0.5f;
+				int num2 = 1024 + ResolutionManager.GetXOffsetRight();
+				// Clamped to 50..974 to keep the marker inside a 1024-wide frame.
+				result = (int)Math.Max(50f, Math.Min(num * (float)num2, 974f));
+			}
+			return result;
+		}
+	}
+
+	public override int gotoY
+	{
+		get
+		{
+			int result;
+			if (_treasure == null)
+			{
+				result = -1;
+			}
+			else
+			{
+				float num = (_treasure.py - (float)camera.GetY()) / ((float)SK_Game.instance.metaGame.height * 0.5f) + 0.5f;
+				int num2 = 768 + ResolutionManager.GetYOffsetDown();
+				// Clamped to 100..668, the vertical counterpart of the horizontal limits.
+				result = (int)Math.Max(100f, Math.Min(num * (float)num2, 668f));
+			}
+			return result;
+		}
+	}
+}
