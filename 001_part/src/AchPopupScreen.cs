@@ -16,8 +16,8 @@ public class AchPopupScreen : OpenCloseScreen
 
     private TextField achDesc { get {return panel.getChildByName("achDesc") as TextField;}}
 
-    public override MovieClip newStock {get{return panel.getChildByName("newStock") as MovieClip;}}
-    public override TextField bonusTxt{get {return panel.getChildByName("bonusTxt") as TextField;}}
+    public virtual MovieClip newStock {get{return panel.getChildByName("newStock") as MovieClip;}}
+    public virtual TextField bonusTxt{get {return panel.getChildByName("bonusTxt") as TextField;}}
     protected override int openFrame {get{return 1;}}
     protected override int idleFrame { get { return 10; } }
     protected override int closeFrame {get{return 20;}}
@@ -48,7 +48,7 @@ public class AchPopupScreen : OpenCloseScreen
     /// Stores the achievement and the close callback before Refresh, because Refresh reads _metaAch
     /// and dereferences it.
     /// </summary>
-    public override void ShowAch(MetaTrophy metaAch, Callback callback)
+    public virtual void ShowAch(MetaTrophy metaAch, Callback callback)
     {
         _metaAch= metaAch;
         _closeCallback = callback;

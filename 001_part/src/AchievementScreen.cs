@@ -30,7 +30,7 @@ public class AchievementScreen : SK_Screen
 		backBtn.removeEventListener(MouseEvent.MOUSE_DOWN, onBack);
 	}
 
-	public override void onBack (MouseEvent @event)
+	public virtual void onBack (MouseEvent @event)
 	{
 		Close(true);
 	}
@@ -40,7 +40,7 @@ public class AchievementScreen : SK_Screen
 		return AnimationManager.instance.CreateAnimation(SK_AnimationFactory.ID_ACHIEVEMENTS_SCREEN);
 	}
 
-	public override ButtonSelect backBtn {
+	public virtual ButtonSelect backBtn {
 		get {
 			return panel.getChildByName("cancelBtn")as ButtonSelect;
 		}

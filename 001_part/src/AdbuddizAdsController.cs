@@ -12,6 +12,9 @@ public class AdbuddizAdsController : IAdsController
 		// This is a static event, so every instance adds one more handler and one more GameObject.
 		AdBuddizListener.didFailToLoadInterstitialEvent += onFailInterstitial;
 	}
+	public virtual void Connect(MovieClip root, Callback success, Callback error){
+		if(success != null) success.DoCallback();
+	}
 	public virtual bool getconnected (  )
 	{
 		return true;

@@ -24,7 +24,7 @@ public class Boss1 : Boss
 	}
 	
 	public override SK_Weapon CreateWeapon(){
-		return ((SK_WeaponManager)context.weaponManager).CreateWeaponBoss2(this);
+		return ((SK_WeaponManager)context.weaponManager).CreateWeaponBoss2();
 	}
 
 	/// <summary>
@@ -61,7 +61,7 @@ public class Boss1 : Boss
 			context.camera.ShakeCamera(30);
 			ScreenManager.getinstance().CreateFlashScreen(16777215,5);
 			((SK_GameEffectManager)context.gameEffectManager).CreateBigExplosion((int)px, (int)py);
-			context.gameEffectManager.CreateStaticFx(SK_AnimationFactory.ID_FX_EXPLOSION, GameEffectContainerId.ABOVE, (int)px, (int)py, 1);
+			context.gameEffectManager.CreateStaticFx(SK_AnimationFactory.ID_FX_EXPLOSION, GameEffectContainerId.ABOVE, (int)px, (int)py, layer.metaLayer);
 		}
 		// Checked separately from the first phase, so one heavy hit that drops health from above
 		// .66 to below .33 triggers both phases in the same call.
@@ -77,7 +77,7 @@ public class Boss1 : Boss
 			context.camera.ShakeCamera(30);
 			ScreenManager.getinstance().CreateFlashScreen(16777215,5);
 			((SK_GameEffectManager)context.gameEffectManager).CreateBigExplosion((int)px, (int)py);
-			context.gameEffectManager.CreateStaticFx(SK_AnimationFactory.ID_FX_EXPLOSION, GameEffectContainerId.ABOVE, (int)px, (int)py, 1);
+			context.gameEffectManager.CreateStaticFx(SK_AnimationFactory.ID_FX_EXPLOSION, GameEffectContainerId.ABOVE, (int)px, (int)py, layer.metaLayer);
 		}
 	}
 }

@@ -26,7 +26,7 @@ public class ControlsScreen : SK_Screen
 		base.Destroy();
 	}
 
-	public override void onOk (MouseEvent @event)
+	public virtual void onOk (MouseEvent @event)
 	{
 		Close(true);
 	}
@@ -41,7 +41,7 @@ public class ControlsScreen : SK_Screen
 		return AnimationManager.instance.CreateAnimation(SK_AnimationFactory.ID_CONTROLS_SCREEN);
 	}
 
-	public override MovieClip ok {
+	public virtual MovieClip ok {
 		get {
 			return panel.getChildByName("ok")as MovieClip;
 		}

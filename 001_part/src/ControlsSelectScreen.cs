@@ -58,7 +58,7 @@ public class ControlsSelectScreen : SK_Screen
 		Refresh();
 	}
 
-	public override void onOk (MouseEvent @event)
+	public virtual void onOk (MouseEvent @event)
 	{
 		Close(true);
 	}
@@ -94,31 +94,31 @@ public class ControlsSelectScreen : SK_Screen
 		return AnimationManager.instance.CreateAnimation(SK_AnimationFactory.ID_CONTROLSSELECT_SCREEN);
 	}
 
-	public override MovieClip ok {
+	public virtual MovieClip ok {
 		get {
 			return panel.getChildByName("ok")as MovieClip;
 		}
 	}
 
-	public override MovieClip calibrate {
+	public virtual MovieClip calibrate {
 		get {
 			return panel.getChildByName("calibrate")as MovieClip;
 		}
 	}
 
-	public override ButtonSelect touch {
+	public virtual ButtonSelect touch {
 		get {
 			return panel.getChildByName("touch")as ButtonSelect;
 		}
 	}
 
-	public override ButtonSelect acc {
+	public virtual ButtonSelect acc {
 		get {
 			return panel.getChildByName("acc")as ButtonSelect;
 		}
 	}
 
-	public override ButtonSelect joystick {
+	public virtual ButtonSelect joystick {
 		get {
 			return panel.getChildByName("joystick")as ButtonSelect;
 		}

@@ -45,7 +45,7 @@ public class CreditsScreen : SK_Screen
 		if (!(creditroll.y + creditroll.height + 50 >= 0)) this.PutBackToBeginning();
 	}
 
-	public override void onClickBack (MouseEvent @event)
+	public virtual void onClickBack (MouseEvent @event)
 	{
 		Close(true);
 	}
@@ -55,25 +55,25 @@ public class CreditsScreen : SK_Screen
 		return AnimationManager.instance.CreateAnimation(SK_AnimationFactory.ID_CREDITS_SCREEN);
 	}
 
-	public override MovieClip creditroll {
+	public virtual MovieClip creditroll {
 		get {
 			return panel.getChildByName("creditroll")as MovieClip;
 		}
 	}
 
-	public override MovieClip back {
+	public virtual MovieClip back {
 		get {
 			return panel.getChildByName("back")as MovieClip;
 		}
 	}
 
-	public override MovieClip followCredits {
+	public virtual MovieClip followCredits {
 		get {
 			return panel.getChildByName("followCredits")as MovieClip;
 		}
 	}
 
-	public override Callback callback {
+	public virtual Callback callback {
 		get {
 			return _callback;
 		}

@@ -6,7 +6,7 @@ public class ExtraPanelView : ObjectView
 {
 	private Shop2Screen _shop;
 
-	public override MetaHeroProgress metaHero
+	public virtual MetaHeroProgress metaHero
 	{
 		get
 		{
@@ -14,7 +14,7 @@ public class ExtraPanelView : ObjectView
 		}
 	}
 
-	public override MovieClip buy1Btn
+	public virtual MovieClip buy1Btn
 	{
 		get
 		{
@@ -22,7 +22,7 @@ public class ExtraPanelView : ObjectView
 		}
 	}
 
-	public override MovieClip buy2Btn
+	public virtual MovieClip buy2Btn
 	{
 		get
 		{
@@ -30,7 +30,7 @@ public class ExtraPanelView : ObjectView
 		}
 	}
 
-	public override MovieClip buy3Btn
+	public virtual MovieClip buy3Btn
 	{
 		get
 		{
@@ -38,7 +38,7 @@ public class ExtraPanelView : ObjectView
 		}
 	}
 
-	public override MovieClip buy4Btn
+	public virtual MovieClip buy4Btn
 	{
 		get
 		{
@@ -46,7 +46,7 @@ public class ExtraPanelView : ObjectView
 		}
 	}
 
-	public override MovieClip buy5Btn
+	public virtual MovieClip buy5Btn
 	{
 		get
 		{
@@ -54,7 +54,7 @@ public class ExtraPanelView : ObjectView
 		}
 	}
 
-	public override TextField AUTO_5
+	public virtual TextField AUTO_5
 	{
 		get
 		{
@@ -122,7 +122,7 @@ public class ExtraPanelView : ObjectView
 		Buy(MetaExternalItemEnum.GOLD_5);
 	}
 
-	public override void Buy(MetaExternalPremiumItem m)
+	public virtual void Buy(MetaExternalPremiumItem m)
 	{
 		// Shows the item, then tells the shop at once; OnBuy runs without waiting for the purchase
 		// result.
@@ -130,12 +130,12 @@ public class ExtraPanelView : ObjectView
 		_shop.OnBuy();
 	}
 
-	public override MovieClip GetIcon(MovieClip m)
+	public virtual MovieClip GetIcon(MovieClip m)
 	{
 		return (m.getChildByName("icons") as MovieClip);
 	}
 
-	public override TextField GetCostTxt(MovieClip m)
+	public virtual TextField GetCostTxt(MovieClip m)
 	{
 		return (m.getChildByName("costTxt") as TextField);
 	}

@@ -634,7 +634,7 @@ public class AnimationView : ObjectView
     }
 
 
-    override protected void DestroyAnimation()
+    virtual protected void DestroyAnimation()
     {
         if (_anim != null)
         {
@@ -646,7 +646,7 @@ public class AnimationView : ObjectView
     }
 
 
-    override public void SetAnim(int idAnim)
+    virtual public void SetAnim(int idAnim)
     {
         // Setting the same id again keeps the running animation instead of restarting it.
         if (idAnim == _animId) return;
@@ -671,13 +671,13 @@ public class AnimationView : ObjectView
     }
 
 
-    override public FlashAnimation anim
+    virtual public FlashAnimation anim
     {
         get { return _anim; }
     }
 
 
-    override public int animId
+    virtual public int animId
     {
         get { return _animId; }
     }
@@ -815,13 +815,13 @@ public class BoatView : AnimationView
     }
 
 
-    override public void SetBoatAnim(int i)
+    virtual public void SetBoatAnim(int i)
     {
         boat.gotoAndStop(i);
     }
 
 
-    override public MovieClip boat
+    virtual public MovieClip boat
     {
         // Looks up the child named "boat" in the current animation every call; anim must be set or
         // this fails.
@@ -829,25 +829,25 @@ public class BoatView : AnimationView
     }
 
 
-    override public MovieClip pupille
+    virtual public MovieClip pupille
     {
         get { return anim.getChildByName("pupille") as MovieClip; }
     }
 
 
-    override public bool pointille
+    virtual public bool pointille
     {
         get { return _pointille; }
         set { _pointille = value; }
     }
 
 
-    override public GameEffect waterFx
+    virtual public GameEffect waterFx
     {
         get { return _waterFx; }
     }
 
-    override public bool rotate
+    virtual public bool rotate
     {
         get { return _rotate; }
         set { _rotate = value; }

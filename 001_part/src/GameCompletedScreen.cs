@@ -41,7 +41,7 @@ public class GameCompletedScreen : SK_Screen
 		return AnimationManager.getinstance().CreateAnimation(SK_AnimationFactory.ID_GAMECOMPLETED_SCREEN);
 	}
 
-	public override MovieClip ok {
+	public virtual MovieClip ok {
 		get {
 			return panel.getChildByName("ok")as MovieClip;
 		}
@@ -62,7 +62,7 @@ public class GameCompletedScreen : SK_Screen
 		}
 	}
 
-	public override Callback callback {
+	public virtual Callback callback {
 		get {
 			return _callback;
 		}

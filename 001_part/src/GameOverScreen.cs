@@ -124,7 +124,7 @@ public class GameOverScreen : SK_Screen
 	/// While the interstitial has not been shown, the first tap shows it and a second tap is needed
 	/// to leave.
 	/// </summary>
-	public override void onMenu (MouseEvent @event)
+	public virtual void onMenu (MouseEvent @event)
 	{
 		if (!_hasShownChartBoost)
 		{
@@ -175,97 +175,97 @@ public class GameOverScreen : SK_Screen
 		return AnimationManager.getinstance().CreateAnimation(SK_AnimationFactory.ID_GAMEOVER_SCREEN);
 	}
 
-	public override MovieClip menuBtn {
+	public virtual MovieClip menuBtn {
 		get {
 			return panel.getChildByName("menuBtn")as MovieClip;
 		}
 	}
 
-	public override MovieClip retryBtn {
+	public virtual MovieClip retryBtn {
 		get {
 			return panel.getChildByName("retryBtn")as MovieClip;
 		}
 	}
 
-	public override MovieClip reviewBtn {
+	public virtual MovieClip reviewBtn {
 		get {
 			return panel.getChildByName("reviewBtn")as MovieClip;
 		}
 	}
 
-	public override TextField scoreTxt {
+	public virtual TextField scoreTxt {
 		get {
 			return panel.getChildByName("scoreTxt")as TextField;
 		}
 	}
 
-	public override TextField highscoreTxt {
+	public virtual TextField highscoreTxt {
 		get {
 			return panel.getChildByName("highscoreTxt")as TextField;
 		}
 	}
 
-	public override TextField goldAchTxt {
+	public virtual TextField goldAchTxt {
 		get {
 			return panel.getChildByName("goldAchTxt")as TextField;
 		}
 	}
 
-	public override TextField goldGameTxt {
+	public virtual TextField goldGameTxt {
 		get {
 			return panel.getChildByName("goldGameTxt")as TextField;
 		}
 	}
 
-	public override TextField goldPurchasedTxt {
+	public virtual TextField goldPurchasedTxt {
 		get {
 			return panel.getChildByName("goldPurchasedTxt")as TextField;
 		}
 	}
 
-	public override TextField goldTotalTxt {
+	public virtual TextField goldTotalTxt {
 		get {
 			return panel.getChildByName("goldTotalTxt")as TextField;
 		}
 	}
 
-	public override MovieClip coinAnim {
+	public virtual MovieClip coinAnim {
 		get {
 			return panel.getChildByName("coinAnim")as MovieClip;
 		}
 	}
 
-	public override MovieClip submitfacebookBtn {
+	public virtual MovieClip submitfacebookBtn {
 		get {
 			return panel.getChildByName("submitfacebookBtn")as MovieClip;
 		}
 	}
 
-	public override MovieClip highscoreBtn {
+	public virtual MovieClip highscoreBtn {
 		get {
 			return panel.getChildByName("highscoreBtn")as MovieClip;
 		}
 	}
 
-	public override MovieClip progressMc {
+	public virtual MovieClip progressMc {
 		get {
 			return panel.getChildByName("progressMc")as MovieClip;
 		}
 	}
 
-	public override MovieClip storeBtn {
+	public virtual MovieClip storeBtn {
 		get {
 			return panel.getChildByName("storeBtn")as MovieClip;
 		}
 	}
 
-	public override MovieClip reviewPromo {
+	public virtual MovieClip reviewPromo {
 		get {
 			return panel.getChildByName("reviewPromo")as MovieClip;
 		}
 	}
 
-	public override MovieClip networkIcon {
+	public virtual MovieClip networkIcon {
 		get {
 			return panel.getChildByName("networkIcon")as MovieClip;
 		}

@@ -313,12 +313,12 @@ public class Hero : SK_Actor
         get { return true; }
     }
 
-    public override MetaMKHero metaHero
+    public virtual MetaMKHero metaHero
     {
         get { return metaInfo as MetaMKHero; }
     }
 
-    public override MetaHeroProgress metaHeroProgress
+    public virtual MetaHeroProgress metaHeroProgress
     {
         get { return (context as SK_Game).metaHero; }
     }

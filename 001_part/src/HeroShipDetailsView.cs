@@ -35,7 +35,7 @@ public class HeroShipDetailsView : ObjectView
 	/// <summary>
 	/// Null means no item is selected; Refresh then shows ship stats instead of item details.
 	/// </summary>
-	public override void SetMetaShopItem(MetaShopItem m)
+	public virtual void SetMetaShopItem(MetaShopItem m)
 	{
 		_metaShopItem = m;
 	}
@@ -102,47 +102,47 @@ public class HeroShipDetailsView : ObjectView
 		itemSlot4.visible = _itemEquipped4View.visual.visible = meta.ship.crntLevel > 4;
 	}
 
-	public override ButtonSelect sellBtn { get { return visual.getChildByName("sellBtn") as ButtonSelect; } }
+	public virtual ButtonSelect sellBtn { get { return visual.getChildByName("sellBtn") as ButtonSelect; } }
 
-	public override ButtonSelect itemequipped0 { get { return visual.getChildByName("itemequipped0") as ButtonSelect; } }
+	public virtual ButtonSelect itemequipped0 { get { return visual.getChildByName("itemequipped0") as ButtonSelect; } }
 
-	public override ButtonSelect itemequipped1 { get { return visual.getChildByName("itemequipped1") as ButtonSelect; } }
+	public virtual ButtonSelect itemequipped1 { get { return visual.getChildByName("itemequipped1") as ButtonSelect; } }
 
-	public override ButtonSelect itemequipped2 { get { return visual.getChildByName("itemequipped2") as ButtonSelect; } }
+	public virtual ButtonSelect itemequipped2 { get { return visual.getChildByName("itemequipped2") as ButtonSelect; } }
 
-	public override ButtonSelect itemequipped3 { get { return visual.getChildByName("itemequipped3") as ButtonSelect; } }
+	public virtual ButtonSelect itemequipped3 { get { return visual.getChildByName("itemequipped3") as ButtonSelect; } }
 
-	public override ButtonSelect itemequipped4 { get { return visual.getChildByName("itemequipped4") as ButtonSelect; } }
+	public virtual ButtonSelect itemequipped4 { get { return visual.getChildByName("itemequipped4") as ButtonSelect; } }
 
-	public override MovieClip itemSlot0 { get { return visual.getChildByName("itemSlot0") as MovieClip; } }
+	public virtual MovieClip itemSlot0 { get { return visual.getChildByName("itemSlot0") as MovieClip; } }
 
-	public override MovieClip itemSlot1 { get { return visual.getChildByName("itemSlot1") as MovieClip; } }
+	public virtual MovieClip itemSlot1 { get { return visual.getChildByName("itemSlot1") as MovieClip; } }
 
-	public override MovieClip itemSlot2 { get { return visual.getChildByName("itemSlot2") as MovieClip; } }
+	public virtual MovieClip itemSlot2 { get { return visual.getChildByName("itemSlot2") as MovieClip; } }
 
-	public override MovieClip itemSlot3 { get { return visual.getChildByName("itemSlot3") as MovieClip; } }
+	public virtual MovieClip itemSlot3 { get { return visual.getChildByName("itemSlot3") as MovieClip; } }
 
-	public override MovieClip itemSlot4 { get { return visual.getChildByName("itemSlot4") as MovieClip; } }
-	public override TextField descTxt { get { return this.shopItemDetailsVisual.getChildByName("descTxt") as TextField; } }
+	public virtual MovieClip itemSlot4 { get { return visual.getChildByName("itemSlot4") as MovieClip; } }
+	public virtual TextField descTxt { get { return this.shopItemDetailsVisual.getChildByName("descTxt") as TextField; } }
 
-	public override MovieClip shopItemDetailsVisual { get { return visual.getChildByName("shopItemDetailsVisual") as MovieClip; } }
+	public virtual MovieClip shopItemDetailsVisual { get { return visual.getChildByName("shopItemDetailsVisual") as MovieClip; } }
 
-	public override MovieClip shipStats { get { return visual.getChildByName("shipStats") as MovieClip; } }
+	public virtual MovieClip shipStats { get { return visual.getChildByName("shipStats") as MovieClip; } }
 
-	public override MovieClip weaponUpgradeBar { get { return this.shipStats.getChildByName("weaponUpgradeBar") as MovieClip; } }
+	public virtual MovieClip weaponUpgradeBar { get { return this.shipStats.getChildByName("weaponUpgradeBar") as MovieClip; } }
 
-	public override MovieClip defUpgradeBar { get { return this.shipStats.getChildByName("defUpgradeBar") as MovieClip; } }
+	public virtual MovieClip defUpgradeBar { get { return this.shipStats.getChildByName("defUpgradeBar") as MovieClip; } }
 
-	public override MovieClip speedUupgradeBar { get { return this.shipStats.getChildByName("speedUupgradeBar") as MovieClip; } }
+	public virtual MovieClip speedUupgradeBar { get { return this.shipStats.getChildByName("speedUupgradeBar") as MovieClip; } }
 
-	public override MovieClip lootUpgradeBar { get { return this.shipStats.getChildByName("lootUpgradeBar") as MovieClip; } }
+	public virtual MovieClip lootUpgradeBar { get { return this.shipStats.getChildByName("lootUpgradeBar") as MovieClip; } }
 
-	public override MovieClip magnetUpgradeBar { get { return this.shipStats.getChildByName("magnetUpgradeBar") as MovieClip; } }
+	public virtual MovieClip magnetUpgradeBar { get { return this.shipStats.getChildByName("magnetUpgradeBar") as MovieClip; } }
 	
-	public override TextField costTxt { get { return visual.getChildByName("costTxt") as TextField; } }
-	public override ShopItemView itemEquipped0View { get { return _itemEquipped0View; } }
-	public override ShopItemView itemEquipped1View { get { return _itemEquipped1View; } }
-	public override ShopItemView itemEquipped2View { get { return _itemEquipped2View; } }
-	public override ShopItemView itemEquipped3View { get { return _itemEquipped3View; } }
-	public override ShopItemView itemEquipped4View { get { return _itemEquipped4View; } }
+	public virtual TextField costTxt { get { return visual.getChildByName("costTxt") as TextField; } }
+	public virtual ShopItemView itemEquipped0View { get { return _itemEquipped0View; } }
+	public virtual ShopItemView itemEquipped1View { get { return _itemEquipped1View; } }
+	public virtual ShopItemView itemEquipped2View { get { return _itemEquipped2View; } }
+	public virtual ShopItemView itemEquipped3View { get { return _itemEquipped3View; } }
+	public virtual ShopItemView itemEquipped4View { get { return _itemEquipped4View; } }
 }

@@ -9,6 +9,9 @@ public class HeyZapAdsController : IAdsController
 		// Runs SDK start on every construction.
 		HeyzapAds.start(HeyzapAds.FLAG_NO_OPTIONS);
 	}
+	public virtual void Connect(MovieClip root, Callback success, Callback error){
+		if(success != null) success.DoCallback();
+	}
 	public virtual bool getconnected (  )
 	{
 		return true;

@@ -61,11 +61,11 @@ public class IngameScreen : FlashScreen
 		SK_Game.instance.Shop();
 	}
 
-	public override void RefreshXp ()
+	public virtual void RefreshXp ()
 	{
 	}
 
-	public override void RefreshHp ()
+	public virtual void RefreshHp ()
 	{
 		// The context and the hero may be null, for example between games, so the refresh is
 		// skipped then.
@@ -73,7 +73,7 @@ public class IngameScreen : FlashScreen
 		_hpView.Refresh();
 	}
 
-	public override void RefreshCash ()
+	public virtual void RefreshCash ()
 	{
 		// Without a meta hero the cash shows 0; otherwise the gold is cut to an int before
 		// formatting.
@@ -81,7 +81,7 @@ public class IngameScreen : FlashScreen
 		 else cashTxt.text = TextFactory.getinstance().GetMsg(MineNor.ID_CASH) + "$" + Utils.PutVirgules((int) _context.metaHero.gold);
 	}
 
-	public override void RefreshTime ()
+	public virtual void RefreshTime ()
 	{
 		LevelEvent1 levelEvent1 = _context.levelEventManager.GetCurrentLevelEvent()as LevelEvent1;
 		// Once the boss is ready the time bar is shown full, whatever the level progress is.
@@ -90,7 +90,7 @@ public class IngameScreen : FlashScreen
 		_timeView.Flash();
 	}
 
-	public override void RefreshBossBar (Boss b)
+	public virtual void RefreshBossBar (Boss b)
 	{
 		if (b == null) _bossView.show = false;
 		 else 
@@ -143,55 +143,55 @@ public class IngameScreen : FlashScreen
 		base.ShowIdle(context);
 	}
 
-	public override MovieClip hpBar {
+	public virtual MovieClip hpBar {
 		get {
 			return visual.getChildByName("lifeBar")as MovieClip;
 		}
 	}
 
-	public override TextField cashTxt {
+	public virtual TextField cashTxt {
 		get {
 			return visual.getChildByName("cashTxt")as TextField;
 		}
 	}
 
-	public override MovieClip timeBar {
+	public virtual MovieClip timeBar {
 		get {
 			return visual.getChildByName("timeBar")as MovieClip;
 		}
 	}
 
-	public override MovieClip treasureX {
+	public virtual MovieClip treasureX {
 		get {
 			return visual.getChildByName("treasureX")as MovieClip;
 		}
 	}
 
-	public override MovieClip bossBar {
+	public virtual MovieClip bossBar {
 		get {
 			return visual.getChildByName("bossBar")as MovieClip;
 		}
 	}
 
-	public override MovieClip newStock {
+	public virtual MovieClip newStock {
 		get {
 			return visual.getChildByName("newStock")as MovieClip;
 		}
 	}
 
-	public override MovieClip shopBtn {
+	public virtual MovieClip shopBtn {
 		get {
 			return visual.getChildByName("shopBtn")as MovieClip;
 		}
 	}
 
-	public override TextField AUTO_0 {
+	public virtual TextField AUTO_0 {
 		get {
 			return visual.getChildByName("AUTO_0")as TextField;
 		}
 	}
 
-	public override TreasureXView treasureView {
+	public virtual TreasureXView treasureView {
 		get {
 			return _treasureView;
 		}

@@ -164,6 +164,6 @@ public class InventoryPanelView : ObjectGroupView
 	}
 
 	
-	public override MovieClip shipIcon { get { return visual.getChildByName("shipIcon") as MovieClip; } }
+	public virtual MovieClip shipIcon { get { return visual.getChildByName("shipIcon") as MovieClip; } }
 	
 }

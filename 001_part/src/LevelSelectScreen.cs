@@ -43,13 +43,13 @@ public class LevelSelectScreen : SK_Screen
 		return AnimationManager.getinstance().CreateAnimation(SK_AnimationFactory.ID_LEVELSELECT_SCREEN);
 	}
 
-	public override MovieClip startBtn {
+	public virtual MovieClip startBtn {
 		get {
 			return panel.getChildByName("startBtn")as MovieClip;
 		}
 	}
 
-	public override TextField startTxt {
+	public virtual TextField startTxt {
 		get {
 			// The start label is found by child index: the first child of startBtn's second child,
 			// so it depends on the clip's layout.
@@ -57,13 +57,13 @@ public class LevelSelectScreen : SK_Screen
 		}
 	}
 
-	public override TextField AUTO_0 {
+	public virtual TextField AUTO_0 {
 		get {
 			return panel.getChildByName("AUTO_0")as TextField;
 		}
 	}
 
-	public override TextField AUTO_1 {
+	public virtual TextField AUTO_1 {
 		get {
 			return panel.getChildByName("AUTO_1")as TextField;
 		}

@@ -5,7 +5,7 @@ using UnityEngine;
 [Serializable]
 public class LifeBarView : ObjectView
 {
-	public override TextField lifeTxt
+	public virtual TextField lifeTxt
 	{
 		get
 		{
@@ -13,7 +13,7 @@ public class LifeBarView : ObjectView
 		}
 	}
 
-	public override MovieClip life0
+	public virtual MovieClip life0
 	{
 		get
 		{
@@ -21,7 +21,7 @@ public class LifeBarView : ObjectView
 		}
 	}
 
-	public override MovieClip life1
+	public virtual MovieClip life1
 	{
 		get
 		{
@@ -29,7 +29,7 @@ public class LifeBarView : ObjectView
 		}
 	}
 
-	public override MovieClip life2
+	public virtual MovieClip life2
 	{
 		get
 		{
@@ -37,7 +37,7 @@ public class LifeBarView : ObjectView
 		}
 	}
 
-	public override MovieClip life3
+	public virtual MovieClip life3
 	{
 		get
 		{
@@ -45,7 +45,7 @@ public class LifeBarView : ObjectView
 		}
 	}
 
-	public override MovieClip life4
+	public virtual MovieClip life4
 	{
 		get
 		{
@@ -88,7 +88,7 @@ public class LifeBarView : ObjectView
 		lifeTxt.visible = false;
 	}
 
-	public override MovieClip GetLife(int i)
+	public virtual MovieClip GetLife(int i)
 	{
 		return (visual.getChildByName(RuntimeServices.op_Addition("life", i)) as MovieClip);
 	}

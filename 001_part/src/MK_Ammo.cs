@@ -8,7 +8,7 @@ public class MK_Ammo : Ammo {
     private AnimationView _animView;
     public override void Init(MetaObject metaObject, Game context) {
         base.Init((MetaObject) metaObject, (Game) context);
-        _animView = new AnimationView((DisplayObjectContainer) this.animationContainer);
+        _animView = new AnimationView((MovieClip) this.animationContainer);
         // animId is virtual and read here during Init, so subclasses must be able to return it
         // before their own Init runs.
         _animView.SetAnim((int) animId);

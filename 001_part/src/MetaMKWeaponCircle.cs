@@ -22,13 +22,13 @@ public class MetaMKWeaponCircle : MetaMKWeapon
 		_NombreBall = metaMK.nombreBall;
 	}
 	
-	override public double spreadVelocity
+	virtual public double spreadVelocity
 	{
 		get { return _SpreadVelocity; }
 		set { _SpreadVelocity = value; }
 	}
 	
-	override public double nombreBall
+	virtual public double nombreBall
 	{
 		get { return _NombreBall; }
 		set { _NombreBall = value; }

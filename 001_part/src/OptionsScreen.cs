@@ -101,7 +101,7 @@ public class OptionsScreen : SK_Screen
 		Refresh();
 	}
 
-	public override void onClickCancel(MouseEvent e)
+	public virtual void onClickCancel(MouseEvent e)
 	{
 		Close(true);
 	}
@@ -117,12 +117,12 @@ public class OptionsScreen : SK_Screen
 		}
 	}
 
-	public override void onClickMenu(MouseEvent e)
+	public virtual void onClickMenu(MouseEvent e)
 	{
 		FF_Main.ShowMsgBox(MineNor.ID_QUESTION_QUIT, new Callback(onBackToMenuYes, this, null));
 	}
 
-	public override void onBackToMenuYes()
+	public virtual void onBackToMenuYes()
 	{
 		// Game teardown is deferred to the end of the current update rather than done mid-frame.
 		_context.DestroyAfterUpdate();

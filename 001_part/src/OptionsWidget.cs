@@ -17,7 +17,7 @@ public class OptionsWidget : ObjectView
 		}
 	}
 
-	public override TextField musicTxt
+	public virtual TextField musicTxt
 	{
 		get
 		{
@@ -25,7 +25,7 @@ public class OptionsWidget : ObjectView
 		}
 	}
 
-	public override MovieClip nextMusic
+	public virtual MovieClip nextMusic
 	{
 		get
 		{
@@ -33,7 +33,7 @@ public class OptionsWidget : ObjectView
 		}
 	}
 
-	public override MovieClip prevMusic
+	public virtual MovieClip prevMusic
 	{
 		get
 		{
@@ -41,7 +41,7 @@ public class OptionsWidget : ObjectView
 		}
 	}
 
-	public override TextField sfxTxt
+	public virtual TextField sfxTxt
 	{
 		get
 		{
@@ -49,7 +49,7 @@ public class OptionsWidget : ObjectView
 		}
 	}
 
-	public override MovieClip nextSfx
+	public virtual MovieClip nextSfx
 	{
 		get
 		{
@@ -57,7 +57,7 @@ public class OptionsWidget : ObjectView
 		}
 	}
 
-	public override MovieClip prevSfx
+	public virtual MovieClip prevSfx
 	{
 		get
 		{
@@ -65,7 +65,7 @@ public class OptionsWidget : ObjectView
 		}
 	}
 
-	public override TextField languageTxt
+	public virtual TextField languageTxt
 	{
 		get
 		{
@@ -73,7 +73,7 @@ public class OptionsWidget : ObjectView
 		}
 	}
 
-	public override MovieClip nextLanguage
+	public virtual MovieClip nextLanguage
 	{
 		get
 		{
@@ -81,7 +81,7 @@ public class OptionsWidget : ObjectView
 		}
 	}
 
-	public override MovieClip prevLanguage
+	public virtual MovieClip prevLanguage
 	{
 		get
 		{
@@ -89,7 +89,7 @@ public class OptionsWidget : ObjectView
 		}
 	}
 
-	public override MovieClip calibrateBtn
+	public virtual MovieClip calibrateBtn
 	{
 		get
 		{
@@ -97,7 +97,7 @@ public class OptionsWidget : ObjectView
 		}
 	}
 
-	public override TextField qualityTxt
+	public virtual TextField qualityTxt
 	{
 		get
 		{
@@ -105,7 +105,7 @@ public class OptionsWidget : ObjectView
 		}
 	}
 
-	public override MovieClip nextQuality
+	public virtual MovieClip nextQuality
 	{
 		get
 		{
@@ -113,7 +113,7 @@ public class OptionsWidget : ObjectView
 		}
 	}
 
-	public override MovieClip prevQuality
+	public virtual MovieClip prevQuality
 	{
 		get
 		{

@@ -27,17 +27,17 @@ public class ProgressBarView : ObjectView
 		_yStart = (int)visual.y;
 	}
 
-	public override void SetPrct(double n)
+	public virtual void SetPrct(double n)
 	{
 		_goto = (float)n;
 	}
 
-	public override void Flash()
+	public virtual void Flash()
 	{
 		_flash = 1f;
 	}
 
-	public override void SmallFlash()
+	public virtual void SmallFlash()
 	{
 		_flash = 0.5f;
 	}
@@ -75,17 +75,17 @@ public class ProgressBarView : ObjectView
 		}
 	}
 
-	public override MovieClip bar => visual.getChildByName("bar") as MovieClip;
+	public virtual MovieClip bar => visual.getChildByName("bar") as MovieClip;
 
-	public override MovieClip barEdge => visual.getChildByName("barEdge") as MovieClip;
+	public virtual MovieClip barEdge => visual.getChildByName("barEdge") as MovieClip;
 
-	public override bool show
+	public virtual bool show
 	{
 		get => _show;
 		set => _show = value;
 	}
 
-	public override float speed
+	public virtual float speed
 	{
 		get => _speed;
 		set => _speed = value;

@@ -113,22 +113,22 @@ public class QuestionBoxScreen : OpenCloseScreen
 		Close(true, _yesCallback);
 	}
 
-	public override void onYes(FlashEvent e)
+	public virtual void onYes(FlashEvent e)
 	{
 		Close(true, _yesCallback);
 	}
 
-	public override void onNo(FlashEvent e)
+	public virtual void onNo(FlashEvent e)
 	{
 		Close(true, _noCallback);
 	}
 
-	public override void InitMsgBox(int msgId, Callback yesCallback, Callback noCallback, int size)
+	public virtual void InitMsgBox(int msgId, Callback yesCallback, Callback noCallback, int size)
 	{
 		InitMsgBox(msgId, yesCallback, noCallback, size, TYPE_AUTO);
 	}
 
-	public override void InitMsgBox(int msgId, Callback yesCallback, Callback noCallback, int size, int typeMsg)
+	public virtual void InitMsgBox(int msgId, Callback yesCallback, Callback noCallback, int size, int typeMsg)
 	{
 		QuestionBoxScreen _local = this;
 		_local.desc.text = TextFactory.getinstance().GetMsg(msgId);
@@ -147,7 +147,7 @@ public class QuestionBoxScreen : OpenCloseScreen
 		}
 	}
 
-	public override void InitMsgBoxWithString(string msgText, Callback yesCallback, Callback noCallback)
+	public virtual void InitMsgBoxWithString(string msgText, Callback yesCallback, Callback noCallback)
 	{
 		QuestionBoxScreen _local = this;
 		_local.desc.text = msgText;

@@ -57,7 +57,7 @@ public class RankUpScreen : SK_Screen
 		}
 	}
 
-	public override void SetRank(int i)
+	public virtual void SetRank(int i)
 	{
 		_rank = i;
 		Refresh();

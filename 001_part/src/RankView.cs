@@ -43,7 +43,7 @@ public class RankView : ObjectView
 		_highscore = SK_GameProgress.getgameProgess().highscore;
 	}
 
-	public override void SetBonus(int bonus)
+	public virtual void SetBonus(int bonus)
 	{
 		_bonus = bonus;
 	}
@@ -165,26 +165,26 @@ public class RankView : ObjectView
 		rankTxt.text = TextFactory.getinstance().GetMsg(MineNor.GetIdFromRank(_progressUpgrade.crntLevel));
 	}
 
-	public override MovieClip lvlBar => visual.getChildByName("lvlBar") as MovieClip;
+	public virtual MovieClip lvlBar => visual.getChildByName("lvlBar") as MovieClip;
 
-	public override MovieClip coinAnim => visual.getChildByName("coinAnim") as MovieClip;
+	public virtual MovieClip coinAnim => visual.getChildByName("coinAnim") as MovieClip;
 
-	public override MovieClip allCoins => coinAnim.getChildByName("allCoins") as MovieClip;
+	public virtual MovieClip allCoins => coinAnim.getChildByName("allCoins") as MovieClip;
 
-	public override TextField scoreTxt => visual.getChildByName("scoreTxt") as TextField;
+	public virtual TextField scoreTxt => visual.getChildByName("scoreTxt") as TextField;
 
-	public override TextField lvlProgressTxt => visual.getChildByName("lvlProgressTxt") as TextField;
+	public virtual TextField lvlProgressTxt => visual.getChildByName("lvlProgressTxt") as TextField;
 
-	public override MovieClip newHighScore => visual.getChildByName("newHighScore") as MovieClip;
+	public virtual MovieClip newHighScore => visual.getChildByName("newHighScore") as MovieClip;
 
-	public override TextField highscoreTxt => visual.getChildByName("highscoreTxt") as TextField;
+	public virtual TextField highscoreTxt => visual.getChildByName("highscoreTxt") as TextField;
 
-	public override TextField lvlTxt => visual.getChildByName("lvlTxt") as TextField;
+	public virtual TextField lvlTxt => visual.getChildByName("lvlTxt") as TextField;
 
-	public override TextField rankTxt => visual.getChildByName("rankTxt") as TextField;
+	public virtual TextField rankTxt => visual.getChildByName("rankTxt") as TextField;
 
 	/// <summary>
 	/// Done once the bonus is spent, either paid out or dropped.
 	/// </summary>
-	public override bool hasFinishedAnim => _bonus <= 0;
+	public virtual bool hasFinishedAnim => _bonus <= 0;
 }

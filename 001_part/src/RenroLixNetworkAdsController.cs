@@ -77,6 +77,9 @@ public class RenroLixNetworkAdsController : IAdsController
 		}
 		return;
 	}
+	public virtual void Connect(MovieClip root, Callback success, Callback error){
+		if(success != null) success.DoCallback();
+	}
 	public virtual bool getconnected (  )
 	{
 		return true;

@@ -14,6 +14,8 @@ public class ResolutionManager{
 	private static int Y_OFFSET_UP_iPad = -40;
 	private static int Y_OFFSET_PANEL_iPad = -10;
 	private static int Y_OFFSET_DOWN_iPad = 40;
+	public static int RES_X = 1024;
+	public static int RES_Y = 768;
 	/// <summary>
 	/// Records the object's current position, then moves it by the offset. A second call on the
 	/// same object adds another offset, because the new entry starts from the already moved

@@ -12,7 +12,7 @@ public class MetaMKWeaponSpread : MetaMKWeapon
 { 
 private double _totalAngle; 
 private double _NombreBall; 
-public MetaMKWeaponSpread() {}public override void  cloneAttributes(MetaObject metaObject){base.cloneAttributes(metaObject);MetaMKWeaponSpread asMetaWeap = metaObject as MetaMKWeaponSpread;_totalAngle=asMetaWeap.totalAngle;_NombreBall=asMetaWeap.nombreBall;}public override double totalAngle{get{return _totalAngle;}set{_totalAngle=value;}}public override double nombreBall{get{return _NombreBall;}set{_NombreBall=value;}}}
+public MetaMKWeaponSpread() {}public override void  cloneAttributes(MetaObject metaObject){base.cloneAttributes(metaObject);MetaMKWeaponSpread asMetaWeap = metaObject as MetaMKWeaponSpread;_totalAngle=asMetaWeap.totalAngle;_NombreBall=asMetaWeap.nombreBall;}public virtual double totalAngle{get{return _totalAngle;}set{_totalAngle=value;}}public virtual double nombreBall{get{return _NombreBall;}set{_NombreBall=value;}}}
 
 /// <summary>
 /// Wall weapon data; cloning requires a MetaMKWeaponWall source for the same reason as the spread
@@ -23,7 +23,7 @@ public class MetaMKWeaponWall : MetaMKWeapon
 { 
 private double _totalDistance; 
 private double _NombreBall; 
-public MetaMKWeaponWall() {}public override void  cloneAttributes(MetaObject metaObject){base.cloneAttributes(metaObject);MetaMKWeaponWall asMetaWeap = metaObject as MetaMKWeaponWall;_totalDistance=asMetaWeap.totalDistance;_NombreBall=asMetaWeap.nombreBall;}public override double totalDistance{get{return _totalDistance;}set{_totalDistance=value;}}public override double nombreBall{get{return _NombreBall;}set{_NombreBall=value;}}}
+public MetaMKWeaponWall() {}public override void  cloneAttributes(MetaObject metaObject){base.cloneAttributes(metaObject);MetaMKWeaponWall asMetaWeap = metaObject as MetaMKWeaponWall;_totalDistance=asMetaWeap.totalDistance;_NombreBall=asMetaWeap.nombreBall;}public virtual double totalDistance{get{return _totalDistance;}set{_totalDistance=value;}}public virtual double nombreBall{get{return _NombreBall;}set{_NombreBall=value;}}}
 
 [Serializable()]
 public class MetaSKAmmo : MetaAmmo

@@ -86,46 +86,46 @@ public class SK_GameProgress : GameProgress
 		return FileManager.getinstance().crntGameProgress as SK_GameProgress;
 	}
 	
-	public override int goldTotal
+	public virtual int goldTotal
 	{
 		// Total gold is achievement gold plus purchased gold plus the rank bonus summed up to the
 		// current xp level.
 		get { return AchievementManager.getinstance().numGold + goldPurchased + MiscConstants.GetRankUpgradeBonusTotalAt(_xp.crntLevel); }
 	}
 	
-	public override int goldPurchased
+	public virtual int goldPurchased
 	{
 		get { return (int)_goldBought.value; }
 	}
 	
-	public override int highscore
+	public virtual int highscore
 	{
 		get { return (int)_highscore.value; }
 	}
 	
-	public override void SetHighscore(int n)
+	public virtual void SetHighscore(int n)
 	{
 		// Keeps the best score, so a lower result never overwrites the stored highscore.
 		_highscore.value = Math.max(n, _highscore.value);
 	}
 	
-	public override int netWorkSelected
+	public virtual int netWorkSelected
 	{
 		get { return _netWorkSelected;}
 		set { _netWorkSelected = value;}
 	}
 	
-	public override bool netWorkSelectedIsOF
+	public virtual bool netWorkSelectedIsOF
 	{ 
 		get { return _netWorkSelected == NETWORK_OF; }
 	}
 
-	public override int goldBought
+	public virtual int goldBought
 	{
 		get { return (int)_goldBought.value; }
 		set { _goldBought.value = value; }
 	}
-	public override MetaUpgrade xp
+	public virtual MetaUpgrade xp
 	{
 		get { return _xp; }
 	}

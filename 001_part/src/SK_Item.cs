@@ -191,7 +191,7 @@ public class SK_Item : SK_Actor
 		}
 	}
 	
-	override protected void Collect (Hero hero)
+	virtual protected void Collect (Hero hero)
 	{
 	}
 	

@@ -238,7 +238,7 @@ public class LevelEvent1 : SK_LevelEvent
 
 	}
 	
-	override public void SpawnBoss ()
+	virtual public void SpawnBoss ()
 	{
 		
 		// Stops the camera following the hero during the boss fight; it is restored in onBossDead
@@ -267,7 +267,7 @@ public class LevelEvent1 : SK_LevelEvent
 		
 	}
 	
-	override public void onBossDead(Enemy b)
+	virtual public void onBossDead(Enemy b)
 	{
 		_isInBoss = false;
 		_boss = null;
@@ -337,7 +337,7 @@ public class LevelEvent1 : SK_LevelEvent
 		}
 	}
 	
-	override public void onEnemyDead(Enemy b)
+	virtual public void onEnemyDead(Enemy b)
 	{
 		// Only regular kills outside boss phases advance progress, and only until the spawn track
 		// is maxed.
@@ -375,41 +375,41 @@ public class LevelEvent1 : SK_LevelEvent
 	}
 	
 	
-	override public void onHeroGetHit ()
+	virtual public void onHeroGetHit ()
 	{
 		if(_boss != null)
 			_boss.playerGotHit = true;
 	}
 
-	override public bool canHeroShoot
+	virtual public bool canHeroShoot
 	{
 		// _boss is only read while _isInBoss, which SpawnBoss sets together with _boss.
 		get { return !(_isInBoss && (_boss.intro || _boss.isDying)); }
 	}
 	
-	override public bool canPause
+	virtual public bool canPause
 	{
 		get { return !(_isInBoss && _boss.isDying); }
 	}
 	
 	
-	override public MetaUpgrade metaBossSpawn
+	virtual public MetaUpgrade metaBossSpawn
 	{
 		get { return _metaBossSpawn; }
 	}
 	
-	override public bool readyToCreateBoss
+	virtual public bool readyToCreateBoss
 	{
 		get { return _readyToCreateBoss; }
 	}
 	
-	override public bool hasCompletedGame
+	virtual public bool hasCompletedGame
 	{
 		get { return _hasCompletedGame; }
 		set { _hasCompletedGame = value; }
 	}
 	
-	override public float getStoryProgress
+	virtual public float getStoryProgress
 	{
 		get
 		{

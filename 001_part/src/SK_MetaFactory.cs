@@ -32,7 +32,7 @@ public class SK_MetaManager : MetaManager
 /// different type yields null and the following field writes would throw.
 /// </summary>
 public SK_MetaManager(Game context, MetaFactory metaFactory) : 
-base(context, metaFactory) {}public override MetaMKActor CreateCustomMetaMKActor(int metaDataFactoryId, 
+base(context, metaFactory) {}public virtual MetaMKActor CreateCustomMetaMKActor(int metaDataFactoryId, 
 int logicInstanceFactoryId, 
 int px, 
 int py, 
@@ -42,7 +42,7 @@ int vy,
 int team, 
 int targetTeam, 
 MetaLayer metaLayer, 
-MetaBehavior metaBehavior){MetaMKActor metaActor=CreateMetaData(metaDataFactoryId) as MetaMKActor;metaActor.instanceType=logicInstanceFactoryId;metaActor.hp=hp;metaActor.x=px;metaActor.y=py;metaActor.vx=vx;metaActor.vy=vy;metaActor.team=team;metaActor.targetTeam=targetTeam;metaActor.metaBehavior=metaBehavior;metaActor.metaLayer=metaLayer;return metaActor;}public override MetaMKWeapon CreateMetaMKWeapon(){return CreateMetaData(SK_MetaFactory.ID_META_MK_WEAPON) as MetaMKWeapon;}public override MetaMKWeaponSpread CreateMetaMKWeaponSpread(){return CreateMetaData(SK_MetaFactory.ID_META_MK_WEAPON_SPREAD) as MetaMKWeaponSpread;}public override MetaMKWeaponCircle CreateMetaMKWeaponCircle(){return CreateMetaData(SK_MetaFactory.ID_META_MK_WEAPON_CIRCLE) as MetaMKWeaponCircle;}public override MetaMKWeaponWall CreateMetaMKWeaponWall(){return CreateMetaData(SK_MetaFactory.ID_META_MK_WEAPON_WALL) as MetaMKWeaponWall;}public override MetaSKAmmo CreateMetaSKAmmo(int idAmmo, 
+MetaBehavior metaBehavior){MetaMKActor metaActor=CreateMetaData(metaDataFactoryId) as MetaMKActor;metaActor.instanceType=logicInstanceFactoryId;metaActor.hp=hp;metaActor.x=px;metaActor.y=py;metaActor.vx=vx;metaActor.vy=vy;metaActor.team=team;metaActor.targetTeam=targetTeam;metaActor.metaBehavior=metaBehavior;metaActor.metaLayer=metaLayer;return metaActor;}public virtual MetaMKWeapon CreateMetaMKWeapon(){return CreateMetaData(SK_MetaFactory.ID_META_MK_WEAPON) as MetaMKWeapon;}public virtual MetaMKWeaponSpread CreateMetaMKWeaponSpread(){return CreateMetaData(SK_MetaFactory.ID_META_MK_WEAPON_SPREAD) as MetaMKWeaponSpread;}public virtual MetaMKWeaponCircle CreateMetaMKWeaponCircle(){return CreateMetaData(SK_MetaFactory.ID_META_MK_WEAPON_CIRCLE) as MetaMKWeaponCircle;}public virtual MetaMKWeaponWall CreateMetaMKWeaponWall(){return CreateMetaData(SK_MetaFactory.ID_META_MK_WEAPON_WALL) as MetaMKWeaponWall;}public virtual MetaSKAmmo CreateMetaSKAmmo(int idAmmo, 
 int animId, 
 MetaLayer metaLayer, 
 int targetTeam, 

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Screens;
 
 /// <summary>
 /// Shop screen with inventory, store, ship and extras tabs; exactly one tab panel is visible at a
@@ -93,7 +92,7 @@ public class Shop2Screen : SK_Screen
 	/// While a purchase is pending the extras panel is hidden and the loading clip shown. The next
 	/// Refresh hides the loading clip again.
 	/// </summary>
-	public override void OnBuy()
+	public virtual void OnBuy()
 	{
 		this.extraPanel.visible = false;
 		this.loadingMc.visible = true;
@@ -118,13 +117,13 @@ public class Shop2Screen : SK_Screen
 		SelectButton(e.target as ButtonSelect);
 	}
 
-	protected override void SelectButton(ButtonSelect b)
+	protected virtual void SelectButton(ButtonSelect b)
 	{
 		_btnGroup.SelectButton(b);
 		Refresh();
 	}
 
-	public override void onCancel(MouseEvent e)
+	public virtual void onCancel(MouseEvent e)
 	{
 		Debug.Log("stop shop menu");
 		UnityEngine.Object.Destroy(GameObject.Find("housead"));
@@ -148,7 +147,7 @@ public class Shop2Screen : SK_Screen
 		}
 	}
 
-	public override void onOptions(MouseEvent e)
+	public virtual void onOptions(MouseEvent e)
 	{
 		ScreenManager.getinstance().ShowScreen(SK_ScreenFactory.ID_OPTIONS_SCREEN);
 	}

@@ -30,7 +30,7 @@ public class ShopItemDetailsView : ObjectView
 		}
 	}
 	
-	public override void SetMetaItem(MetaShopItem m)
+	public virtual void SetMetaItem(MetaShopItem m)
 	{
 		_metaItem = m;
 	}
@@ -58,13 +58,13 @@ public class ShopItemDetailsView : ObjectView
 			costTxt.textColor = 0xaa0000;
 	}
 	
-	public override MetaHeroProgress metaHero { get { return SK_Game.instance.metaHero; } }
+	public virtual MetaHeroProgress metaHero { get { return SK_Game.instance.metaHero; } }
 
-	public override TextField descTxt { get { return this.shopItemDetailsVisual.getChildByName("descTxt") as TextField; } }
+	public virtual TextField descTxt { get { return this.shopItemDetailsVisual.getChildByName("descTxt") as TextField; } }
 
-	public override MovieClip shopItemDetailsVisual { get { return visual.getChildByName("shopItemDetailsVisual") as MovieClip; } }
+	public virtual MovieClip shopItemDetailsVisual { get { return visual.getChildByName("shopItemDetailsVisual") as MovieClip; } }
 
-	public override TextField costTxt { get { return visual.getChildByName("costTxt") as TextField; } }
+	public virtual TextField costTxt { get { return visual.getChildByName("costTxt") as TextField; } }
 	
-	public override MovieClip buyBtn { get { return visual.getChildByName("buyBtn") as MovieClip; } }
+	public virtual MovieClip buyBtn { get { return visual.getChildByName("buyBtn") as MovieClip; } }
 }

@@ -62,7 +62,7 @@ public class ShopItemGroupView : ObjectGroupView
 		Select(((FlashEvent) @event).target as ButtonSelect);
 	}
 	
-	public override void Select(ButtonSelect b) {
+	public virtual void Select(ButtonSelect b) {
 		
 		_btnGroup.SelectButton(b);
 		
@@ -79,14 +79,14 @@ public class ShopItemGroupView : ObjectGroupView
 	/// Always selects the first button, so the group starts with a selection and selectedView is
 	/// not null.
 	/// </summary>
-	public override void SetMetaItems (UnityScript.Lang.Array m) {
+	public virtual void SetMetaItems (UnityScript.Lang.Array m) {
 		_metaItems = m;
 		
 		Select(_btnGroup.GetButton(0));
 	}
 	
 	
-	public override ShopItemView selectedView { get { return GetViewFromVisual(_btnGroup.selectedButton) as ShopItemView; } }
+	public virtual ShopItemView selectedView { get { return GetViewFromVisual(_btnGroup.selectedButton) as ShopItemView; } }
 	
 	public override void Refresh()
 	{
@@ -108,13 +108,13 @@ public class ShopItemGroupView : ObjectGroupView
 		base.Refresh();
 	}
 	
-	public override ButtonSelect GetVisual (int i) {
+	public virtual ButtonSelect GetVisual (int i) {
 		return visual.getChildByName("item" + i) as ButtonSelect;
 	}
 
 	
-	public override  Callback selectCallback { get { return _selectCallback; } set { _selectCallback = value; } }
-	public override ButtonSelectGroup btnGroup { get { return _btnGroup; } }
-	public override  Callback onRollOver { get { return _onRollOver; } set { _onRollOver = value; } }
-	public override  Callback onRollOut { get { return _onRollOut; } set { _onRollOut = value; } }
+	public virtual  Callback selectCallback { get { return _selectCallback; } set { _selectCallback = value; } }
+	public virtual ButtonSelectGroup btnGroup { get { return _btnGroup; } }
+	public virtual  Callback onRollOver { get { return _onRollOver; } set { _onRollOver = value; } }
+	public virtual  Callback onRollOut { get { return _onRollOut; } set { _onRollOut = value; } }
 }

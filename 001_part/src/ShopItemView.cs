@@ -12,7 +12,7 @@ public class ShopItemView : ObjectView
 	public ShopItemView(MovieClip visual) : base(visual) {
 	}
 	
-	public override void SetMetaItem(MetaShopItem m)
+	public virtual void SetMetaItem(MetaShopItem m)
 	{
 		_metaItem = m;
 	}
@@ -42,6 +42,6 @@ public class ShopItemView : ObjectView
 		}
 	}
 
-	public override MovieClip itemIconMc { get { return visual.getChildByName("itemIconMc") as MovieClip; } }
-	public override MetaShopItem metaItem { get { return _metaItem; } }
+	public virtual MovieClip itemIconMc { get { return visual.getChildByName("itemIconMc") as MovieClip; } }
+	public virtual MetaShopItem metaItem { get { return _metaItem; } }
 }

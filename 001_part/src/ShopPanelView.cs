@@ -55,9 +55,9 @@ public class ShopPanelView : ObjectView
 		_details.Refresh();
 	}
 
-	public override ShopItemDetailsView details { get { return _details; } }
+	public virtual ShopItemDetailsView details { get { return _details; } }
 
-	public override ShopItemGroupView inv { get { return _inv; } }
+	public virtual ShopItemGroupView inv { get { return _inv; } }
 
 	
 }

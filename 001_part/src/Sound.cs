@@ -284,3 +284,19 @@ public class SFX_BOSS1_SPECIAL : Sound{
 		return _audioClip;
 	}
 }
+public class SFX_COUNTDOWN : Sound{
+	private static AudioClip _audioClip;
+	protected override AudioClip GetClip() {
+		if(_audioClip == null)
+			_audioClip = Resources.Load("Sfx/SFX_COUNTDOWN") as AudioClip;
+		return _audioClip;
+	}
+}
+public class SFX_ENEMY_HIT_1 : Sound{
+	private static AudioClip _audioClip;
+	protected override AudioClip GetClip() {
+		if(_audioClip == null)
+			_audioClip = Resources.Load("Sfx/SFX_ENEMY_HIT_1") as AudioClip;
+		return _audioClip;
+	}
+}

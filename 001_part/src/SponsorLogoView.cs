@@ -55,7 +55,7 @@ public class SponsorLogoView : ObjectView
 
 	private MovieClip daltavikGroupBrand => logo.getChildByName("daltavikGroupBrand") as MovieClip;
 
-	public override bool linkToGame
+	public virtual bool linkToGame
 	{
 		get => _linkToGame;
 		set => _linkToGame = value;

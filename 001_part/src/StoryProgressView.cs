@@ -16,7 +16,7 @@ public class StoryProgressView : ObjectView
 	{
 	}
 
-	public override void SetPrct(double n)
+	public virtual void SetPrct(double n)
 	{
 		_prct = (float)n;
 		// Every new target restarts the animation from zero.
@@ -42,9 +42,9 @@ public class StoryProgressView : ObjectView
 		progressTxt.text = RuntimeServices.op_Addition(Math.Floor(_smoothPrct * 100f), "%");
 	}
 
-	public override bool hasFinished => _smoothPrct == _prct;
+	public virtual bool hasFinished => _smoothPrct == _prct;
 
-	public override MovieClip boat => visual.getChildByName("boat") as MovieClip;
+	public virtual MovieClip boat => visual.getChildByName("boat") as MovieClip;
 
-	public override TextField progressTxt => visual.getChildByName("progressTxt") as TextField;
+	public virtual TextField progressTxt => visual.getChildByName("progressTxt") as TextField;
 }

@@ -9,7 +9,7 @@ public class TitleScreen : SK_Screen
 {
 	private SocialShareView _socialShareView;
 
-	public override MovieClip startBtn
+	public virtual MovieClip startBtn
 	{
 		get
 		{
@@ -19,7 +19,7 @@ public class TitleScreen : SK_Screen
 		}
 	}
 
-	public override MovieClip optionsBtn
+	public virtual MovieClip optionsBtn
 	{
 		get
 		{
@@ -27,7 +27,7 @@ public class TitleScreen : SK_Screen
 		}
 	}
 
-	public override MovieClip eraseBtn
+	public virtual MovieClip eraseBtn
 	{
 		get
 		{
@@ -35,7 +35,7 @@ public class TitleScreen : SK_Screen
 		}
 	}
 
-	public override MovieClip achievementsBtn
+	public virtual MovieClip achievementsBtn
 	{
 		get
 		{
@@ -43,7 +43,7 @@ public class TitleScreen : SK_Screen
 		}
 	}
 
-	public override MovieClip hostThisGameBtn
+	public virtual MovieClip hostThisGameBtn
 	{
 		get
 		{
@@ -51,7 +51,7 @@ public class TitleScreen : SK_Screen
 		}
 	}
 
-	public override MovieClip followTitle
+	public virtual MovieClip followTitle
 	{
 		get
 		{
@@ -59,7 +59,7 @@ public class TitleScreen : SK_Screen
 		}
 	}
 
-	public override MovieClip moreGamesBtn
+	public virtual MovieClip moreGamesBtn
 	{
 		get
 		{
@@ -67,7 +67,7 @@ public class TitleScreen : SK_Screen
 		}
 	}
 
-	public override MovieClip eldemexPromo
+	public virtual MovieClip eldemexPromo
 	{
 		get
 		{
@@ -75,7 +75,7 @@ public class TitleScreen : SK_Screen
 		}
 	}
 
-	public override TextField auto999
+	public virtual TextField auto999
 	{
 		get
 		{
@@ -83,7 +83,7 @@ public class TitleScreen : SK_Screen
 		}
 	}
 
-	public override MovieClip creditsBtn
+	public virtual MovieClip creditsBtn
 	{
 		get
 		{
@@ -91,7 +91,7 @@ public class TitleScreen : SK_Screen
 		}
 	}
 
-	public override MovieClip chineseTitleMc
+	public virtual MovieClip chineseTitleMc
 	{
 		get
 		{
@@ -99,7 +99,7 @@ public class TitleScreen : SK_Screen
 		}
 	}
 
-	public override MovieClip giftizBtn
+	public virtual MovieClip giftizBtn
 	{
 		get
 		{

@@ -35,7 +35,7 @@ public class TotalGoldAnimView : ObjectView
 		goldTotalTxt.text = string.Empty;
 	}
 
-	public override bool hasFinished
+	public virtual bool hasFinished
 	{
 		get
 		{
@@ -141,13 +141,13 @@ public class TotalGoldAnimView : ObjectView
 		}
 	}
 
-	public override MovieClip bonusAnim => visual.getChildByName("bonusAnim") as MovieClip;
+	public virtual MovieClip bonusAnim => visual.getChildByName("bonusAnim") as MovieClip;
 
-	public override MovieClip bonusMc => bonusAnim.getChildByName("bonusMc") as MovieClip;
+	public virtual MovieClip bonusMc => bonusAnim.getChildByName("bonusMc") as MovieClip;
 
-	public override TextField bonusTxt => bonusMc.getChildByName("bonusTxt") as TextField;
+	public virtual TextField bonusTxt => bonusMc.getChildByName("bonusTxt") as TextField;
 
-	public override TextField goldTotalTxt => visual.getChildByName("goldTotalTxt") as TextField;
+	public virtual TextField goldTotalTxt => visual.getChildByName("goldTotalTxt") as TextField;
 
-	public override TextField AUTO_5 => visual.getChildByName("AUTO_5") as TextField;
+	public virtual TextField AUTO_5 => visual.getChildByName("AUTO_5") as TextField;
 }

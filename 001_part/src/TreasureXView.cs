@@ -14,7 +14,7 @@ public class TreasureXView : ObjectView
 	{
 	}
 
-	public override void SetTreasure(EnemyTreasure t)
+	public virtual void SetTreasure(EnemyTreasure t)
 	{
 		_treasure = t;
 		visual.x = (float)gotoX;
@@ -54,13 +54,13 @@ public class TreasureXView : ObjectView
 		visual.visible = (visual.alpha > 0f);
 	}
 
-	public override MovieClip treasureX => visual.getChildByName("treasureX") as MovieClip;
+	public virtual MovieClip treasureX => visual.getChildByName("treasureX") as MovieClip;
 
-	public override GameCamera camera => SK_Game.instance.camera;
+	public virtual GameCamera camera => SK_Game.instance.camera;
 
-	public override MovieClip backX => visual.getChildByName("backX") as MovieClip;
+	public virtual MovieClip backX => visual.getChildByName("backX") as MovieClip;
 
-	public override int gotoX
+	public virtual int gotoX
 	{
 		get
 		{
@@ -82,7 +82,7 @@ public class TreasureXView : ObjectView
 		}
 	}
 
-	public override int gotoY
+	public virtual int gotoY
 	{
 		get
 		{

@@ -16,7 +16,7 @@ public class TrophyBtnView : ObjectView
 	{
 	}
 	
-	public override void SetMetaTrophy(MetaTrophy metaTrophy)
+	public virtual void SetMetaTrophy(MetaTrophy metaTrophy)
 	{
 		_metaTrophy = metaTrophy;
 	}
@@ -37,15 +37,15 @@ public class TrophyBtnView : ObjectView
 		}
 	}
 
-	public override Button buttonVisual { get { return visual as Button; } }
+	public virtual Button buttonVisual { get { return visual as Button; } }
 
-	public override MovieClip achUnlockMc { 
+	public virtual MovieClip achUnlockMc { 
 		get {
 			return visual.getChildByName("achUnlockMc") as MovieClip;
 		}
 	}
 	
-	public override  MetaTrophy metaTrophy { get { return this._metaTrophy; } }
+	public virtual  MetaTrophy metaTrophy { get { return this._metaTrophy; } }
 
 	
 }

@@ -99,30 +99,30 @@ public class TrophySelectorView : ObjectGroupView
 		
 	}
 	
-	public override ButtonSelect GetAchVisual(int i)
+	public virtual ButtonSelect GetAchVisual(int i)
 	{
 		return visual.getChildByName("ach" + i) as ButtonSelect;
 	}
 	
-	public override int numViews {
+	public virtual int numViews {
 		get {
 			return _views.length;
 		}
 	}
 
-	public override TextField achTitleTxt {
+	public virtual TextField achTitleTxt {
 		get {
 			return visual.getChildByName("achTitleTxt") as TextField;
 		}
 	}
 
-	public override TextField achDescTxt {
+	public virtual TextField achDescTxt {
 		get {
 			return visual.getChildByName("achDescTxt") as TextField;
 		}
 	}
 
-	public override TextField goldTxt {
+	public virtual TextField goldTxt {
 		get {
 			return visual.getChildByName("goldTxt") as TextField;
 		}

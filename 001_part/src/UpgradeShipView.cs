@@ -30,7 +30,7 @@ public class UpgradeShipView : ObjectView
 		}
 	}
 
-	public override void SetMetaUpgrade(MetaUpgrade m)
+	public virtual void SetMetaUpgrade(MetaUpgrade m)
 	{
 		_metaUpgrade = m;
 	}
@@ -67,13 +67,13 @@ public class UpgradeShipView : ObjectView
 		_progressBar.Update();
 	}
 
-	public override MetaHeroProgress metaHero => SK_Game.instance.metaHero;
+	public virtual MetaHeroProgress metaHero => SK_Game.instance.metaHero;
 
-	public override MovieClip upgradeBar => visual.getChildByName("shipIcon") as MovieClip;
+	public virtual MovieClip upgradeBar => visual.getChildByName("shipIcon") as MovieClip;
 
-	public override MovieClip lvlBar => visual.getChildByName("lvlBar") as MovieClip;
+	public virtual MovieClip lvlBar => visual.getChildByName("lvlBar") as MovieClip;
 
-	public override ButtonSelect buyBtn => visual.getChildByName("buyBtn") as ButtonSelect;
+	public virtual ButtonSelect buyBtn => visual.getChildByName("buyBtn") as ButtonSelect;
 
-	public override TextField costTxt => visual.getChildByName("costTxt") as TextField;
+	public virtual TextField costTxt => visual.getChildByName("costTxt") as TextField;
 }

@@ -20,7 +20,7 @@ public class UpgradeView : ObjectView
 		metaHero.Buy(_metaUpgrade);
 	}
 
-	public override void SetMetaUpgrade(MetaUpgrade m)
+	public virtual void SetMetaUpgrade(MetaUpgrade m)
 	{
 		_metaUpgrade = m;
 	}
@@ -46,11 +46,11 @@ public class UpgradeView : ObjectView
 		}
 	}
 
-	public override MetaHeroProgress metaHero => SK_Game.instance.metaHero;
+	public virtual MetaHeroProgress metaHero => SK_Game.instance.metaHero;
 
-	public override MovieClip upgradeBar => visual.getChildByName("upgradeBar") as MovieClip;
+	public virtual MovieClip upgradeBar => visual.getChildByName("upgradeBar") as MovieClip;
 
-	public override ButtonSelect buyBtn => visual.getChildByName("buyBtn") as ButtonSelect;
+	public virtual ButtonSelect buyBtn => visual.getChildByName("buyBtn") as ButtonSelect;
 
-	public override TextField costTxt => visual.getChildByName("costTxt") as TextField;
+	public virtual TextField costTxt => visual.getChildByName("costTxt") as TextField;
 }

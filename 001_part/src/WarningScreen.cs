@@ -6,7 +6,7 @@ public class WarningScreen : WaitForTheEndScreen
 {
 	private bool _finalBoss;
 
-	public override MovieClip finalBoss
+	public virtual MovieClip finalBoss
 	{
 		get
 		{
@@ -14,7 +14,7 @@ public class WarningScreen : WaitForTheEndScreen
 		}
 	}
 
-	public override MovieClip warning
+	public virtual MovieClip warning
 	{
 		get
 		{
@@ -42,7 +42,7 @@ public class WarningScreen : WaitForTheEndScreen
 	/// <summary>
 	/// Refresh runs at once, so the visible clip changes right away.
 	/// </summary>
-	public override void SetFinalBoss(bool b)
+	public virtual void SetFinalBoss(bool b)
 	{
 		_finalBoss = b;
 		Refresh();

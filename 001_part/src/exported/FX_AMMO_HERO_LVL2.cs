@@ -1,0 +1,10 @@
+// Placeholder art: a hero shot, blank, no pictures.
+using System;
+
+public class FX_AMMO_HERO_LVL2 : FlashAnimation
+{
+	public FX_AMMO_HERO_LVL2()
+	{
+		totalFrames = 4;
+	}
+}

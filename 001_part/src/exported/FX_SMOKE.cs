@@ -1,0 +1,10 @@
+// Placeholder art: smoke, blank, no pictures.
+using System;
+
+public class FX_SMOKE : FlashAnimation
+{
+	public FX_SMOKE()
+	{
+		totalFrames = 15;
+	}
+}

@@ -1,0 +1,6 @@
+// Placeholder art: the treasure, blank, no pictures.
+using System;
+
+public class FX_TREASURE : FlashAnimation
+{
+}

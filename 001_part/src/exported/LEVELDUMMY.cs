@@ -1,0 +1,6 @@
+// Placeholder art: the level's background, blank, no pictures.
+using System;
+
+public class LEVELDUMMY : FlashAnimation
+{
+}

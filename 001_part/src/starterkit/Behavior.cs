@@ -1,0 +1,23 @@
+using System;
+
+/// Steers an actor: Control is called by the actor each frame and sets its handles. This base,
+/// the behavior of an actor that has none, stops it and holds its fire.
+[Serializable]
+public class Behavior : FactoryObject
+{
+	public Behavior()
+	{
+	}
+
+	public virtual void Control(Game context, IControllable obj)
+	{
+		obj.handleMove.x = 0;
+		obj.handleMove.y = 0;
+		obj.handleShoot = false;
+	}
+
+	public virtual MetaBehavior metaBehavior
+	{
+		get { return metaInfo as MetaBehavior; }
+	}
+}

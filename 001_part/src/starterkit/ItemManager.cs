@@ -1,0 +1,48 @@
+using System;
+
+/// Makes and destroys the items (pickups). The drop presets (SpawnCashBonus1 ..., SpawnCashFor,
+/// SpawnHpIfCan) are the game's (SK_ItemManager): this base drops nothing.
+[Serializable]
+public class ItemManager : FactoryManager
+{
+	public ItemManager(Game context, ItemFactory itemFactory) : base(context, itemFactory)
+	{
+	}
+
+	/// An item of the class meta.instanceType, made from meta (the item keeps it).
+	public virtual Actor CreateActor(MetaActor meta)
+	{
+		return CreateFactoryObject(meta.instanceType, meta) as Actor;
+	}
+
+	/// Safe while the items are updating.
+	public virtual void DestroyActor(Actor actor)
+	{
+		DestroyFactoryObject(actor);
+	}
+
+	public virtual void SpawnCashBonus1(int px, int py)
+	{
+	}
+
+	public virtual void SpawnCashBonus2(int px, int py)
+	{
+	}
+
+	public virtual void SpawnCashBonus3(int px, int py)
+	{
+	}
+
+	public virtual void SpawnHpIfCan(int px, int py)
+	{
+	}
+
+	public virtual bool CanCreateHP()
+	{
+		return false;
+	}
+
+	public virtual void SpawnCashFor(int cash, int px, int py)
+	{
+	}
+}

@@ -1,0 +1,28 @@
+// Stand-in for Unity's Quaternion (x, y, z, w; product and inverse, used by Transform).
+namespace UnityEngine
+{
+    public struct Quaternion
+    {
+        public float x, y, z, w;
+
+        public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
+
+        public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
+
+        public static Quaternion operator *(Quaternion a, Quaternion b)
+        {
+            return new Quaternion(
+                a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
+                a.w * b.y + a.y * b.w + a.z * b.x - a.x * b.z,
+                a.w * b.z + a.z * b.w + a.x * b.y - a.y * b.x,
+                a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
+        }
+
+        public static Quaternion Inverse(Quaternion q)
+        {
+            float n = q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w;
+            if (n == 0) return identity;
+            return new Quaternion(-q.x / n, -q.y / n, -q.z / n, q.w / n);
+        }
+    }
+}
