@@ -1,6 +1,7 @@
 // The start: plays Unity's part for InitGame. It creates a GameObject with InitGame, runs the
 // player loop at 60 frames a second of game time and reads one command a line from standard input:
-// click X Y, mouse X Y, key escape, wait N, quit.
+// click X Y, mouse X Y, key escape, wait N, quit (also at the end of the input or when the game
+// quits; Unity then sends OnApplicationQuit).
 using System;
 using UnityEngine;
 
@@ -53,5 +54,6 @@ public class GameHost
 		GameHost host = new GameHost();
 		string line;
 		while ((line = Console.ReadLine()) != null && host.Run(line)) { }
+		PlayerLoop.Quit();
 	}
 }

@@ -12,6 +12,7 @@ public class StartTests
 		Assert.Same(FileManager.getinstance().GetGameProgress(0), SK_GameProgress.getgameProgess());
 		double opened = StatsStatic.getinstance().GetValue(StatsStatic.ID_GAME_OPENED);
 
+
 		play.Restart();
 		Assert.NotNull(Play.Open<TitleScreen>());
 		Assert.Equal(opened + 1, StatsStatic.getinstance().GetValue(StatsStatic.ID_GAME_OPENED));

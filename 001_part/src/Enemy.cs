@@ -2,14 +2,13 @@ using System;
 
 /// <summary>
 /// Base of the enemies. Shows its animation through the view CreateAnimView makes, hurts the hero
-/// it touches, and leaves once it has crossed the view and gone out of it, so that the level can
-/// go on to its boss. On death it counts the kill, drops its gold, explodes and tells the level.
+/// it touches, and leaves once it is out of the view, so that the level can go on to its boss. On
+/// death it counts the kill, drops its gold, explodes and tells the level.
 /// </summary>
 [Serializable]
 public class Enemy : SK_Actor
 {
 	private AnimationView _animView;
-	private bool _hasBeenInView;
 	private bool _isDying;
 	private bool _playerGotHit;
 	private int _numExplosion;
@@ -21,7 +20,6 @@ public class Enemy : SK_Actor
 	public override void Init(MetaObject metaObject, Game context)
 	{
 		base.Init(metaObject, context);
-		_hasBeenInView = false;
 		_animView = CreateAnimView();
 		_animView.SetAnim(animId);
 	}
@@ -46,15 +44,10 @@ public class Enemy : SK_Actor
 		if (canDoDmg)
 			context.ammoManager.DoDamageAt(context, (int)px, (int)py, vx, vy, (int)(circleCol.rayon * 2), 1, metaMKActor.targetTeam, this, layer.metaLayer);
 
-		// Enemies come in from outside the view: one is removed only once it has been seen and is
-		// then more than 100 pixels out of the view again.
-		if (autoDieOnCamera)
-		{
-			if (context.camera.IsInFieldOfView(this))
-				_hasBeenInView = true;
-			else if (_hasBeenInView && !context.camera.IsCoordInFieldOfView(px, py, layer, 100, 100))
-				context.enemyManager.DestroyActor(this);
-		}
+		// Enemies come in from the view's border: one more than 100 pixels out of the view is
+		// removed, also one the view never met (it moved away meanwhile), else the boss never comes.
+		if (autoDieOnCamera && !context.camera.IsCoordInFieldOfView(px, py, layer, 100, 100))
+			context.enemyManager.DestroyActor(this);
 	}
 
 	protected override void Hit(Ammo ammo)

@@ -287,6 +287,7 @@ public class LevelEvent1 : SK_LevelEvent
 			// afterMsg resumes it.
 			if(!_hasCompletedGame && b is Boss4)
 			{
+				_hasCompletedGame = true;
 				GameCompletedScreen gcs = ScreenManager.getinstance().ShowScreen(SK_ScreenFactory.ID_GAME_COMPLETED_SCREEN) as GameCompletedScreen;
 				gcs.callback = new Callback(new AfterMsgCall(this), this, null);
 				

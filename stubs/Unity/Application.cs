@@ -1,4 +1,5 @@
-// Stand-in for Unity's Application and RuntimePlatform: a desktop (Linux) player; Quit is recorded in PlayerLoop.quitRequested.
+// Stand-in for Unity's Application and RuntimePlatform: a desktop (Linux) player unless a test sets platform (a phone
+// steers by touch, joystick or tilt; PlayerLoop.Reset puts it back); Quit is recorded in PlayerLoop.quitRequested.
 namespace UnityEngine
 {
     public enum RuntimePlatform
@@ -9,7 +10,7 @@ namespace UnityEngine
 
     public static class Application
     {
-        public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
+        public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
 
         public static void Quit() { PlayerLoop.quitRequested = true; }
 

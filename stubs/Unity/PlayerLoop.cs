@@ -268,6 +268,13 @@ namespace UnityEngine
             if (ReferenceEquals(over, down) && down) SendAll(down.gameObject, "OnMouseUpAsButton");
         }
 
+        // The player quits: OnApplicationQuit to every behaviour on an active object.
+        public static void Quit()
+        {
+            foreach (MonoBehaviour mb in _behaviours.ToArray())
+                if (Runs(mb)) Send(mb, "OnApplicationQuit");
+        }
+
         public static void KeyDown(KeyCode key)
         {
             Input.PressKey(key);
@@ -321,6 +328,7 @@ namespace UnityEngine
             _toDestroy.Clear();
             _pressed = null;
             quitRequested = false;
+            Application.platform = RuntimePlatform.LinuxPlayer;
             exceptions.Clear();
             Input.Reset();
             Time.Reset();

@@ -36,4 +36,12 @@ public class FlashManager : MonoBehaviour
 		_renderer.Draw();
 		PrefabManager.getInstance().EndFrame();
 	}
+
+	/// <summary>
+	/// The player leaves: the progress made since the last save (such as this opening) is kept.
+	/// </summary>
+	public virtual void OnApplicationQuit()
+	{
+		FileManager.getinstance().SaveToExternalAPI();
+	}
 }

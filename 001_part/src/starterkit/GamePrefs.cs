@@ -44,7 +44,7 @@ public class GamePrefs
 		set
 		{
 			_soundVolume = value;
-			SetSoundOn(soundOn);
+			Jukebox.getinstance().SetFxVolume((float)(value / 100));
 		}
 	}
 
@@ -54,7 +54,7 @@ public class GamePrefs
 		set
 		{
 			_musicVolume = value;
-			SetMusicOn(musicOn);
+			Jukebox.getinstance().SetMusicVolume((float)(value / 100));
 		}
 	}
 
@@ -81,18 +81,19 @@ public class GamePrefs
 	}
 
 	/// <summary>
-	/// Music off is music at volume 0; turning it on again restores musicVolume.
+	/// Music off mutes the Jukebox's music apart from its volume, so a volume set later (the game
+	/// sets 1 at start, after the prefs are read) does not turn it on again.
 	/// </summary>
 	public virtual void SetMusicOn(bool on)
 	{
 		musicOn = on;
-		Jukebox.getinstance().SetMusicVolume(on ? (float)(musicVolume / 100) : 0f);
+		Jukebox.getinstance().SetMusicOn(on);
 	}
 
 	public virtual void SetSoundOn(bool on)
 	{
 		soundOn = on;
-		Jukebox.getinstance().SetFxVolume(on ? (float)(soundVolume / 100) : 0f);
+		Jukebox.getinstance().SetSoundOn(on);
 	}
 
 	public virtual void ToggleMusic()

@@ -18,6 +18,8 @@ public class Jukebox
 	private SfxFactory _factory;
 	private float _fxVolume = 1f;
 	private float _musicVolume = 1f;
+	private bool _soundOn = true;
+	private bool _musicOn = true;
 
 	private int _currentMusicId = -1;
 	private Sound _music;
@@ -62,6 +64,42 @@ public class Jukebox
 		get { return _musicVolume; }
 	}
 
+	/// <summary>
+	/// Sound and music on/off (the player's toggles), kept apart from the volumes: while off,
+	/// they play at 0, whatever volume is set.
+	/// </summary>
+	public virtual bool soundOn
+	{
+		get { return _soundOn; }
+	}
+
+	public virtual bool musicOn
+	{
+		get { return _musicOn; }
+	}
+
+	private float playedFxVolume
+	{
+		get { return _soundOn ? _fxVolume : 0f; }
+	}
+
+	private float playedMusicVolume
+	{
+		get { return _musicOn ? _musicVolume : 0f; }
+	}
+
+	public virtual void SetSoundOn(bool on)
+	{
+		_soundOn = on;
+		SetFxVolume(_fxVolume);
+	}
+
+	public virtual void SetMusicOn(bool on)
+	{
+		_musicOn = on;
+		SetMusicVolume(_musicVolume);
+	}
+
 	private Sound CreateSound(int id)
 	{
 		if (id < 0 || _factory == null || _factory.GetClassLink(id) == null)
@@ -78,7 +116,7 @@ public class Jukebox
 		if (s == null)
 			return null;
 		_lastSoundId = id;
-		s.volume = _fxVolume;
+		s.volume = playedFxVolume;
 		s.Play(false);
 		_sounds.Add(s);
 		return s;
@@ -99,7 +137,7 @@ public class Jukebox
 			return null;
 		_lastSoundId = id;
 		Sound2D s2 = new Sound2D(s, emitter, minDistance, maxDistance);
-		s2.volume = _fxVolume;
+		s2.volume = playedFxVolume;
 		s2.Play(loop);
 		_sounds2D.Add(s2);
 		return s2;
@@ -141,7 +179,7 @@ public class Jukebox
 			_music.fade = 1f;
 			_music.fadeStep = 0f;
 		}
-		_music.volume = _musicVolume * _music.fade;
+		_music.volume = playedMusicVolume * _music.fade;
 		_music.Play(true);
 	}
 
@@ -178,18 +216,18 @@ public class Jukebox
 	{
 		_musicVolume = System.Math.Max(0f, System.Math.Min(1f, v));
 		if (_music != null)
-			_music.volume = _musicVolume * _music.fade;
+			_music.volume = playedMusicVolume * _music.fade;
 		for (int i = 0; i < _musicsFadingOut.Count; i++)
-			_musicsFadingOut[i].volume = _musicVolume * _musicsFadingOut[i].fade;
+			_musicsFadingOut[i].volume = playedMusicVolume * _musicsFadingOut[i].fade;
 	}
 
 	public virtual void SetFxVolume(float v)
 	{
 		_fxVolume = System.Math.Max(0f, System.Math.Min(1f, v));
 		for (int i = 0; i < _sounds.Count; i++)
-			_sounds[i].volume = _fxVolume;
+			_sounds[i].volume = playedFxVolume;
 		for (int i = 0; i < _sounds2D.Count; i++)
-			_sounds2D[i].volume = _fxVolume;
+			_sounds2D[i].volume = playedFxVolume;
 	}
 
 	/// <summary>
@@ -202,13 +240,13 @@ public class Jukebox
 			_music.fade = System.Math.Min(1f, _music.fade + _music.fadeStep);
 			if (_music.fade >= 1f)
 				_music.fadeStep = 0f;
-			_music.volume = _musicVolume * _music.fade;
+			_music.volume = playedMusicVolume * _music.fade;
 		}
 		for (int i = _musicsFadingOut.Count - 1; i >= 0; i--)
 		{
 			Sound m = _musicsFadingOut[i];
 			m.fade = System.Math.Max(0f, m.fade + m.fadeStep);
-			m.volume = _musicVolume * m.fade;
+			m.volume = playedMusicVolume * m.fade;
 			if (m.fade <= 0f)
 			{
 				m.Destroy();
