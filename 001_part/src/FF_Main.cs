@@ -133,23 +133,23 @@ public class FF_Main : MainGame
     }
 
 
-    override public void onConnect()
+    virtual public void onConnect()
     {
       
     }
 
-    override public void onScoreReceived()
+    virtual public void onScoreReceived()
     {
 
     }
 
-    override public void OnLoadEntitlements(string[] entitlements)
+    virtual public void OnLoadEntitlements(string[] entitlements)
     {
 
     }
 
 
-    override public void LaunchGame()
+    virtual public void LaunchGame()
     {
         _game.LoadLevel(AllMetaLevels.A1_Outside, new Callback(LevelLoaded, this), null);
     }
@@ -183,7 +183,7 @@ public class FF_Main : MainGame
     // CALLBACK: LEVEL LOADING COMPLETE
 
 
-    override public void LevelLoaded()
+    virtual public void LevelLoaded()
     {
         // The hero starts at the centre of the base resolution and the camera is sent to that same
         // point.
@@ -541,7 +541,7 @@ public class SK_Game : Game
     }
 
 
-    override public IngameScreen ingame
+    virtual public IngameScreen ingame
     {
         get { return _ingame; }
     }
@@ -600,7 +600,7 @@ public class SK_Game : Game
     }
 
 
-    override public MetaHeroProgress metaHero
+    virtual public MetaHeroProgress metaHero
     {
         get { return _metaHero; }
     }

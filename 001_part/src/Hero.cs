@@ -83,7 +83,7 @@ public class Hero : SK_Actor
     /// Copies the current progress damage and shot delay into the weapon data. The weapon must be a
     /// WeaponWallAmmo.
     /// </summary>
-    public override void Refresh()
+    public virtual void Refresh()
     {
         MetaHeroProgress progress = (context as SK_Game).metaHero;
         metaHero.metaWeapon.metaAmmo.dmg = (float)progress.ingameDmg;
@@ -232,7 +232,7 @@ public class Hero : SK_Actor
         }
     }
 
-    public override void SwitchWeapon(MetaWeapon metaWeapon)
+    public virtual void SwitchWeapon(MetaWeapon metaWeapon)
     {
         // A null weapon keeps the current one.
         if (metaWeapon == null)

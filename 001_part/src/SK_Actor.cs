@@ -122,17 +122,17 @@ public class SK_Actor : Actor, IHeurtableContainer {
         _blinkTime = (double) time;
         _blinkCallback = (Callback) c;
     }
-    public override bool isBlinking => _blinkTime > 0;
-    public override void Behave() => _behavior.Control((Game) context, (IControllable) this);
+    public virtual bool isBlinking => _blinkTime > 0;
+    public virtual void Behave() => _behavior.Control((Game) context, (IControllable) this);
     public override void Move() {
     }
-    protected override void Shoot() {
+    protected virtual void Shoot() {
     }
-    protected override void Unshoot() {
+    protected virtual void Unshoot() {
     }
-    public override bool canBehave => true;
-    public override bool canMove => true;
-    public override bool canShoot => true;
+    public virtual bool canBehave => true;
+    public virtual bool canMove => true;
+    public virtual bool canShoot => true;
     /// <summary>
     /// Zero hit points counts as dead.
     /// </summary>
@@ -162,9 +162,9 @@ public class SK_Actor : Actor, IHeurtableContainer {
         get => _handleShoot;
         set => _handleShoot = value;
     }
-    public override FlashAnimation philactereAnim => _philactere.animation;
-    public override MovieClip philactereAnimMc => (object) ((DisplayObjectContainer) philactereAnim).getChildByName((string) "anim") as MovieClip;
-    public override TextField philactereTxt => (object) ((DisplayObjectContainer) philactereAnimMc).getChildByName((string) "theTxt") as TextField;
+    public virtual FlashAnimation philactereAnim => _philactere.animation;
+    public virtual MovieClip philactereAnimMc => (object) ((DisplayObjectContainer) philactereAnim).getChildByName((string) "anim") as MovieClip;
+    public virtual TextField philactereTxt => (object) ((DisplayObjectContainer) philactereAnimMc).getChildByName((string) "theTxt") as TextField;
     public override double hp {
         get => _hp.value;
         set => _hp.value = (float) value;

@@ -21,7 +21,7 @@ public class SK_EnemyManager : EnemyManager
         return SK_MetaManager.gettypedInstance().CreateCustomMetaMKActor(SK_MetaFactory.ID_META_MK_ACTOR, instanceType, x, y, hp, vx, vy, context.teamFactory.ENEMY1_TEAM, context.teamFactory.ALLY1_TEAM, context.actionLayer.metaLayer, metaBehavior);
     }
 
-    public override MetaMKActor CreateMetaBoss1(int x, int y)
+    public virtual MetaMKActor CreateMetaBoss1(int x, int y)
     {
         // The behaviour is seeded with the camera position at spawn time, not a live reference.
         // Bosses start with no velocity; the behaviour drives them.
@@ -29,66 +29,66 @@ public class SK_EnemyManager : EnemyManager
         return CreateMetaEnemy(SK_EnemyFactory.ID_BOSS1, x, y, 0, 0, (int)MiscConstants.BOSS_1_HP, metaBehavior);
     }
 
-    public override MetaMKActor CreateMetaBoss2Enemy1(int x, int y)
+    public virtual MetaMKActor CreateMetaBoss2Enemy1(int x, int y)
     {
         // Boss 2 minions get no behaviour and use the BOSS_1 layer HP constants.
         return CreateMetaEnemy(SK_EnemyFactory.ID_BOSS2_ENEMY1, x, y, 0, 0, (int)MiscConstants.BOSS_1_ENEMY_LAYER1_HP, null);
     }
 
-    public override MetaMKActor CreateMetaBoss2Enemy2(int x, int y)
+    public virtual MetaMKActor CreateMetaBoss2Enemy2(int x, int y)
     {
         return CreateMetaEnemy(SK_EnemyFactory.ID_BOSS2_ENEMY2, x, y, 0, 0, (int)MiscConstants.BOSS_1_ENEMY_LAYER2_HP, null);
     }
 
-    public override MetaMKActor CreateMetaBoss2(int x, int y)
+    public virtual MetaMKActor CreateMetaBoss2(int x, int y)
     {
         MetaBehavior metaBehavior = SK_MetaManager.gettypedInstance().CreateMetaBehavior(SK_BehaviorFactory.ID_BEHAVIOR_BOSS_2, new float[]{context.camera.GetX(), context.camera.GetY()});
         return CreateMetaEnemy(SK_EnemyFactory.ID_BOSS2, x, y, 0, 0, (int)MiscConstants.BOSS_2_HP, metaBehavior);
     }
 
-    public override MetaMKActor CreateMetaBoss3(int x, int y)
+    public virtual MetaMKActor CreateMetaBoss3(int x, int y)
     {
         MetaBehavior metaBehavior = SK_MetaManager.gettypedInstance().CreateMetaBehavior(SK_BehaviorFactory.ID_BEHAVIOR_BOSS_3, new float[]{context.camera.GetX(), context.camera.GetY()});
         return CreateMetaEnemy(SK_EnemyFactory.ID_BOSS3, x, y, 0, 0, (int)MiscConstants.BOSS_3_HP, metaBehavior);
     }
 
-    public override MetaMKActor CreateMetaBoss4(int x, int y)
+    public virtual MetaMKActor CreateMetaBoss4(int x, int y)
     {
         MetaBehavior metaBehavior = SK_MetaManager.gettypedInstance().CreateMetaBehavior(SK_BehaviorFactory.ID_BEHAVIOR_BOSS_4, new float[]{context.camera.GetX(), context.camera.GetY()});
         return CreateMetaEnemy(SK_EnemyFactory.ID_BOSS4, x, y, 0, 0, (int)MiscConstants.BOSS_4_HP, metaBehavior);
     }
 
-    public override MetaMKActor CreateMetaEnemy1(int x, int y)
+    public virtual MetaMKActor CreateMetaEnemy1(int x, int y)
     {
         MetaBehavior metaBehavior = SK_MetaManager.gettypedInstance().CreateMetaBehavior(SK_BehaviorFactory.ID_BEHAVIOR_ENEMY_1, new float[]{context.camera.GetX(), context.camera.GetY()});
         return CreateMetaEnemy(SK_EnemyFactory.ID_ENEMY1, x, y, 0, 0, (int)MiscConstants.ENEMY_1_HP, metaBehavior);
     }
 
-    public override MetaMKActor CreateMetaEnemy2(int x, int y)
+    public virtual MetaMKActor CreateMetaEnemy2(int x, int y)
     {
         MetaBehavior metaBehavior = SK_MetaManager.gettypedInstance().CreateMetaBehavior(SK_BehaviorFactory.ID_BEHAVIOR_ENEMY_2, new float[]{context.camera.GetX(), context.camera.GetY()});
         return CreateMetaEnemy(SK_EnemyFactory.ID_ENEMY2, x, y, 0, 0, (int)MiscConstants.ENEMY_2_HP, metaBehavior);
     }
 
-    public override MetaMKActor CreateMetaEnemy3(int x, int y)
+    public virtual MetaMKActor CreateMetaEnemy3(int x, int y)
     {
         MetaBehavior metaBehavior = SK_MetaManager.gettypedInstance().CreateMetaBehavior(SK_BehaviorFactory.ID_BEHAVIOR_ENEMY_3, new float[]{context.camera.GetX(), context.camera.GetY()});
         return CreateMetaEnemy(SK_EnemyFactory.ID_ENEMY3, x, y, 0, 0, (int)MiscConstants.ENEMY_3_HP, metaBehavior);
     }
 
-    public override MetaMKActor CreateMetaEnemy4(int x, int y)
+    public virtual MetaMKActor CreateMetaEnemy4(int x, int y)
     {
         MetaBehavior metaBehavior = SK_MetaManager.gettypedInstance().CreateMetaBehavior(SK_BehaviorFactory.ID_BEHAVIOR_ENEMY_4, new float[]{context.camera.GetX(), context.camera.GetY()});
         return CreateMetaEnemy(SK_EnemyFactory.ID_ENEMY4, x, y, 0, 0, (int)MiscConstants.ENEMY_4_HP, metaBehavior);
     }
 
-    public override MetaMKActor CreateMetaEnemy5(int x, int y)
+    public virtual MetaMKActor CreateMetaEnemy5(int x, int y)
     {
         MetaBehavior metaBehavior = SK_MetaManager.gettypedInstance().CreateMetaBehavior(SK_BehaviorFactory.ID_BEHAVIOR_ENEMY_5, new float[]{context.camera.GetX(), context.camera.GetY()});
         return CreateMetaEnemy(SK_EnemyFactory.ID_ENEMY5, x, y, 0, 0, (int)MiscConstants.ENEMY_5_HP, metaBehavior);
     }
 
-    public override MetaMKActor CreateMetaTreasure(int x, int y)
+    public virtual MetaMKActor CreateMetaTreasure(int x, int y)
     {
         // The treasure gets no behaviour, so it has no scripted movement.
         MetaBehavior metaBehavior = null;

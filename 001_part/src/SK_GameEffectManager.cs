@@ -14,7 +14,7 @@ public class SK_GameEffectManager : GameEffectManager
 	/// <summary>
 	/// Boss types not matched here use animation id 0.
 	/// </summary>
-	public override void CreateBigExplosionBoss(int px, int py, Boss b)
+	public virtual void CreateBigExplosionBoss(int px, int py, Boss b)
 	{
 		int idAnim = 0;
 		if (b is Boss1)
@@ -44,7 +44,7 @@ public class SK_GameEffectManager : GameEffectManager
 		}
 	}
 	
-	public override void CreateBigExplosion(int px, int py)
+	public virtual void CreateBigExplosion(int px, int py)
 	{
 		int i;
 
@@ -54,7 +54,7 @@ public class SK_GameEffectManager : GameEffectManager
 		}
 	}
 	
-	public override void CreateBigExplosionFish(int px, int py)
+	public virtual void CreateBigExplosionFish(int px, int py)
 	{
 		int i;
 		
@@ -64,7 +64,7 @@ public class SK_GameEffectManager : GameEffectManager
 		}
 	}
 
-	public override void CreateSmallExplosion(int px, int py)
+	public virtual void CreateSmallExplosion(int px, int py)
 	{
 		int i;
 
@@ -74,7 +74,7 @@ public class SK_GameEffectManager : GameEffectManager
 		}
 	}
 	
-	public override void CreateCustomExplosion(int px, int py, int numBranch)
+	public virtual void CreateCustomExplosion(int px, int py, int numBranch)
 	{
 		int i;
 		for (i = 0; i < numBranch; i++)
@@ -98,7 +98,7 @@ public class SK_GameEffectManager : GameEffectManager
 		return CreateGameEffect(metaInfo) as ExplosionBranch;
 	}
 	
-	public override FxFading CreateFading(int x, int y, int animId, int timeWaitBeforeFade)
+	public virtual FxFading CreateFading(int x, int y, int animId, int timeWaitBeforeFade)
 	{
 		MetaGameEffect metaInfo = MetaManager.getinstance().CreateMetaGameEffect(SK_GameEffectFactory.ID_FX_FADING, animId, GameEffectContainerId.BELOW, x, y, -1, true, context.actionLayer.metaLayer);
 		FxFading toReturn = CreateGameEffect(metaInfo) as FxFading;
@@ -106,13 +106,13 @@ public class SK_GameEffectManager : GameEffectManager
 		return toReturn;
 	}
 	
-	public override FxFading CreatePointille(int x, int y)
+	public virtual FxFading CreatePointille(int x, int y)
 	{
 		MetaGameEffect metaInfo = MetaManager.getinstance().CreateMetaGameEffect(SK_GameEffectFactory.ID_FX_FADING, SK_AnimationFactory.ID_FX_POINTILLE, GameEffectContainerId.BELOW, x, y, -1, true, context.actionLayer.metaLayer);
 		return CreateGameEffect(metaInfo) as FxFading;
 	}
 	
-	public override FxCollectCoin CreateCollectCoin(int x, int y, int animId)
+	public virtual FxCollectCoin CreateCollectCoin(int x, int y, int animId)
 	{
 		MetaGameEffect metaInfo = MetaManager.getinstance().CreateMetaGameEffect(SK_GameEffectFactory.ID_FX_COLLECT_COIN, animId, GameEffectContainerId.BELOW, x, y, -1, true, context.actionLayer.metaLayer);
 		return CreateGameEffect(metaInfo) as FxCollectCoin;

@@ -13,7 +13,7 @@ public class SK_HeroManager : HeroManager
     /// Builds the player hero at x,y with the player behavior, in ALLY1_TEAM against ENEMY1_TEAM,
     /// on the action layer, and equipped with weapon 1.
     /// </summary>
-    public override MetaMKHero CreateMetaHero(int x, int y)
+    public virtual MetaMKHero CreateMetaHero(int x, int y)
     {
         MetaBehavior behavior = SK_MetaManager.gettypedInstance().CreateMetaBehavior(SK_BehaviorFactory.ID_BEHAVIOR_PLAYER, null);
         MetaMKHero metaHero = SK_MetaManager.gettypedInstance().CreateCustomMetaMKActor(SK_MetaFactory.ID_META_MK_HERO, SK_HeroFactory.ID_HERO, x, y, 1, 0, 0, context.teamFactory.ALLY1_TEAM, context.teamFactory.ENEMY1_TEAM, context.actionLayer.metaLayer, behavior) as MetaMKHero;

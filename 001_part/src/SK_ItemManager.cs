@@ -20,7 +20,7 @@ public class SK_ItemManager : ItemManager
 	/// Each pickup gets a random initial velocity between -50 and 49 on both axes, which sets where
 	/// it drifts to.
 	/// </summary>
-	override public void SpawnCashBonus1 ( int px, int py )
+	virtual public void SpawnCashBonus1 ( int px, int py )
 	{
 		MetaMKActor metaData;
 			
@@ -37,7 +37,7 @@ public class SK_ItemManager : ItemManager
 		CreateActor(metaData);
 	}
 	
-	override public void SpawnCashBonus2 ( int px, int py)
+	virtual public void SpawnCashBonus2 ( int px, int py)
 	{
 		MetaMKActor metaData;
 			
@@ -54,7 +54,7 @@ public class SK_ItemManager : ItemManager
 		CreateActor(metaData);
 	}
 	
-	override public void SpawnCashBonus3 ( int px, int py)
+	virtual public void SpawnCashBonus3 ( int px, int py)
 	{
 		MetaMKActor metaData;
 			
@@ -71,7 +71,7 @@ public class SK_ItemManager : ItemManager
 		CreateActor(metaData);
 	}
 	
-	override public void SpawnHpIfCan ( int px, int py )
+	virtual public void SpawnHpIfCan ( int px, int py )
 	{
 		if(!CanCreateHP())
 			return;
@@ -95,7 +95,7 @@ public class SK_ItemManager : ItemManager
 	/// The heal threshold tightens as the story advances: below 33% any damage allows a drop, from
 	/// 33% hp must be at most 75%, from 66% at most 50%.
 	/// </summary>
-	override public bool CanCreateHP ()
+	virtual public bool CanCreateHP ()
 	{
 		var currLvlProgress = (context.levelEventManager.GetCurrentLevelEvent() as LevelEvent1).getStoryProgress;
 		if(currLvlProgress >= 0.33f )
@@ -114,7 +114,7 @@ public class SK_ItemManager : ItemManager
 	/// Splits the cash greedily into the largest coins first; the remainder rounds up to small
 	/// coins. For example, with bonuses 100, 10 and 1, 235 gives 2, 3 and 5 coins.
 	/// </summary>
-	override public void SpawnCashFor ( int cash, int px, int py )
+	virtual public void SpawnCashFor ( int cash, int px, int py )
 	{
 		var cb3 = (int)Math.floor(cash / MiscConstants.CASH3_BONUS);
 		cash = (int)(cash - cb3 * MiscConstants.CASH3_BONUS);

@@ -181,7 +181,7 @@ using System;
 		DestroyLoopFx();
 	}
 
-    override public void PlaySoundLoop(Actor emetteur)
+    virtual public void PlaySoundLoop(Actor emetteur)
 	{
 		// Creates the loop sound on first use and later only restarts it, so at most one loop
 		// sound exists per weapon.

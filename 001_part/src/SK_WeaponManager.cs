@@ -10,7 +10,7 @@ using System;
 	/// Player wall weapon; it returns the meta only, unlike the enemy presets, which build the
 	/// weapon.
 	/// </summary>
-	override public MetaMKWeapon CreateMetaWeapon1()
+	virtual public MetaMKWeapon CreateMetaWeapon1()
 	{
 		var metaSg = SK_MetaManager.gettypedInstance().CreateMetaMKWeaponWall();
 
@@ -26,7 +26,7 @@ using System;
 		return metaSg;
 	}
 
-	override public SK_Weapon CreateWeaponEnemy()
+	virtual public SK_Weapon CreateWeaponEnemy()
 	{
 		var metaSg = SK_MetaManager.gettypedInstance().CreateMetaMKWeaponWall();
 		
@@ -42,7 +42,7 @@ using System;
 		return CreateWeapon(metaSg) as SK_Weapon;
 	}
 
-	override public SK_Weapon CreateWeaponEnemy4()
+	virtual public SK_Weapon CreateWeaponEnemy4()
 	{
 		var metaSg = SK_MetaManager.gettypedInstance().CreateMetaMKWeaponSpread();
 		
@@ -57,7 +57,7 @@ using System;
 		return CreateWeapon(metaSg) as SK_Weapon;
 	}
 
-	override public SK_Weapon CreateWeaponEnemy5()
+	virtual public SK_Weapon CreateWeaponEnemy5()
 	{
 		var metaSg = SK_MetaManager.gettypedInstance().CreateMetaMKWeaponSpread();
 		
@@ -72,7 +72,7 @@ using System;
 		return CreateWeapon(metaSg) as SK_Weapon;
 	}
 
-	override public SK_Weapon CreateWeaponBoss1()
+	virtual public SK_Weapon CreateWeaponBoss1()
 	{
 		var metaSg = SK_MetaManager.gettypedInstance().CreateMetaMKWeaponSpread();
 		
@@ -87,7 +87,7 @@ using System;
 		return CreateWeapon(metaSg) as SK_Weapon;
 	}
 
-	override public SK_Weapon CreateWeaponBoss2()
+	virtual public SK_Weapon CreateWeaponBoss2()
 	{
 		var metaSg = SK_MetaManager.gettypedInstance().CreateMetaMKWeaponSpread();
 		
@@ -104,7 +104,7 @@ using System;
 		return CreateWeapon(metaSg) as SK_Weapon;
 	}
 
-	override public SK_Weapon CreateWeaponBoss3_1()
+	virtual public SK_Weapon CreateWeaponBoss3_1()
 	{
 		var metaSg = SK_MetaManager.gettypedInstance().CreateMetaMKWeaponWall();
 		
@@ -120,7 +120,7 @@ using System;
 		return CreateWeapon(metaSg) as SK_Weapon;
 	}
 
-	override public SK_Weapon CreateWeaponBoss3_2()
+	virtual public SK_Weapon CreateWeaponBoss3_2()
 	{
 		var metaSg = SK_MetaManager.gettypedInstance().CreateMetaMKWeaponSpread();
 		
@@ -135,7 +135,7 @@ using System;
 		return CreateWeapon(metaSg) as SK_Weapon;
 	}
 	
-	override public SK_Weapon CreateWeaponBoss4_1()
+	virtual public SK_Weapon CreateWeaponBoss4_1()
 	{
 		var metaSg = SK_MetaManager.gettypedInstance().CreateMetaMKWeaponWall();
 		
@@ -150,7 +150,7 @@ using System;
 		return CreateWeapon(metaSg) as SK_Weapon;
 	}
 
-	override public SK_Weapon CreateWeaponBoss4_2()
+	virtual public SK_Weapon CreateWeaponBoss4_2()
 	{
 		var metaSg = SK_MetaManager.gettypedInstance().CreateMetaMKWeaponSpread();
 		

@@ -131,37 +131,10 @@ public class Actor : FactoryObject, IControllable
 
 	// ---- steering, the default for an actor without behavior: it moves by its speed
 
-	public virtual void Behave()
-	{
-	}
-
 	public virtual void Move()
 	{
 		px = px + vx * context.speedManager.GetSpeed();
 		py = py + vy * context.speedManager.GetSpeed();
-	}
-
-	protected virtual void Shoot()
-	{
-	}
-
-	protected virtual void Unshoot()
-	{
-	}
-
-	public virtual bool canBehave
-	{
-		get { return true; }
-	}
-
-	public virtual bool canMove
-	{
-		get { return true; }
-	}
-
-	public virtual bool canShoot
-	{
-		get { return true; }
 	}
 
 	public virtual Point handleMove
@@ -178,16 +151,6 @@ public class Actor : FactoryObject, IControllable
 	{
 		get { return _handleShoot; }
 		set { _handleShoot = value; }
-	}
-
-	public virtual void SwitchWeapon(MetaWeapon metaWeapon)
-	{
-		// An actor without weapon keeps none.
-	}
-
-	/// Reads its data again (after an upgrade); nothing to read for a plain actor.
-	public virtual void Refresh()
-	{
 	}
 
 	// ---- hits and life
@@ -268,11 +231,6 @@ public class Actor : FactoryObject, IControllable
 		if (c != null) c.DoCallback();
 	}
 
-	public virtual bool isBlinking
-	{
-		get { return false; }
-	}
-
 	// ---- speech bubble: only actors with one (SK_Actor) show what they say
 
 	public virtual void Talk(string msg)
@@ -282,21 +240,6 @@ public class Actor : FactoryObject, IControllable
 	public virtual void TalkWithId(int msg)
 	{
 		Talk(TextFactory.getinstance().GetMsg(msg));
-	}
-
-	public virtual FlashAnimation philactereAnim
-	{
-		get { return null; }
-	}
-
-	public virtual MovieClip philactereAnimMc
-	{
-		get { return null; }
-	}
-
-	public virtual TextField philactereTxt
-	{
-		get { return null; }
 	}
 
 	// ---- what the actor is made of

@@ -230,19 +230,9 @@ public class Game : MovieClip
 		_score += score;
 	}
 
-	public virtual IngameScreen ingame
-	{
-		get { return null; }
-	}
-
 	public virtual Hero hero
 	{
 		get { return GetPlayer1() as Hero; }
-	}
-
-	public virtual MetaHeroProgress metaHero
-	{
-		get { return null; }
 	}
 
 	public virtual int upgradePts

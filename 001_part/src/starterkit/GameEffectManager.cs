@@ -35,39 +35,4 @@ public class GameEffectManager : FactoryManager
 	{
 		DestroyFactoryObject(gameEffect);
 	}
-
-	public virtual void CreateBigExplosionBoss(int px, int py, Boss b)
-	{
-	}
-
-	public virtual void CreateBigExplosion(int px, int py)
-	{
-	}
-
-	public virtual void CreateBigExplosionFish(int px, int py)
-	{
-	}
-
-	public virtual void CreateSmallExplosion(int px, int py)
-	{
-	}
-
-	public virtual void CreateCustomExplosion(int px, int py, int numBranch)
-	{
-	}
-
-	public virtual FxFading CreateFading(int x, int y, int animId, int timeWaitBeforeFade)
-	{
-		return null;
-	}
-
-	public virtual FxFading CreatePointille(int x, int y)
-	{
-		return null;
-	}
-
-	public virtual FxCollectCoin CreateCollectCoin(int x, int y, int animId)
-	{
-		return null;
-	}
 }

@@ -25,9 +25,4 @@ public class HeroManager : FactoryManager
 	{
 		return numActive > 0 ? activeFactoryObjects[0] as Actor : null;
 	}
-
-	public virtual MetaMKHero CreateMetaHero(int x, int y)
-	{
-		return null;
-	}
 }

@@ -20,29 +20,4 @@ public class ItemManager : FactoryManager
 	{
 		DestroyFactoryObject(actor);
 	}
-
-	public virtual void SpawnCashBonus1(int px, int py)
-	{
-	}
-
-	public virtual void SpawnCashBonus2(int px, int py)
-	{
-	}
-
-	public virtual void SpawnCashBonus3(int px, int py)
-	{
-	}
-
-	public virtual void SpawnHpIfCan(int px, int py)
-	{
-	}
-
-	public virtual bool CanCreateHP()
-	{
-		return false;
-	}
-
-	public virtual void SpawnCashFor(int cash, int px, int py)
-	{
-	}
 }

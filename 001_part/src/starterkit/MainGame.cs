@@ -46,31 +46,6 @@ public class MainGame : MovieClip
 		if (_jukeBox != null) _jukeBox.Update();
 	}
 
-	/// Hook: starts a game (the subclass loads its level).
-	public virtual void LaunchGame()
-	{
-	}
-
-	/// Hook: the level asked by LaunchGame is ready.
-	public virtual void LevelLoaded()
-	{
-	}
-
-	/// Hook: the external services signed in.
-	public virtual void onConnect()
-	{
-	}
-
-	/// Hook: the score service answered.
-	public virtual void onScoreReceived()
-	{
-	}
-
-	/// Hook: the store's entitlements are known.
-	public virtual void OnLoadEntitlements(string[] entitlements)
-	{
-	}
-
 	/// Hook: a purchase was paid; by default the screens show the new state.
 	protected virtual void onItemPurchasedSuccess()
 	{

@@ -84,11 +84,6 @@ public class Weapon : FactoryObject
 		_isShooting = false;
 	}
 
-	/// The sound looping while the weapon fires; a plain weapon has none.
-	public virtual void PlaySoundLoop(Actor emetteur)
-	{
-	}
-
 	public virtual void DestroySound()
 	{
 	}
