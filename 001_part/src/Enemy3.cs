@@ -17,7 +17,7 @@ public class Enemy3 : Enemy
 		base.Init(metaObject, context);
 		// The weapon comes from the weapon manager, and Destroy must hand it back there.
 		_weapon = CreateWeapon();
-		(animView as BoatView).SetBoatAnim(1);
+		(animView as BoatView).SetBoatAnim(boatFrame);
 	}
 
 	public override void Destroy()
@@ -73,6 +73,14 @@ public class Enemy3 : Enemy
 	public override SK_Weapon weapon
 	{
 		get { return _weapon; }
+	}
+
+	/// <summary>
+	/// The frame of the boat clip this gunboat shows.
+	/// </summary>
+	protected virtual int boatFrame
+	{
+		get { return 1; }
 	}
 
 	protected override int animId
