@@ -22,10 +22,6 @@ public static class Math
 	}
 
 	// AS3 names
-	public static int abs(int a) { return System.Math.Abs(a); }
-	public static float abs(float a) { return System.Math.Abs(a); }
-	public static double abs(double a) { return System.Math.Abs(a); }
-
 	public static int min(int a, int b) { return System.Math.Min(a, b); }
 	public static float min(float a, float b) { return System.Math.Min(a, b); }
 	public static double min(double a, double b) { return System.Math.Min(a, b); }
@@ -40,17 +36,7 @@ public static class Math
 	public static float ceil(float a) { return (float)System.Math.Ceiling(a); }
 	public static double ceil(double a) { return System.Math.Ceiling(a); }
 
-	/// <summary>
-	/// AS3 rounding: halves go up, so round(-2.5) is -2.
-	/// </summary>
-	public static float round(float a) { return (float)System.Math.Floor(a + 0.5); }
-	public static double round(double a) { return System.Math.Floor(a + 0.5); }
-
 	public static double sqrt(double a) { return System.Math.Sqrt(a); }
-	public static double pow(double a, double b) { return System.Math.Pow(a, b); }
-	public static double sin(double a) { return System.Math.Sin(a); }
-	public static double cos(double a) { return System.Math.Cos(a); }
-	public static double atan2(double y, double x) { return System.Math.Atan2(y, x); }
 
 	// System.Math names
 	public static int Abs(int a) { return System.Math.Abs(a); }
