@@ -63,9 +63,13 @@ public class GameOverTests
 		Assert.Equal(hp - 1, h.hp);
 
 		Kill(play);
+		// A kill whose gold is never picked up: the highscore is the gold gained alone.
+		play.WaitFor(() => SK_Game.instance.enemyManager.numActive > 0, 600);
+		((Enemy)SK_Game.instance.enemyManager.activeFactoryObjects[0]).Die();
 		play.Wait(170);
 		Assert.Equal(0, GameOvers());
 		Assert.NotNull(WaitFor<GameOverScreen>(play));
+		Assert.Equal(SK_Game.instance.metaHero.goldGained, SK_GameProgress.getgameProgess().highscore);
 		SK_Game.instance.GameOver();
 		play.Wait(2);
 		Assert.Equal(1, GameOvers());
@@ -84,7 +88,7 @@ public class GameOverTests
 		WaitFor<GameOverScreen>(play);
 
 		SK_GameProgress p = SK_GameProgress.getgameProgess();
-		Assert.Equal(System.Math.Max(run.goldGained, run.score), p.highscore);
+		Assert.Equal(run.goldGained, p.highscore);
 		Assert.Equal(run.goldGained, p.xp.upgradeValue);
 		Assert.Equal(10, StatsStatic.getinstance().GetValue(StatsStatic.ID_GAME_PLAYED));
 		string[] done = AchievementManager.getinstance().Encode().Split(AchievementManager.SEPARATOR);

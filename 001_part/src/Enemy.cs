@@ -68,7 +68,6 @@ public class Enemy : SK_Actor
 
 		StatsStatic.getinstance().AddValue(StatsStatic.ID_KILL, 1);
 		AchievementManager.getinstance().CheckKillAchievement();
-		(context as SK_Game).AddScore(MiscConstants.GetGold(this));
 
 		SpawnItems();
 		NextExplosion();
