@@ -101,8 +101,12 @@ public class GameOverTests
 		RankUpScreen up = WaitFor<RankUpScreen>(play, 30);
 		Assert.Equal(TextFactory.getinstance().GetMsg(MineNor.GetIdFromRank(2)), up.rankTxt.text);
 		Assert.Contains("$50 ", up.startingGoldTxt.text);
-		play.Click(up, "ok");
+		// Taps on the game over's buttons below the rank-up screen do not reach them.
 		GameOverScreen over = Play.Open<GameOverScreen>();
+		play.Click(over, "retryBtn");
+		play.Click(over, "retryBtn");
+		Assert.NotEqual(FlashScreen.STATE_CLOSE, over.state);
+		play.Click(up, "ok");
 		string total = "$" + Utils.PutVirgules(p.goldTotal);
 		for (int i = 0; i < 100 && over.goldTotalTxt.text != total; i++) play.Wait(10);
 		Assert.Equal(total, over.goldTotalTxt.text);

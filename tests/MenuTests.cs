@@ -115,6 +115,8 @@ public class MenuTests
 		c.creditroll.y = -850; // the 800 high roll is just out of sight
 		play.Wait(1);
 		Assert.Equal(320, c.creditroll.y);
+		play.Click(title, "optionsBtn");
+		Assert.Null(Play.Open<OptionsScreen>());
 		play.Click(c, "back");
 		play.Wait(12);
 		Assert.Null(Play.Open<CreditsScreen>());

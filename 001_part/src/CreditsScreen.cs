@@ -17,6 +17,7 @@ public class CreditsScreen : SK_Screen
 		back.addEventListener(MouseEvent.MOUSE_DOWN, onClickBack);
 		this.PutBackToBeginning();
 		InitOkBtn(back);
+		BlockMouseInput();
 		Refresh();
 		DisplayObject background = panel.getChildByClassName(SK_Screen.BACK_BLEU_CLASSNAME);
 		if ((object) background != null) ResolutionManager.SetBackgroundScale(background);

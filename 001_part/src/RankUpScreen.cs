@@ -21,6 +21,7 @@ public class RankUpScreen : SK_Screen
 		this.rankAnim.visible = false;
 		this.animation.playChildren = false;
 		this.ok.addEventListener(MouseEvent.MOUSE_DOWN, this.onOk);
+		this.BlockMouseInput();
 		DisplayObject bkg = panel.getChildByClassName(SK_Screen.BACK_BLEU_CLASSNAME);
 		if (bkg != null)
 			ResolutionManager.SetBackgroundScale(bkg);
