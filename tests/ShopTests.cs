@@ -93,14 +93,17 @@ public class ShopTests
 		Play play = new Play("shop-sell").StartRun();
 		Shop2Screen s = Open(play, 50);
 		play.Click(s, "shopBtn");
+		play.Click(s, "shopPanel/item1"); // +1 fire rate
 		play.Click(s, "shopPanel/buyBtn");
 		Assert.Equal(0, H.gold);
+		Assert.Equal(12, G.hero.metaHero.metaWeapon.waitBetweenShot);
 		NoPopup(play);
 		play.Click(s, "inventoryBtn");
 		play.Click(s, "inventoryPanel/itemequipped0");
 		Assert.Equal("$37", Txt(s.inventoryPanel, "costTxt").text);
 		play.Click(s, "inventoryPanel/sellBtn");
 		Assert.Equal(37, H.gold);
+		Assert.Equal(13, G.hero.metaHero.metaWeapon.waitBetweenShot);
 		Assert.Equal(0, H.numUpgrade);
 		Assert.Equal("$37", s.ptsTxt.text);
 	}

@@ -149,6 +149,7 @@ public class MetaHeroProgress
 			// The item is refunded at its sellCost only if it was found; selling an unknown item
 			// changes nothing and returns false.
 			_gold.value += m.modelItem.sellCost;
+			SK_Game.instance.hero.Refresh();
 			ScreenManager.getinstance().RefreshAll();
 			return true;
 		}
