@@ -156,6 +156,8 @@ public class RunTests
 			{
 				Assert.Subset(died, new HashSet<string> { "Enemy1", "Enemy2" });
 				Assert.InRange(Cash(), 1, G.metaHero.gold);
+				MovieClip bar = (MovieClip)G.ingame.timeBar.getChildByName("bar");
+				Assert.Equal(bar.x + bar.width - 1, G.ingame.timeBar.getChildByName("barEdge").x);
 			}
 		}
 		Assert.Equal(kills + deaths, Stat(StatsStatic.ID_KILL));

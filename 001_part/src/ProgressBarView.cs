@@ -56,7 +56,7 @@ public class ProgressBarView : ObjectView
 		// Each frame closes 5% of the remaining gap by default, so the fill approaches the target
 		// but reaches it only asymptotically.
 		bar.scaleX += (_goto - bar.scaleX) * _speed;
-		barEdge.x = bar.x + bar.width * bar.scaleX - 1f;
+		barEdge.x = bar.x + bar.width - 1f;
 		if (!(_flash <= 0f))
 		{
 			_flash -= 0.1f;
