@@ -68,7 +68,7 @@ public class RunTests
 			play = new Play("run-steer-" + controls).StartRun(controls);
 			Application.platform = RuntimePlatform.Android;
 			if (controls == "touch") PlayerLoop.MouseDown(700, 450);
-			if (controls == "joystick") FF_Main.joyStick.position = new Vector2(1, -1);
+			if (controls == "joystick") PlayerLoop.MouseDown(225, 605); // the joystick's zone, low right
 			if (controls == "acc") Input.acceleration = new Vector3(-0.3f, -0.3f, 0);
 			Frames(play, 60);
 			// Each steers the boat down and right; the touch is the mouse held down.
