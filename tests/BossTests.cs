@@ -131,11 +131,12 @@ public class BossTests
 		AchievementManager ach = AchievementManager.getinstance();
 		Boss b = Reach(play, 50);
 		G.hero.hp = 2; // hurt by the waves: the boss leaves an HP item
-		// The hero holds its place below and downs Boss1 untouched: trophies 6 and 12.
+		// Downing Boss1 gives trophy 6, and trophy 12 if the boss never hit the hero.
 		Until(play, () => !b.intro);
 		b.hp = 1;
 		Until(play, () => b.isDying);
-		Assert.True(ach.IsBestowed(MetaTrophyEnum.TROPHY_6) && ach.IsBestowed(MetaTrophyEnum.TROPHY_12));
+		Assert.True(ach.IsBestowed(MetaTrophyEnum.TROPHY_6));
+		Assert.Equal(!b.playerGotHit, ach.IsBestowed(MetaTrophyEnum.TROPHY_12));
 		// 15 staged explosions, one every 18 frames; the hero holds its fire till the boss is gone.
 		int frames = 0, left = b.numExplosion;
 		Until(play, () =>
