@@ -1,146 +1,54 @@
 using System;
 
-/// A weapon, made by WeaponManager from a MetaWeapon. Its state lives on the meta: waitTime
-/// (frames before the next shot, counted down by UpdateCoolDownAndWait) and coolDown (1: full;
-/// each shot spends coolDownCost, it comes back by coolDownRegen a frame). The holder calls Shoot
-/// while it wants to fire and Unshoot otherwise; a shot fills metaAmmo and fires a copy of it.
+/// A weapon, made by WeaponManager from a MetaWeapon (its instanceType names the class). The holder
+/// calls Shoot while it wants to fire and Unshoot otherwise; SK_Weapon, the game's weapon, does the
+/// work behind each member.
 [Serializable]
-public class Weapon : FactoryObject
+public abstract class Weapon : FactoryObject
 {
-	private MovieClip _gunVisuel;
-	private bool _isShooting;
 	private double _ammoNbr = 1;
 	private double _totalAngle;
 	private double _totalDistance;
 
-	public Weapon()
-	{
-	}
+	public abstract void UpdateCoolDownAndWait();
 
-	public virtual void UpdateCoolDownAndWait()
-	{
-		if (!frameBetweenShotWaited) waitTime -= context.speedManager.GetSpeed();
-		if (coolDown < 1) coolDown = Math.min(1, coolDown + context.speedManager.GetSpeed() * metaWeapon.coolDownRegen);
-	}
+	public abstract void Shoot(Actor owner, int px, int py);
 
-	public virtual void Shoot(Actor owner, int px, int py)
-	{
-		Shoot(owner, px, py, 0, 0, null);
-	}
+	public abstract void Shoot(Actor owner, int px, int py, int vx);
 
-	public virtual void Shoot(Actor owner, int px, int py, int vx)
-	{
-		Shoot(owner, px, py, vx, 0, null);
-	}
+	public abstract void Shoot(Actor owner, int px, int py, int vx, int vy);
 
-	public virtual void Shoot(Actor owner, int px, int py, int vx, int vy)
-	{
-		Shoot(owner, px, py, vx, vy, null);
-	}
+	public abstract void Shoot(Actor owner, int px, int py, int vx, int vy, MovieClip endOfGun);
 
-	/// Fires from (px, py) at speed (vx, vy) when the weapon can, else stops shooting.
-	public virtual void Shoot(Actor owner, int px, int py, int vx, int vy, MovieClip endOfGun)
-	{
-		MetaAmmo metaAmmo = metaWeapon.metaAmmo;
-		metaAmmo.owner = owner as IHeurtableContainer;
-		metaAmmo.metaLayer = owner.layer.metaLayer;
-		if (owner.metaInfo is MetaActor) metaAmmo.targetTeam = (owner.metaInfo as MetaActor).targetTeam;
-		metaAmmo.x = px;
-		metaAmmo.y = py;
-		metaAmmo.vx = vx;
-		metaAmmo.vy = vy;
-		if (!canShoot)
-		{
-			Unshoot();
-			return;
-		}
-		UpdateCoolDownAndWait();
-		ShootAmmo(endOfGun);
-	}
+	protected abstract void ShootAmmo();
 
-	protected virtual void ShootAmmo()
-	{
-		ShootAmmo(null);
-	}
+	protected abstract void ShootAmmo(MovieClip endOfGun);
 
-	/// Starts the wait, spends the cool-down and fires one shot.
-	protected virtual void ShootAmmo(MovieClip endOfGun)
-	{
-		_isShooting = true;
-		waitTime = metaWeapon.waitBetweenShot;
-		coolDown -= metaWeapon.coolDownCost * context.speedManager.GetSpeed();
-		context.ammoManager.CreateAmmo(metaWeapon.metaAmmo.clone() as MetaAmmo);
-	}
+	public abstract void Unshoot();
 
-	public virtual void Unshoot()
-	{
-		Unshoot(true);
-	}
+	public abstract void Unshoot(bool stopSound);
 
-	public virtual void Unshoot(bool stopSound)
-	{
-		if (stopSound) DestroySound();
-		UpdateCoolDownAndWait();
-		_isShooting = false;
-	}
+	public abstract void DestroySound();
 
-	public virtual void DestroySound()
-	{
-	}
+	public abstract bool canShoot { get; }
 
-	public virtual bool canShoot
-	{
-		get { return frameBetweenShotWaited && enoughCoolDown && canStartShooting; }
-	}
+	public abstract bool frameBetweenShotWaited { get; }
 
-	public virtual bool frameBetweenShotWaited
-	{
-		get { return !(waitTime > 0); }
-	}
+	public abstract bool enoughCoolDown { get; }
 
-	public virtual bool enoughCoolDown
-	{
-		get { return !(coolDown < metaWeapon.coolDownCost); }
-	}
+	public abstract bool canStartShooting { get; }
 
-	public virtual bool canStartShooting
-	{
-		get { return _isShooting || !(coolDown < metaWeapon.coolDownMinToStartShooting); }
-	}
+	public abstract double coolDown { get; set; }
 
-	public virtual double coolDown
-	{
-		get { return metaWeapon.coolDown; }
-		set { metaWeapon.coolDown = (float)value; }
-	}
+	public abstract double waitTime { get; set; }
 
-	public virtual double waitTime
-	{
-		get { return metaWeapon.waitTime; }
-		set { metaWeapon.waitTime = (float)value; }
-	}
+	public abstract MetaWeapon metaWeapon { get; }
 
-	public virtual MetaWeapon metaWeapon
-	{
-		get { return metaInfo as MetaWeapon; }
-	}
+	public abstract MetaMKWeapon metaMKWeapon { get; }
 
-	public virtual MetaMKWeapon metaMKWeapon
-	{
-		get { return metaInfo as MetaMKWeapon; }
-	}
+	public abstract MovieClip gunVisuel { get; set; }
 
-	public virtual MovieClip gunVisuel
-	{
-		get { return _gunVisuel; }
-		set { _gunVisuel = value; }
-	}
-
-	public virtual bool isShooting
-	{
-		get { return _isShooting; }
-		set { _isShooting = value; }
-	}
+	public abstract bool isShooting { get; set; }
 
 	/// Shots per trigger, and how they spread: over an angle (degrees) or along a line (pixels).
 	public virtual double ammoNbr
