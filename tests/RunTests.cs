@@ -61,6 +61,11 @@ public class RunTests
 		// the boat stops 50 short of the view's edge.
 		Assert.Equal(960f, G.camera.GetX());
 		Assert.Equal(960f + 576 - 50, G.hero.px);
+		// Turned back left, the boat faces left and its wake is mirrored to match.
+		PlayerLoop.MouseMove(20, 330);
+		Frames(play, 30);
+		BoatView boat = (BoatView)typeof(Hero).GetField("_boatView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(G.hero);
+		Assert.Equal((-1.0, -1.0), (boat.boat.scaleX, boat.waterFx.animation.scaleX));
 
 		// On a phone, with the controls chosen on the controls screen (the host is reset each run).
 		foreach (string controls in new[] { "touch", "joystick", "acc" })

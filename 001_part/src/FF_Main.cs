@@ -738,7 +738,7 @@ public class BoatView : AnimationView
             _realRot = 20;
        
         // Stores the facing from before this update so a change of side can be found further down.
-        _lastSide = (int)visual.scaleX;
+        _lastSide = (int)boat.scaleX;
 
 
 
@@ -786,13 +786,13 @@ public class BoatView : AnimationView
         if (_waterFx.animation.currentFrame >= _waterFx.animation.totalFrames - 1) _waterFx.animation.SetCurrentFrame(29);
         // On a change of facing the wake restarts from frame 1 (only while tilting is on) and is
         // mirrored to match the boat.
-        if (_lastSide != visual.scaleX)
+        if (_lastSide != boat.scaleX)
         {
             if (_rotate)
                 _waterFx.animation.SetCurrentFrame(1);
 
-            if (_waterFx.animation.scaleX > 0 && visual.scaleX < 0) _waterFx.animation.scaleX *= -1;
-            else if (_waterFx.animation.scaleX < 0 && visual.scaleX > 0) _waterFx.animation.scaleX *= -1;
+            if (_waterFx.animation.scaleX > 0 && boat.scaleX < 0) _waterFx.animation.scaleX *= -1;
+            else if (_waterFx.animation.scaleX < 0 && boat.scaleX > 0) _waterFx.animation.scaleX *= -1;
         }
 
         _waterFx.px = _actor.px;
