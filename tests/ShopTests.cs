@@ -162,6 +162,7 @@ public class ShopTests
 		play.Click(s, "cancelBtn");
 		play.Wait(20);
 		Assert.NotNull(Play.Open<BackToGameScreen>());
+		Assert.Null(GameObject.Find("housead(Clone)"));
 		Assert.True(G.paused);
 		// No shop during the countdown.
 		play.Click(Play.Open<IngameScreen>(), "shopBtn");

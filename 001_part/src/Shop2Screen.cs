@@ -25,8 +25,8 @@ public class Shop2Screen : SK_Screen
 	public override void Init(MetaObject metaInfo, Game context)
 	{
 		Debug.Log("show shop menu");
-		// The "housead" resource is instantiated on open and found by name and destroyed again in
-		// onCancel.
+		// The "housead" resource is instantiated on open and found by its copy's name and destroyed
+		// again in onCancel.
 		UnityEngine.Object.Instantiate(Resources.Load("housead"));
 		base.Init(metaInfo, context);
 		this.cancelBtn.addEventListener(MouseEvent.MOUSE_DOWN, this.onCancel);
@@ -126,7 +126,7 @@ public class Shop2Screen : SK_Screen
 	public virtual void onCancel(MouseEvent e)
 	{
 		Debug.Log("stop shop menu");
-		UnityEngine.Object.Destroy(GameObject.Find("housead"));
+		UnityEngine.Object.Destroy(GameObject.Find("housead(Clone)"));
 		// exclude from CloseBackToGame call
 		if (this is StoreScreen)
 		{
