@@ -252,7 +252,7 @@ public class DisplayObjectRenderer : MonoBehaviour
         _tempVecNW.x = xUpperLeft;
         _tempVecNW.y = yUpperLeft;
         _tempVecSE.x = (xUpperLeft + desiredWidth);
-        _tempVecSE.y = (yUpperLeft + desiredHeight);
+        _tempVecSE.y = (yUpperLeft - desiredHeight);
         _tempVecSE = matrix.MultiplyPoint3x4(_tempVecSE);
         _tempVecNW = matrix.MultiplyPoint3x4(_tempVecNW);
         int xWidth = (int)(_tempVecSE.x - _tempVecNW.x);
@@ -267,7 +267,7 @@ public class DisplayObjectRenderer : MonoBehaviour
 
         vecAux = c.boxCollider.center;
         vecAux.x = (_tempVecSE.x) - xWidth * 0.5f;
-        vecAux.y = (_tempVecNW.y) + yHeight * 0.5f;
+        vecAux.y = (_tempVecNW.y) - yHeight * 0.5f;
         vecAux.z = depth;
         c.boxCollider.center = vecAux;
     }
