@@ -42,17 +42,26 @@ public class ShopTests
 	public void TabsShowOnePanelEach()
 	{
 		Play play = new Play("shop-tabs").StartRun();
-		Shop2Screen s = Open(play, 0);
-		bool[] Panels() => new[] { s.inventoryPanel.visible, s.shopPanel.visible, s.shipPanel.visible, s.extraPanel.visible };
-		Assert.Equal(new[] { true, false, false, false }, Panels());
-		play.Click(s, "shopBtn");
-		Assert.Equal(new[] { false, true, false, false }, Panels());
-		Assert.Equal(2, s.shopBtn.currentFrame);
-		play.Click(s, "shipBtn");
-		Assert.Equal(new[] { false, false, true, false }, Panels());
-		play.Click(s, "inventoryBtn");
-		Assert.Equal(new[] { true, false, false, false }, Panels());
-		Assert.Equal(1, s.shopBtn.currentFrame);
+		// One shop item fewer than the panel's 20 item buttons: the spare button is hidden.
+		UnityScript.Lang.Array inv = MetaShopItem.GetShopInv();
+		object last = inv[inv.length - 1];
+		inv.RemoveAt(inv.length - 1);
+		try
+		{
+			Shop2Screen s = Open(play, 0);
+			bool[] Panels() => new[] { s.inventoryPanel.visible, s.shopPanel.visible, s.shipPanel.visible, s.extraPanel.visible };
+			Assert.Equal(new[] { true, false, false, false }, Panels());
+			play.Click(s, "shopBtn");
+			Assert.Equal(new[] { false, true, false, false }, Panels());
+			Assert.Equal(2, s.shopBtn.currentFrame);
+			Assert.Equal((true, false), (s.shopPanel.getChildByName("item18").visible, s.shopPanel.getChildByName("item19").visible));
+			play.Click(s, "shipBtn");
+			Assert.Equal(new[] { false, false, true, false }, Panels());
+			play.Click(s, "inventoryBtn");
+			Assert.Equal(new[] { true, false, false, false }, Panels());
+			Assert.Equal(1, s.shopBtn.currentFrame);
+		}
+		finally { inv.push(last); }
 	}
 
 	[Fact]

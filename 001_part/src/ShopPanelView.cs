@@ -37,13 +37,13 @@ public class ShopPanelView : ObjectView
 		
 		// An owned selected item is hidden first, so the loop below moves the selection away from
 		// it.
-		if (_inv.selectedView.metaItem.modelItem.isOwned)
+		if (_inv.selectedView.metaItem == null || _inv.selectedView.metaItem.modelItem.isOwned)
 			_inv.selectedView.visual.visible = false;
 		
 		for (int i = 0; i < _inv.views.length; ++i) {
 			ShopItemView v = _inv.views[i] as ShopItemView;
 			
-			v.visual.visible = !v.metaItem.modelItem.isOwned;
+			v.visual.visible = v.metaItem != null && !v.metaItem.modelItem.isOwned;
 			
 			// While the selected button stays hidden, each visited item is selected in turn, so
 			// the selection moves to the next item.
