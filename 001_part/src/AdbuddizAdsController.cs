@@ -11,6 +11,7 @@ public class AdbuddizAdsController : IAdsController
 		_adBuddizListener = gameObject.AddComponent(typeof(AdBuddizListener)) as AdBuddizListener;
 		// This is a static event, so every instance adds one more handler and one more GameObject.
 		AdBuddizListener.didFailToLoadInterstitialEvent += onFailInterstitial;
+		AdBuddizListener.didShowInterstitialEvent += onFinishInterstitial;
 	}
 	public virtual void Connect(MovieClip root, Callback success, Callback error){
 		if(success != null) success.DoCallback();
@@ -36,5 +37,9 @@ public class AdbuddizAdsController : IAdsController
 		Debug.Log("Fail to load interstitial");
 		if(_error != null)
 			_error.DoCallback();
+	}
+	private void onFinishInterstitial(){
+		if(_success != null)
+			_success.DoCallback();
 	}
 }

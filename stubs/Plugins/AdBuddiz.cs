@@ -11,5 +11,6 @@ public class AdBuddizListener : MonoBehaviour
 {
 #pragma warning disable CS0067 // never raised: the service never connects
     public static event Action didFailToLoadInterstitialEvent;
+    public static event Action didShowInterstitialEvent;
 #pragma warning restore CS0067
 }
