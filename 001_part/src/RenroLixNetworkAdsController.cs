@@ -127,21 +127,15 @@ public class RenroLixNetworkAdsController : IAdsController
 		// by a retry.
 		if(failed != null)
 			failed.DoCallback();
-		if(errorInARow < 3){
+		if(errorInARow++ < 3){
 			//show next interstital
 			MetaAdsController ad = null;
-			// Steps back one slot with wraparound to reach the network that just failed. It is
-			// used only for the log.
-			if(lastNetworkShownIndex == 0){
-				ad =  _adsControllerArray[_adsControllerArray.Length - 1];
-			}else{
-				ad =  _adsControllerArray[lastNetworkShownIndex - 1];
-			}
+			// The last shown index is the network that just failed. It is used only for the log.
+			ad =  _adsControllerArray[lastNetworkShownIndex];
 			Debug.Log("Ads Failed : " + ad.adController.getnameOfSystem());
 			// Zeroing the block lets the retry bypass the throttle.
 			showInterstitialBlock = 0;
 			Showinterstitial(success , failed);
 		}
-		errorInARow++;
 	}
 }
