@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The GameObject and behaviour are created on the first start(). stop() and reset() do nothing
-/// before that.
+/// The GameObject and behaviour are created on the first start(). stop(), reset() and Destroy()
+/// do nothing to them before that.
 /// </summary>
 public class Timer {
 	private GameObject _goSource;
@@ -24,7 +24,8 @@ public class Timer {
 	/// Clearing _goCreated makes the next start() build a new GameObject.
 	/// </summary>
 	public virtual void Destroy(){
-		_timerBehavior.DisposeTimer();
+		if(_goCreated)
+			_timerBehavior.DisposeTimer();
 		_goSource = null;
 		_timerBehavior = null;
 		_goCreated = false;
