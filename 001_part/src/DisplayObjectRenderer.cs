@@ -422,7 +422,7 @@ public class DisplayObjectRenderer : MonoBehaviour
             meta.transform.localScale = localScale;
 
 
-            float scaleY = txt.transform.scaleXFromMatrix;
+            float scaleY = txt.transform.scaleYFromMatrix;
             localScale = meta.transform.localScale;
             localScale.y = scaleY;
             meta.transform.localScale = localScale;

@@ -721,8 +721,7 @@ public class MetaHeroProgress
 	{
 		get
 		{
-			// This is true when nothing is equipped, the reverse of what its name says.
-			return this.numUpgrade <= 0;
+			return this.numUpgrade > 0;
 		}
 	}
 	

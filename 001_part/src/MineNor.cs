@@ -524,7 +524,7 @@ public class MineNor : TextFactory
 		LANGUAGE_CN.AddText( ID_TROPHY_DESC_12 , "毫发无损地打败了第一个BOSS" );
 		LANGUAGE_CN.AddText( ID_TROPHY_DESC_13 , "毫发无损地打败了第二个BOSS" );
 		LANGUAGE_CN.AddText( ID_TROPHY_DESC_14 , "毫发无损地打败了第三个BOSS" );
-		LANGUAGE_CN.AddText( ID_TROPHY_DESC_15 , "参观了赞助商的网站" );
+		LANGUAGE_CN.AddText( ID_TROPHY_DESC_15 , "毫发无损地打败了第四个BOSS" );
 		LANGUAGE_CN.AddText( ID_TROPHY_DESC_16 , "打了3盘游戏" );
 		LANGUAGE_CN.AddText( ID_TROPHY_DESC_17 , "打了5盘游戏" );
 		LANGUAGE_CN.AddText( ID_TROPHY_DESC_18 , "打了8盘游戏" );

@@ -48,13 +48,15 @@ public class SK_Actor : Actor, IHeurtableContainer {
     }
     public override void TalkWithId(int msg) => this.Talk((string) TextFactory.getinstance().GetMsg((int) msg));
     /// <summary>
-    /// The collider and behavior are released before base.Destroy, while layer, context and
-    /// metaMKActor are still usable.
+    /// The collider, behavior and speech bubble are released before base.Destroy, while layer,
+    /// context and metaMKActor are still usable.
     /// </summary>
     public override void Destroy() {
         SK_Actor self = this;
         self.RemoveCol();
         self.DestroyBehavior();
+        if (((object) _philactere) != null) context.gameEffectManager.DestroyGameEffect((Actor) _philactere);
+        _philactere = (GameEffect) null;
         base.Destroy();
         _isDead = (bool) true;
     }

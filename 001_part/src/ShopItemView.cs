@@ -30,7 +30,7 @@ public class ShopItemView : ObjectView
 			itemIconMc.visible = true;
 			itemIconMc.gotoAndStop(_metaItem.modelItem.frame);
 			
-			// Unavailable items are tinted dark and stop taking mouse input.
+			// Unavailable items are tinted dark and stop taking mouse input; available ones take it again.
 			if (!_metaItem.modelItem.available) {
 				
 				Utils.SetColor2(visual,0x222222);
@@ -38,6 +38,7 @@ public class ShopItemView : ObjectView
 			} else {
 				Utils.SetColor(visual);
 				visual.alpha = 1;
+				visual.mouseEnabled = true;
 			}
 		}
 	}

@@ -82,6 +82,14 @@ public class Transform2D
 		get { return Mathf.Sqrt(concatenedMatrix.m00 * concatenedMatrix.m00 + concatenedMatrix.m10 * concatenedMatrix.m10); }
 	}
 
+	/// <summary>
+	/// Vertical scale of the concatenated matrix (length of its second column).
+	/// </summary>
+	public float scaleYFromMatrix
+	{
+		get { return Mathf.Sqrt(concatenedMatrix.m01 * concatenedMatrix.m01 + concatenedMatrix.m11 * concatenedMatrix.m11); }
+	}
+
 	public void CalcMatrix()
 	{
 		double rad = -_rotation * System.Math.PI / 180.0;
