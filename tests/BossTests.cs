@@ -53,6 +53,18 @@ public class BossTests
 		return BossOf();
 	}
 
+	/// <summary>The final boss reached and its first form (Boss3) killed: Boss4, left at 1 hp.</summary>
+	static Boss Boss4AtOneHp(Play play)
+	{
+		Boss b = Reach(play, 250);
+		Until(play, () => !b.intro);
+		b.hp = 1;
+		Until(play, () => BossOf() is Boss4);
+		b = BossOf();
+		b.hp = 1;
+		return b;
+	}
+
 	static void UntilShown(Play play, MetaTrophy t)
 	{
 		Assert.True(AchievementManager.getinstance().IsBestowed(t));
@@ -182,12 +194,7 @@ public class BossTests
 	public void FirstBoss4KillCompletesTheGameThenCreditsThenPlayResumes()
 	{
 		Play play = Begin("boss-completed");
-		Boss b = Reach(play, 250);
-		Until(play, () => !b.intro);
-		b.hp = 1;
-		Until(play, () => BossOf() is Boss4);
-		b = BossOf();
-		b.hp = 1;
+		Boss b = Boss4AtOneHp(play);
 		Until(play, () => b.isDying);
 		UntilShown(play, MetaTrophyEnum.TROPHY_9);
 		Until(play, () => Play.Open<GameCompletedScreen>() != null);
@@ -216,12 +223,7 @@ public class BossTests
 	{
 		// A player who completed the game in an earlier run (trophy 9) meets Boss4 again.
 		Play play = Begin("boss-again", true);
-		Boss b = Reach(play, 250);
-		Until(play, () => !b.intro);
-		b.hp = 1;
-		Until(play, () => BossOf() is Boss4);
-		b = BossOf();
-		b.hp = 1;
+		Boss b = Boss4AtOneHp(play);
 		Until(play, () => BossOf() == null);
 		play.Wait(1);
 		Assert.Null(Play.Open<GameCompletedScreen>());
