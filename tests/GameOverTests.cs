@@ -99,7 +99,7 @@ public class GameOverTests
 		Assert.False(SK_Game.instance.isInit);
 
 		RankUpScreen up = WaitFor<RankUpScreen>(play, 30);
-		Assert.Equal(TextFactory.getinstance().GetMsg(MineNor.GetIdFromRank(2)), up.rankTxt.text);
+		Assert.Equal(TextFactory.getinstance().GetMsg(SK_TextFactory.GetIdFromRank(2)), up.rankTxt.text);
 		Assert.Contains("$50 ", up.startingGoldTxt.text);
 		// Taps on the game over's buttons below the rank-up screen do not reach them.
 		GameOverScreen over = Play.Open<GameOverScreen>();

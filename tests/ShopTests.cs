@@ -73,7 +73,7 @@ public class ShopTests
 		TextField cost = Txt(s.shopPanel, "costTxt");
 		TextField desc = Txt(s.shopPanel.getChildByName("shopItemDetailsVisual") as MovieClip, "descTxt");
 		play.Click(s, "shopPanel/item1");
-		Assert.Equal(Msg(MineNor.ID_COST) + ": $50", cost.text);
+		Assert.Equal(Msg(SK_TextFactory.ID_COST) + ": $50", cost.text);
 		Assert.Equal(0, cost.textColor);
 		Assert.Equal(ModelItemEnum.ITEM_DEF_1.descStr, desc.text);
 		// Tier 2 is locked until trophy 6: its button takes no click.
@@ -88,10 +88,10 @@ public class ShopTests
 		Assert.False(s.shopPanel.getChildByName("item1").visible);
 		Assert.Equal(0xaa0000, cost.textColor);
 		play.Click(s, "shopPanel/buyBtn");
-		Assert.Equal(Msg(MineNor.ID_QUESTION_NOT_ENOUGH_MONEY), Answer(play, "ok"));
+		Assert.Equal(Msg(SK_TextFactory.ID_QUESTION_NOT_ENOUGH_MONEY), Answer(play, "ok"));
 		H.gold = 1000;
 		play.Click(s, "shopPanel/buyBtn");
-		Assert.Equal(Msg(MineNor.ID_QUESTION_INVENTORY_FULL), Answer(play, "ok"));
+		Assert.Equal(Msg(SK_TextFactory.ID_QUESTION_INVENTORY_FULL), Answer(play, "ok"));
 		Assert.Equal(1000, H.gold);
 		Assert.Equal(1, H.numUpgrade);
 	}
@@ -123,7 +123,7 @@ public class ShopTests
 		Play play = new Play("shop-ship").StartRun();
 		Shop2Screen s = Open(play, 100);
 		play.Click(s, "shipBtn");
-		Assert.Equal(Msg(MineNor.ID_COST) + " : $100", Txt(s.shipPanel, "costTxt").text);
+		Assert.Equal(Msg(SK_TextFactory.ID_COST) + " : $100", Txt(s.shipPanel, "costTxt").text);
 		double hp = G.hero.hp;
 		play.Click(s, "shipPanel/buyBtn");
 		play.Wait(20);
@@ -137,7 +137,7 @@ public class ShopTests
 		play.Wait(20);
 		Assert.Null(Play.Open<ShipUpgradeScreen>());
 		play.Click(s, "shipPanel/buyBtn");
-		Assert.Equal(Msg(MineNor.ID_QUESTION_NOT_ENOUGH_MONEY), Answer(play, "ok"));
+		Assert.Equal(Msg(SK_TextFactory.ID_QUESTION_NOT_ENOUGH_MONEY), Answer(play, "ok"));
 		Assert.Equal(2, H.ship.crntLevel);
 	}
 
@@ -152,7 +152,7 @@ public class ShopTests
 		Assert.True(o.mainMenuBtn.visible);
 		Assert.NotNull(Play.Open<Shop2Screen>());
 		play.Click(o, "mainMenuBtn");
-		Assert.Equal(Msg(MineNor.ID_QUESTION_QUIT), Answer(play, "yes"));
+		Assert.Equal(Msg(SK_TextFactory.ID_QUESTION_QUIT), Answer(play, "yes"));
 		play.Wait(20);
 		Assert.NotNull(Play.Open<TitleScreen>());
 		Assert.Null(Play.Open<Shop2Screen>());

@@ -79,7 +79,7 @@ public class AchPopupScreen : OpenCloseScreen
     {
         base.Refresh();
         achDesc.text = TextFactory.getinstance().GetMsg(_metaAch.descId);
-        bonusTxt.text = TextFactory.getinstance().GetMsg(MineNor.ID_BONUS)+": $" + _metaAch.numGold;
+        bonusTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_BONUS)+": $" + _metaAch.numGold;
     }
 
 

@@ -159,7 +159,7 @@ public class ExtraPanelView : ObjectView
 
 	private void onFailed()
 	{
-		FF_Main.ShowMsgBox(MineNor.ID_INAPP_FAILED);
+		FF_Main.ShowMsgBox(SK_TextFactory.ID_INAPP_FAILED);
 		_shop.Refresh();
 	}
 }

@@ -25,7 +25,7 @@ public class FF_Main : MainGame
     {
 
         _game = new SK_Game(this);
-        TextFactory.CreateInstance(new MineNor());
+        TextFactory.CreateInstance(new SK_TextFactory());
 
         _animMgr = new AnimationManager(new SK_AnimationFactory());
         _jukeBox = new Jukebox(new SK_SfxFactory());
@@ -128,7 +128,7 @@ public class FF_Main : MainGame
 
     void FailTransaction()
     {
-        ShowMsgBox(MineNor.ID_INAPP_FAILED);
+        ShowMsgBox(SK_TextFactory.ID_INAPP_FAILED);
         ScreenManager.getinstance().RefreshAll();
     }
 
@@ -199,7 +199,7 @@ public class FF_Main : MainGame
     protected override void onItemPurchasedSuccess()
     {
         ScreenManager.getinstance().CreateFlashScreen(16777215, 5);
-        ShowMsgBox(MineNor.ID_INAPP_SUCCESS);
+        ShowMsgBox(SK_TextFactory.ID_INAPP_SUCCESS);
         if (game.isInit && ((SK_Game)game).metaHero != null)
         {
             // Hero gold is credited only when a game with a hero is running; the purchase is still

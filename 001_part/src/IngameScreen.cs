@@ -77,8 +77,8 @@ public class IngameScreen : FlashScreen
 	{
 		// Without a meta hero the cash shows 0; otherwise the gold is cut to an int before
 		// formatting.
-		if (_context.metaHero == null) cashTxt.text = TextFactory.getinstance().GetMsg(MineNor.ID_CASH) + "$" + "0";
-		 else cashTxt.text = TextFactory.getinstance().GetMsg(MineNor.ID_CASH) + "$" + Utils.PutVirgules((int) _context.metaHero.gold);
+		if (_context.metaHero == null) cashTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_CASH) + "$" + "0";
+		 else cashTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_CASH) + "$" + Utils.PutVirgules((int) _context.metaHero.gold);
 	}
 
 	public virtual void RefreshTime ()

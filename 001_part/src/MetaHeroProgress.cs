@@ -78,7 +78,7 @@ public class MetaHeroProgress
 	{
 		if (!this.EnoughMoney(m))
 		{
-			FF_Main.ShowMsgBox(MineNor.ID_QUESTION_NOT_ENOUGH_MONEY);
+			FF_Main.ShowMsgBox(SK_TextFactory.ID_QUESTION_NOT_ENOUGH_MONEY);
 			return false;
 		}
 		
@@ -86,7 +86,7 @@ public class MetaHeroProgress
 		// capacity.
 		if (m != this.ship && !this.EnoughCapacity())
 		{
-			FF_Main.ShowMsgBox(MineNor.ID_QUESTION_NOT_ENOUGH_PLACE);
+			FF_Main.ShowMsgBox(SK_TextFactory.ID_QUESTION_NOT_ENOUGH_PLACE);
 			return false;
 		}
 		
@@ -103,13 +103,13 @@ public class MetaHeroProgress
 	{
 		if (!this.EnoughMoney2(m))
 		{
-			FF_Main.ShowMsgBox(MineNor.ID_QUESTION_NOT_ENOUGH_MONEY);
+			FF_Main.ShowMsgBox(SK_TextFactory.ID_QUESTION_NOT_ENOUGH_MONEY);
 			return false;
 		}
 		
 		if (!EnoughSpaceInInventory())
 		{
-			FF_Main.ShowMsgBox(MineNor.ID_QUESTION_INVENTORY_FULL);
+			FF_Main.ShowMsgBox(SK_TextFactory.ID_QUESTION_INVENTORY_FULL);
 			return false;
 		}
 		

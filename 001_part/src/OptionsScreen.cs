@@ -119,7 +119,7 @@ public class OptionsScreen : SK_Screen
 
 	public virtual void onClickMenu(MouseEvent e)
 	{
-		FF_Main.ShowMsgBox(MineNor.ID_QUESTION_QUIT, new Callback(onBackToMenuYes, this, null));
+		FF_Main.ShowMsgBox(SK_TextFactory.ID_QUESTION_QUIT, new Callback(onBackToMenuYes, this, null));
 	}
 
 	public virtual void onBackToMenuYes()

@@ -244,19 +244,19 @@ public class OptionsWidget : ObjectView
 		// Any other controls id leaves the previous label text.
 		if (controlsId == SK_VersionInfo.TYPE_TOUCH)
 		{
-			qualityTxt.text = TextFactory.getinstance().GetMsg(MineNor.ID_AUTO_TOUCH_0);
+			qualityTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_TOUCH_0);
 		}
 		else if (controlsId == SK_VersionInfo.TYPE_JOYSTICK)
 		{
-			qualityTxt.text = TextFactory.getinstance().GetMsg(MineNor.ID_AUTO_JOYSTICK_0);
+			qualityTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_JOYSTICK_0);
 		}
 		else if (controlsId == SK_VersionInfo.TYPE_ACC)
 		{
-			qualityTxt.text = TextFactory.getinstance().GetMsg(MineNor.ID_AUTO_ACCELEROMETER_0);
+			qualityTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_ACCELEROMETER_0);
 		}
 		SK_GamePrefs sK_GamePrefs = (FileManager.getinstance().gamePrefs as SK_GamePrefs);
-		musicTxt.text = ((!sK_GamePrefs.musicOn) ? TextFactory.getinstance().GetMsg(MineNor.ID_AUTO_OFF_0) : TextFactory.getinstance().GetMsg(MineNor.ID_AUTO_ON_0));
-		sfxTxt.text = ((!sK_GamePrefs.soundOn) ? TextFactory.getinstance().GetMsg(MineNor.ID_AUTO_OFF_0) : TextFactory.getinstance().GetMsg(MineNor.ID_AUTO_ON_0));
+		musicTxt.text = ((!sK_GamePrefs.musicOn) ? TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_OFF_0) : TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_ON_0));
+		sfxTxt.text = ((!sK_GamePrefs.soundOn) ? TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_OFF_0) : TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_ON_0));
 		// Calibrate is shown only in accelerometer mode.
 		calibrateBtn.visible = SK_VersionInfo.IsControlAcc();
 	}

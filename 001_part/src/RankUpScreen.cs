@@ -69,8 +69,8 @@ public class RankUpScreen : SK_Screen
 		base.Refresh();
 		// The bonus message has an "[x]" placeholder that is replaced by the gold amount. For
 		// example, with a bonus of 500, "+[x] gold" becomes "+500 gold".
-		rankTxt.text = (TextFactory.getinstance().GetMsg(MineNor.GetIdFromRank(_rank)));
-		string tmp = TextFactory.getinstance().GetMsg(MineNor.ID_AUTO_RANK_BONUS);
+		rankTxt.text = (TextFactory.getinstance().GetMsg(SK_TextFactory.GetIdFromRank(_rank)));
+		string tmp = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_RANK_BONUS);
 		int gold = MiscConstants.GetRankUpgradeBonusAt(_rank);
 		tmp = FlashUtils.mySplit(tmp, "[x]").join(Boo.Lang.Runtime.RuntimeServices.op_Addition(gold, string.Empty));
 		startingGoldTxt.text = tmp;

@@ -38,8 +38,8 @@ public class RankView : ObjectView
 		lvlProgressTxt.text = string.Empty;
 		lvlProgressTxt.y += 10f;
 		newHighScore.visible = false;
-		lvlTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(MineNor.ID_AUTO_LEVEL_0), " "), _progressUpgrade.crntLevel);
-		rankTxt.text = TextFactory.getinstance().GetMsg(MineNor.GetIdFromRank(_progressUpgrade.crntLevel));
+		lvlTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_LEVEL_0), " "), _progressUpgrade.crntLevel);
+		rankTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.GetIdFromRank(_progressUpgrade.crntLevel));
 		_highscore = SK_GameProgress.getgameProgess().highscore;
 	}
 
@@ -139,7 +139,7 @@ public class RankView : ObjectView
 			_bonus -= num4;
 			_bonusGiven += num4;
 			_progressView.SmallFlash();
-			scoreTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(MineNor.ID_AUTO_SCORE_0), "$"), Utils.PutVirgules(_bonusGiven));
+			scoreTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_SCORE_0), "$"), Utils.PutVirgules(_bonusGiven));
 			allCoins.gotoAndStop(num5);
 			coinAnim.visible = (_bonus > 0);
 			coinAnim.gotoAndStop(1);
@@ -151,18 +151,18 @@ public class RankView : ObjectView
 			{
 				newHighScore.visible = true;
 			}
-			highscoreTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(MineNor.ID_AUTO_HIGHSCORES_0), ": $"), Utils.PutVirgules(num6));
+			highscoreTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_HIGHSCORES_0), ": $"), Utils.PutVirgules(num6));
 		}
 		if (_progressUpgrade.isMaxed)
 		{
-			lvlTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(MineNor.ID_AUTO_LEVEL_0), " "), TextFactory.getinstance().GetMsg(MineNor.ID_MAXED));
-			lvlProgressTxt.text = TextFactory.getinstance().GetMsg(MineNor.ID_MAXED);
+			lvlTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_LEVEL_0), " "), TextFactory.getinstance().GetMsg(SK_TextFactory.ID_MAXED));
+			lvlProgressTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_MAXED);
 		}
 		else
 		{
-			lvlTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(MineNor.ID_AUTO_LEVEL_0), " "), _progressUpgrade.crntLevel);
+			lvlTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_LEVEL_0), " "), _progressUpgrade.crntLevel);
 		}
-		rankTxt.text = TextFactory.getinstance().GetMsg(MineNor.GetIdFromRank(_progressUpgrade.crntLevel));
+		rankTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.GetIdFromRank(_progressUpgrade.crntLevel));
 	}
 
 	public virtual MovieClip lvlBar => visual.getChildByName("lvlBar") as MovieClip;

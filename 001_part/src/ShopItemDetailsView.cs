@@ -49,7 +49,7 @@ public class ShopItemDetailsView : ObjectView
 			this.visual.visible = true;
 		
 		descTxt.text = _metaItem.modelItem.descStr;
-		costTxt.text = TextFactory.getinstance().GetMsg(MineNor.ID_COST) + ": $" + _metaItem.modelItem.cost;
+		costTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_COST) + ": $" + _metaItem.modelItem.cost;
 		
 		// Affordable prices are shown in black, unaffordable ones in dark red.
 		if (metaHero.EnoughMoney2(_metaItem.modelItem))

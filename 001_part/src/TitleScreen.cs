@@ -252,7 +252,7 @@ public class TitleScreen : SK_Screen
 
 	private void onErase(MouseEvent @event)
 	{
-		FF_Main.ShowMsgBox(MineNor.ID_QUESTION_ERASE_ALL, new Callback(new js_action(this.onEraseYes), this, null));
+		FF_Main.ShowMsgBox(SK_TextFactory.ID_QUESTION_ERASE_ALL, new Callback(new js_action(this.onEraseYes), this, null));
 	}
 
 	/// <summary>

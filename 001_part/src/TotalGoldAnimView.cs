@@ -89,7 +89,7 @@ public class TotalGoldAnimView : ObjectView
 		int num = 0;
 		if (_achBonus > 0)
 		{
-			bonusTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(MineNor.ID_MEDAL_BONUS), " : "), _achBonus);
+			bonusTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(SK_TextFactory.ID_MEDAL_BONUS), " : "), _achBonus);
 			goldTotalTxt.text = RuntimeServices.op_Addition("$", Utils.PutVirgules(_total));
 			if (!_hasStartedAch)
 			{
@@ -115,7 +115,7 @@ public class TotalGoldAnimView : ObjectView
 		}
 		else if (_levelBonus > 0)
 		{
-			bonusTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(MineNor.ID_RANK_BONUS), " : "), _levelBonus);
+			bonusTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(SK_TextFactory.ID_RANK_BONUS), " : "), _levelBonus);
 			goldTotalTxt.text = RuntimeServices.op_Addition("$", Utils.PutVirgules(_total));
 			if (!_hasStartedLvl)
 			{

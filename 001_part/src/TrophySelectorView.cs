@@ -87,14 +87,14 @@ public class TrophySelectorView : ObjectGroupView
 		
 		// With no trophy chosen, a prompt is shown in the title and the other fields are cleared.
 		if (_metaTrophySelected == null || _metaTrophySelected == MetaTrophyEnum.NULL_TROPHY) {
-			achTitleTxt.text = TextFactory.getinstance().GetMsg(MineNor.ID_ROLL_OVER_ACH);
+			achTitleTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_ROLL_OVER_ACH);
 			achDescTxt.text = string.Empty;
 			goldTxt.text = string.Empty;
 		} else {
-			achTitleTxt.text = TextFactory.getinstance().GetMsg(MineNor.ID_ACH);
+			achTitleTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_ACH);
 			achDescTxt.text = TextFactory.getinstance().GetMsg(_metaTrophySelected.descId);
 			// PutVirgules formats the gold amount before it is shown after the "$" sign.
-			goldTxt.text = TextFactory.getinstance().GetMsg(MineNor.ID_BONUS) + ": $" + Utils.PutVirgules(_metaTrophySelected.numGold);
+			goldTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_BONUS) + ": $" + Utils.PutVirgules(_metaTrophySelected.numGold);
 		}
 		
 	}

@@ -42,7 +42,7 @@ public class UpgradeShipView : ObjectView
 		upgradeBar.gotoAndStop(_metaUpgrade.crntLevel + 1);
 		// Each level fills a fifth of the bar, so five levels fill it.
 		_progressBar.SetPrct(_metaUpgrade.crntLevel * 0.2f);
-		costTxt.text = TextFactory.getinstance().GetMsg(MineNor.ID_COST) + " : $" + Utils.PutVirgules(_metaUpgrade.xpToNext);
+		costTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_COST) + " : $" + Utils.PutVirgules(_metaUpgrade.xpToNext);
 		// Select marks an unaffordable upgrade; Deselect an affordable one.
 		if (metaHero.EnoughMoney(_metaUpgrade))
 		{
@@ -55,7 +55,7 @@ public class UpgradeShipView : ObjectView
 		if (_metaUpgrade.isMaxed)
 		{
 			// At max the cost label and hidden button replace what was just set.
-			costTxt.text = TextFactory.getinstance().GetMsg(MineNor.ID_COST) + " : " + TextFactory.getinstance().GetMsg(MineNor.ID_MAXED);
+			costTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_COST) + " : " + TextFactory.getinstance().GetMsg(SK_TextFactory.ID_MAXED);
 			buyBtn.visible = false;
 			Utils.SetColor(upgradeBar);
 		}

@@ -30,7 +30,7 @@ public class UpgradeView : ObjectView
 		base.Refresh();
 		upgradeBar.gotoAndStop(_metaUpgrade.crntLevel + 1);
 		// Level 0 shows frame 1; this cost label has no "$", unlike the ship upgrade.
-		costTxt.text = TextFactory.getinstance().GetMsg(MineNor.ID_COST) + " : " + Utils.PutVirgules(_metaUpgrade.xpToNext);
+		costTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_COST) + " : " + Utils.PutVirgules(_metaUpgrade.xpToNext);
 		if (metaHero.EnoughMoney(_metaUpgrade))
 		{
 			buyBtn.Deselect();
@@ -41,7 +41,7 @@ public class UpgradeView : ObjectView
 		}
 		if (_metaUpgrade.isMaxed)
 		{
-			costTxt.text = TextFactory.getinstance().GetMsg(MineNor.ID_COST) + " : " + TextFactory.getinstance().GetMsg(MineNor.ID_MAXED);
+			costTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_COST) + " : " + TextFactory.getinstance().GetMsg(SK_TextFactory.ID_MAXED);
 			buyBtn.visible = false;
 		}
 	}

@@ -3,7 +3,7 @@
 /// ids declared at the bottom of the class, and maps a player level to its rank title id.
 /// </summary>
 [System.Serializable]
-public class MineNor : TextFactory
+public class SK_TextFactory : TextFactory
 {
 	/// <summary>
 	/// Fills the English, French and Chinese tables, each filled by its own block of calls below.
@@ -695,29 +695,29 @@ public class MineNor : TextFactory
 	public static int GetIdFromRank(int lvl){
 		switch( lvl ){
 		case 1:
-			return MineNor.ID_AUTO_RANK_1;
+			return SK_TextFactory.ID_AUTO_RANK_1;
 		case 2:
-			return MineNor.ID_AUTO_RANK_2;
+			return SK_TextFactory.ID_AUTO_RANK_2;
 		case 3:
-			return MineNor.ID_AUTO_RANK_3;
+			return SK_TextFactory.ID_AUTO_RANK_3;
 		case 4:
-			return MineNor.ID_AUTO_RANK_4;
+			return SK_TextFactory.ID_AUTO_RANK_4;
 		case 5:
-			return MineNor.ID_AUTO_RANK_5;
+			return SK_TextFactory.ID_AUTO_RANK_5;
 		case 6:
-			return MineNor.ID_AUTO_RANK_6;
+			return SK_TextFactory.ID_AUTO_RANK_6;
 		case 7:
-			return MineNor.ID_AUTO_RANK_7;
+			return SK_TextFactory.ID_AUTO_RANK_7;
 		case 8:
-			return MineNor.ID_AUTO_RANK_8;
+			return SK_TextFactory.ID_AUTO_RANK_8;
 		case 9:
-			return MineNor.ID_AUTO_RANK_9;
+			return SK_TextFactory.ID_AUTO_RANK_9;
 		case 10:
-			return MineNor.ID_AUTO_RANK_10;
+			return SK_TextFactory.ID_AUTO_RANK_10;
 		// Out-of-range levels land here instead of failing, so callers always get a valid rank id
 		// back.
 		default:
-			return MineNor.ID_AUTO_RANK_1;
+			return SK_TextFactory.ID_AUTO_RANK_1;
 		}
 	}
 	
