@@ -42,8 +42,7 @@ public class saleone : MonoBehaviour {
 
 	static int GetUnixTime() {
 		long unixTime = DateTime.UtcNow.Ticks - DateTime.Parse( "01/01/1970 00:00:00").Ticks;
-		// Ticks are 100 ns, so dividing by 10,000,000 gives whole seconds.
-		unixTime /= 10000000;	 
+		unixTime /= TimeSpan.TicksPerSecond;
 		return (int)unixTime;
 	}
 
