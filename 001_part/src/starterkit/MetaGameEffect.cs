@@ -20,7 +20,7 @@ public class MetaGameEffect : MetaActor
 	{
 		base.Init(metaInfo, context);
 		idAnim = -1;
-		containerId = 0;
+		containerId = GameEffectContainerId.BELOW;
 		lifeTime = -1;
 		looping = false;
 	}
