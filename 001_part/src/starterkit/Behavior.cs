@@ -9,11 +9,11 @@ public class Behavior : FactoryObject
 	{
 	}
 
-	public virtual void Control(Game context, IControllable obj)
+	public virtual void Control(Game context, IControllable actor)
 	{
-		obj.handleMove.x = 0;
-		obj.handleMove.y = 0;
-		obj.handleShoot = false;
+		actor.handleMove.x = 0;
+		actor.handleMove.y = 0;
+		actor.handleShoot = false;
 	}
 
 	public virtual MetaBehavior metaBehavior
