@@ -220,9 +220,9 @@ public class Game : MovieClip
 		Pause(true);
 	}
 
-	public virtual void AddMoney(int xp)
+	public virtual void AddMoney(int amount)
 	{
-		_money += xp;
+		_money += amount;
 	}
 
 	public virtual void AddScore(int score)
