@@ -9,10 +9,9 @@ public class SocialShareView : ObjectView
 {
 	public SocialShareView(MovieClip visual) : base(visual)
 	{
-		SocialShareView socialShareView = this;
-		socialShareView.eldemex.addEventListener(MouseEvent.MOUSE_DOWN, onClickEldemex);
-		socialShareView.twitter.addEventListener(MouseEvent.MOUSE_DOWN, onClickTwitter);
-		socialShareView.facebook.addEventListener(MouseEvent.MOUSE_DOWN, onClickFacebook);
+		eldemex.addEventListener(MouseEvent.MOUSE_DOWN, onClickEldemex);
+		twitter.addEventListener(MouseEvent.MOUSE_DOWN, onClickTwitter);
+		facebook.addEventListener(MouseEvent.MOUSE_DOWN, onClickFacebook);
 	}
 
 	/// <summary>
@@ -21,11 +20,10 @@ public class SocialShareView : ObjectView
 	/// </summary>
 	public override void Destroy()
 	{
-		SocialShareView socialShareView = this;
 		base.Destroy();
-		socialShareView.eldemex.removeEventListener(MouseEvent.MOUSE_DOWN, onClickEldemex);
-		socialShareView.twitter.removeEventListener(MouseEvent.MOUSE_DOWN, onClickTwitter);
-		socialShareView.facebook.removeEventListener(MouseEvent.MOUSE_DOWN, onClickFacebook);
+		eldemex.removeEventListener(MouseEvent.MOUSE_DOWN, onClickEldemex);
+		twitter.removeEventListener(MouseEvent.MOUSE_DOWN, onClickTwitter);
+		facebook.removeEventListener(MouseEvent.MOUSE_DOWN, onClickFacebook);
 	}
 
 	public override void Refresh()

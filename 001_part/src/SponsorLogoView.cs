@@ -42,13 +42,12 @@ public class SponsorLogoView : ObjectView
 
 	public override void Refresh()
 	{
-		SponsorLogoView sponsorLogoView = this;
 		base.Refresh();
-		sponsorLogoView.logo.gotoAndStop(VersionInfo.sponsorVisualFrame);
+		logo.gotoAndStop(VersionInfo.sponsorVisualFrame);
 		// The brand child exists only in some logo frames, so it is null-checked before showing it
 		// for its matching frame.
-		if (sponsorLogoView.daltavikGroupBrand != null)
-			sponsorLogoView.daltavikGroupBrand.visible = (VersionInfo.sponsorVisualFrame == VersionInfo.FRAME_DALTAVIK_GROUP);
+		if (daltavikGroupBrand != null)
+			daltavikGroupBrand.visible = (VersionInfo.sponsorVisualFrame == VersionInfo.FRAME_DALTAVIK_GROUP);
 	}
 
 	private MovieClip logo => visual.getChildByName("logoMedium") as MovieClip;
