@@ -59,7 +59,7 @@ public class ShopItemGroupView : ObjectGroupView
 	}
 	
 	void onSelect(MouseEvent @event) {
-		Select(((FlashEvent) @event).target as ButtonSelect);
+		Select(@event.target as ButtonSelect);
 	}
 	
 	public virtual void Select(ButtonSelect b) {
@@ -101,7 +101,7 @@ public class ShopItemGroupView : ObjectGroupView
 				if (i < _metaItems.length)
 					v.SetMetaItem(_metaItems[i] as MetaShopItem);
 				else
-					v.SetMetaItem((MetaShopItem) null);
+					v.SetMetaItem(null);
 			}
 		}
 		

@@ -69,7 +69,7 @@ public class TrophySelectorView : ObjectGroupView
 	void onMouseDown(MouseEvent e)
 	{
 		
-		ButtonSelect target = ((FlashEvent) e).target as ButtonSelect;
+		ButtonSelect target = e.target as ButtonSelect;
 		TrophyBtnView v = GetViewFromVisual(target) as TrophyBtnView;
 		
 		// A button that maps to no view still gets selected, but the chosen trophy stays
