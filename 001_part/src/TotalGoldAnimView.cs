@@ -41,16 +41,16 @@ public class TotalGoldAnimView : ObjectView
 		{
 			// Not finished until the first pass has computed the bonuses and both have reached
 			// zero.
-			bool num = _hasStarted;
-			if (num)
+			bool finished = _hasStarted;
+			if (finished)
 			{
-				num = (_achBonus == 0);
+				finished = (_achBonus == 0);
 			}
-			if (num)
+			if (finished)
 			{
-				num = (_levelBonus == 0);
+				finished = (_levelBonus == 0);
 			}
-			return num;
+			return finished;
 		}
 	}
 
@@ -86,7 +86,7 @@ public class TotalGoldAnimView : ObjectView
 			AUTO_5.visible = true;
 			return;
 		}
-		int num = 0;
+		int step = 0;
 		if (_achBonus > 0)
 		{
 			bonusTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(SK_TextFactory.ID_MEDAL_BONUS), " : "), _achBonus);
@@ -102,10 +102,10 @@ public class TotalGoldAnimView : ObjectView
 			}
 			// Each step moves a tenth of the remainder, at least 1, so the counter slows near the
 			// end but always finishes.
-			num = (int)Math.Max(1f, _achBonus * 0.1f);
+			step = (int)Math.Max(1f, _achBonus * 0.1f);
 			_pause = 1;
-			_achBonus -= num;
-			_total += num;
+			_achBonus -= step;
+			_total += step;
 			if (_achBonus <= 0)
 			{
 				_pause = 30;
@@ -124,10 +124,10 @@ public class TotalGoldAnimView : ObjectView
 				bonusAnim.gotoAndStop(2);
 				return;
 			}
-			num = (int)Math.Max(1f, _levelBonus * 0.1f);
+			step = (int)Math.Max(1f, _levelBonus * 0.1f);
 			_pause = 1;
-			_levelBonus -= num;
-			_total += num;
+			_levelBonus -= step;
+			_total += step;
 			if (_levelBonus <= 0)
 			{
 				bonusTxt.text = string.Empty;
