@@ -41,8 +41,8 @@ public class Slider
 	private void UpdateVisual()
 	{
 		// 0 maps to frame 1 and 1 to the last frame; with 11 frames, 0.5 gives frame 6.
-		int num = (int)Math.Floor((float)(_prct * (_visual.totalFrames - 1) + 1.0));
-		_visual.gotoAndStop(num);
+		int frame = (int)Math.Floor((float)(_prct * (_visual.totalFrames - 1) + 1.0));
+		_visual.gotoAndStop(frame);
 	}
 
 	private void onClickSlider(MouseEvent @event)
