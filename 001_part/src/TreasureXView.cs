@@ -73,10 +73,10 @@ public class TreasureXView : ObjectView
 			{
 				// Treasure offset from the camera over half the view size, plus 0.5: a treasure at
 				// the camera maps to the middle.
-				float num = (_treasure.px - (float)camera.GetX()) / ((float)SK_Game.instance.metaGame.width * 0.5f) + 0.5f;
-				int num2 = 1024 + ResolutionManager.GetXOffsetRight();
+				float viewPrct = (_treasure.px - camera.GetX()) / ((float)SK_Game.instance.metaGame.width * 0.5f) + 0.5f;
+				int frameWidth = 1024 + ResolutionManager.GetXOffsetRight();
 				// Clamped to 50..974 to keep the marker inside a 1024-wide frame.
-				result = (int)Math.Max(50f, Math.Min(num * (float)num2, 974f));
+				result = (int)Math.Max(50f, Math.Min(viewPrct * (float)frameWidth, 974f));
 			}
 			return result;
 		}
@@ -93,10 +93,10 @@ public class TreasureXView : ObjectView
 			}
 			else
 			{
-				float num = (_treasure.py - (float)camera.GetY()) / ((float)SK_Game.instance.metaGame.height * 0.5f) + 0.5f;
-				int num2 = 768 + ResolutionManager.GetYOffsetDown();
+				float viewPrct = (_treasure.py - camera.GetY()) / ((float)SK_Game.instance.metaGame.height * 0.5f) + 0.5f;
+				int frameHeight = 768 + ResolutionManager.GetYOffsetDown();
 				// Clamped to 100..668, the vertical counterpart of the horizontal limits.
-				result = (int)Math.Max(100f, Math.Min(num * (float)num2, 668f));
+				result = (int)Math.Max(100f, Math.Min(viewPrct * (float)frameHeight, 668f));
 			}
 			return result;
 		}
