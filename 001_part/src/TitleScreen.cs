@@ -178,13 +178,13 @@ public class TitleScreen : SK_Screen
 		// left one.
 		eraseBtn.x += ResolutionManager.GetXOffsetRight();
 		giftizBtn.x += ResolutionManager.GetXOffsetLeft();
-		DisplayObject d = animation.getChildByClassName(SK_Screen.BACK_PAPER_CLASSNAME);
-		if (d != null)
+		DisplayObject backPaper = animation.getChildByClassName(SK_Screen.BACK_PAPER_CLASSNAME);
+		if (backPaper != null)
 		{
-			ResolutionManager.SetBackgroundScale(d);
+			ResolutionManager.SetBackgroundScale(backPaper);
 			// Background paper is doubled after the resolution scale is set.
-			d.scaleX *= 2;
-			d.scaleY *= 2;
+			backPaper.scaleX *= 2;
+			backPaper.scaleY *= 2;
 		}
 		chineseTitleMc.visible = false;
 		if (!SK_VersionInfo.HasMoreGamesBtn())
