@@ -65,9 +65,7 @@ public class Timer {
 			if(!_goCreated)
 				return 0;
 			// Counts whole delays elapsed. Example: timePassed 2.5 with _delay 1000 gives 2.
-			int count = (int)Math.floor(_timerBehavior.timePassed*1000/_delay);
-
-			return count;
+			return (int)Math.floor(_timerBehavior.timePassed*1000/_delay);
 		}
 	}
 }
