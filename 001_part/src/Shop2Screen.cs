@@ -135,10 +135,8 @@ public class Shop2Screen : SK_Screen
 		else
 		{
 			CloseToScreen(SK_ScreenFactory.ID_BACKTOGAME_SCREEN);
-		    GameObject obj = FF_Main.joyStickObj;
 		    // The joystick reappears only in a running game with joystick controls.
-		    bool flag = SK_Game.instance.isInit && SK_VersionInfo.controlsId == SK_VersionInfo.TYPE_JOYSTICK;
-		    obj.active =flag;
+		    FF_Main.joyStickObj.active = SK_Game.instance.isInit && SK_VersionInfo.controlsId == SK_VersionInfo.TYPE_JOYSTICK;
 		}
 		// refresh pause screen
 		if (_context.isInit)
