@@ -102,7 +102,7 @@ using System;
 		ShootAmmo(endOfGun);
 		
 		if (metaWeapon.idSound != -1 && metaWeapon.metaAmmo.owner is Actor)
-			Jukebox.getinstance().PlaySound2D(metaWeapon.idSound, metaWeapon.metaAmmo.owner as Actor, false, 200, 1500);
+			Jukebox.getinstance().PlaySound2D(metaWeapon.idSound, metaWeapon.metaAmmo.owner as Actor, false, Jukebox.DEFAULT_MIN_DISTANCE, Jukebox.DEFAULT_MAX_DISTANCE);
 		
 		if (!context.camera.isShaking && metaMKWeapon.nShakeCamera > 0)
 			context.camera.ShakeCamera(metaMKWeapon.nShakeCamera);

@@ -138,7 +138,7 @@ public class TitleScreen : SK_Screen
 			ExternalAPIManager.getpremiumAPI().ShowBar(null);
 			ExternalAPIManager.getpremiumAPI().HideBar();
 		}
-		Jukebox.getinstance().FadeToMusic(SK_SfxFactory.ID_MUSIC_UI, 36);
+		Jukebox.getinstance().FadeToMusic(SK_SfxFactory.ID_MUSIC_UI, Jukebox.DEFAULT_FADE_FRAMES);
 		// Tier achievements are checked every time the menu opens; each tier is re-sent while the
 		// count stays at or above it, e.g. 12 bestowed sends ACH_1 and ACH_2.
 		if (AchievementManager.getinstance().numBestowed >= 5)
