@@ -39,7 +39,7 @@ public class UpgradeShipView : ObjectView
 	{
 		base.Refresh();
 		// Clip frames start at 1, so level 0 shows frame 1.
-		upgradeBar.gotoAndStop(_metaUpgrade.crntLevel + 1);
+		shipIcon.gotoAndStop(_metaUpgrade.crntLevel + 1);
 		// Each level fills a fifth of the bar, so five levels fill it.
 		_progressBar.SetPrct(_metaUpgrade.crntLevel * 0.2f);
 		costTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_COST) + " : $" + Utils.PutVirgules(_metaUpgrade.xpToNext);
@@ -57,7 +57,7 @@ public class UpgradeShipView : ObjectView
 			// At max the cost label and hidden button replace what was just set.
 			costTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_COST) + " : " + TextFactory.getinstance().GetMsg(SK_TextFactory.ID_MAXED);
 			buyBtn.visible = false;
-			Utils.SetColor(upgradeBar);
+			Utils.SetColor(shipIcon);
 		}
 	}
 
@@ -69,7 +69,7 @@ public class UpgradeShipView : ObjectView
 
 	public virtual MetaHeroProgress metaHero => SK_Game.instance.metaHero;
 
-	public virtual MovieClip upgradeBar => visual.getChildByName("shipIcon") as MovieClip;
+	public virtual MovieClip shipIcon => visual.getChildByName("shipIcon") as MovieClip;
 
 	public virtual MovieClip lvlBar => visual.getChildByName("lvlBar") as MovieClip;
 
