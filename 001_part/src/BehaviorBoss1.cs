@@ -10,24 +10,23 @@ public class BehaviorBoss1 : Behavior {
     private float _radiusX;
     private float _radiusY;
     public override void Init(MetaObject metaObject, Game context) {
-        base.Init((MetaObject) metaObject, (Game) context);
-        _radiusX = (float) 300;
-        _radiusY = (float) 220;
-        _rot = (float) 270;
-        _actor = (SK_Actor) null;
+        base.Init(metaObject, context);
+        _radiusX = 300;
+        _radiusY = 220;
+        _rot = 270;
+        _actor = null;
     }
     public override void Control(Game context, IControllable obj) {
-        BehaviorBoss1 self = this;
-        base.Control((Game) context, (IControllable) obj);
-        if (((object) _actor) == null) _actor = (SK_Actor) ((object) obj as SK_Actor);
+        base.Control(context, obj);
+        if (((object) _actor) == null) _actor = (object) obj as SK_Actor;
         // Moves 10% of the remaining distance each frame, scaled by game speed, so it eases toward
         // the moving ellipse point.
-        _actor.handleMove.x = (float) (self.gotoX - _actor.px) * 0.1f * context.speedManager.GetSpeed();
-        _actor.handleMove.y = (float) (self.gotoY - _actor.py) * 0.1f * context.speedManager.GetSpeed();
-        _actor.handleAim.x = (float) SK_Game.instance.hero.px - _actor.px;
-        _actor.handleAim.y = (float) SK_Game.instance.hero.py - _actor.py;
-        _actor.handleAim.normalize((double) 1);
-        _actor.handleShoot = (bool) true;
+        _actor.handleMove.x = (gotoX - _actor.px) * 0.1f * context.speedManager.GetSpeed();
+        _actor.handleMove.y = (gotoY - _actor.py) * 0.1f * context.speedManager.GetSpeed();
+        _actor.handleAim.x = SK_Game.instance.hero.px - _actor.px;
+        _actor.handleAim.y = SK_Game.instance.hero.py - _actor.py;
+        _actor.handleAim.normalize(1);
+        _actor.handleShoot = true;
         // Half a degree per speed unit; the angle starts at 270 and wraps into the range 0 to 360.
         _rot += 0.5f * context.speedManager.GetSpeed();
         if (!(_rot <= 360)) _rot -= 360;
@@ -36,6 +35,6 @@ public class BehaviorBoss1 : Behavior {
     /// Ellipse with radii 300 by 220 around the camera centre. MyCos and MySin take the angle as
     /// given.
     /// </summary>
-    private int gotoX => (int) (EquationVecto.MyCos((float) _rot) * _radiusX + SK_Game.instance.camera.GetX());
-    private int gotoY => (int) (EquationVecto.MySin((float) _rot) * _radiusY + SK_Game.instance.camera.GetY());
+    private int gotoX => (int) (EquationVecto.MyCos(_rot) * _radiusX + SK_Game.instance.camera.GetX());
+    private int gotoY => (int) (EquationVecto.MySin(_rot) * _radiusY + SK_Game.instance.camera.GetY());
 }

@@ -10,20 +10,19 @@ public class BehaviorBoss3 : Behavior {
     private float _x;
     private bool _goingLeft;
     public override void Init(MetaObject metaObject, Game context) {
-        base.Init((MetaObject) metaObject, (Game) context);
-        _x = (float) 0;
-        _actor = (Boss3) null;
+        base.Init(metaObject, context);
+        _x = 0;
+        _actor = null;
     }
     public override void Control(Game context, IControllable obj) {
-        BehaviorBoss3 self = this;
-        base.Control((Game) context, (IControllable) obj);
-        if (((object) _actor) == null) _actor = (Boss3) ((object) obj as Boss3);
-        _actor.handleMove.x = (float) (self.gotoX - _actor.px) * 0.1f * context.speedManager.GetSpeed();
-        _actor.handleMove.y = (float) (self.gotoY - _actor.py) * 0.1f * context.speedManager.GetSpeed();
-        _actor.handleAim.x = (float) SK_Game.instance.hero.px - _actor.px;
-        _actor.handleAim.y = (float) SK_Game.instance.hero.py - _actor.py;
-        _actor.handleAim.normalize((double) 1);
-        _actor.handleShoot = (bool) true;
+        base.Control(context, obj);
+        if (((object) _actor) == null) _actor = (object) obj as Boss3;
+        _actor.handleMove.x = (gotoX - _actor.px) * 0.1f * context.speedManager.GetSpeed();
+        _actor.handleMove.y = (gotoY - _actor.py) * 0.1f * context.speedManager.GetSpeed();
+        _actor.handleAim.x = SK_Game.instance.hero.px - _actor.px;
+        _actor.handleAim.y = SK_Game.instance.hero.py - _actor.py;
+        _actor.handleAim.normalize(1);
+        _actor.handleShoot = true;
         // The sweep runs from -300 to +300 around the camera x and turns around past each edge. It
         // moves at 1 per speed unit, or 2 once specialActivated2 is set.
         if (_goingLeft) {

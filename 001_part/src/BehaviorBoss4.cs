@@ -13,22 +13,21 @@ public class BehaviorBoss4 : Behavior {
     private float _radiusX;
     private float _radiusY;
     public override void Init(MetaObject metaObject, Game context) {
-        base.Init((MetaObject) metaObject, (Game) context);
-        _rot = (float) 270;
-        _x = (float) 0;
-        _actor = (Boss4) null;
-        _radiusX = (float) 300;
-        _radiusY = (float) 220;
+        base.Init(metaObject, context);
+        _rot = 270;
+        _x = 0;
+        _actor = null;
+        _radiusX = 300;
+        _radiusY = 220;
     }
     public override void Control(Game context, IControllable obj) {
-        BehaviorBoss4 self = this;
-        base.Control((Game) context, (IControllable) obj);
-        if (((object) _actor) == null) _actor = (Boss4) ((object) obj as Boss4);
+        base.Control(context, obj);
+        if (((object) _actor) == null) _actor = (object) obj as Boss4;
         // Movement uses only the ellipse target. The sweep counter _x and the gotoX and gotoY
         // properties still update but do not move the actor.
-        _actor.handleMove.x = (float) (self.gotoX1 - _actor.px) * 0.1f * context.speedManager.GetSpeed();
-        _actor.handleMove.y = (float) (self.gotoY1 - _actor.py) * 0.1f * context.speedManager.GetSpeed();
-        _actor.handleShoot = (bool) true;
+        _actor.handleMove.x = (gotoX1 - _actor.px) * 0.1f * context.speedManager.GetSpeed();
+        _actor.handleMove.y = (gotoY1 - _actor.py) * 0.1f * context.speedManager.GetSpeed();
+        _actor.handleShoot = true;
         // Same turnaround at plus or minus 300 as Boss3, at double speed once specialActivated2 is
         // set.
         if (_goingLeft) {
@@ -42,12 +41,12 @@ public class BehaviorBoss4 : Behavior {
         _rot += 0.5f * context.speedManager.GetSpeed();
         if (!(_rot <= 360)) _rot -= 360;
         // The aim is normalised to unit length and points at the hero's current position.
-        _actor.handleAim.x = (float) SK_Game.instance.hero.px - _actor.px;
-        _actor.handleAim.y = (float) SK_Game.instance.hero.py - _actor.py;
-        _actor.handleAim.normalize((double) 1);
+        _actor.handleAim.x = SK_Game.instance.hero.px - _actor.px;
+        _actor.handleAim.y = SK_Game.instance.hero.py - _actor.py;
+        _actor.handleAim.normalize(1);
     }
-    private int gotoX1 => (int) (EquationVecto.MyCos((float) _rot) * _radiusX + SK_Game.instance.camera.GetX());
-    private int gotoY1 => (int) (EquationVecto.MySin((float) _rot) * _radiusY + SK_Game.instance.camera.GetY());
+    private int gotoX1 => (int) (EquationVecto.MyCos(_rot) * _radiusX + SK_Game.instance.camera.GetX());
+    private int gotoY1 => (int) (EquationVecto.MySin(_rot) * _radiusY + SK_Game.instance.camera.GetY());
     private int gotoX => (int) (SK_Game.instance.camera.GetX() + _x);
     private int gotoY => (int) (SK_Game.instance.camera.GetYUpBorder(SK_Game.instance.actionLayer) + 100);
 }
