@@ -10,22 +10,22 @@ public class BehaviorEnemy2 : Behavior {
     private Point _moveTo;
     private SK_Actor _actor;
     public override void Init(MetaObject metaObject, Game context) {
-        base.Init((MetaObject) metaObject, (Game) context);
-        _gotoX = (double) Boo.Lang.Runtime.RuntimeServices.UnboxDouble((object) metaBehavior.param[0]);
-        _gotoY = (double) Boo.Lang.Runtime.RuntimeServices.UnboxDouble((object) metaBehavior.param[1]);
-        _moveTo = (Point) new Point();
-        _actor = (SK_Actor) null;
+        base.Init(metaObject, context);
+        _gotoX = Boo.Lang.Runtime.RuntimeServices.UnboxDouble((object) metaBehavior.param[0]);
+        _gotoY = Boo.Lang.Runtime.RuntimeServices.UnboxDouble((object) metaBehavior.param[1]);
+        _moveTo = new Point();
+        _actor = null;
     }
     public override void Control(Game context, IControllable obj) {
-        base.Control((Game) context, (IControllable) obj);
+        base.Control(context, obj);
         // The heading is computed once on the first Control call and reused afterwards.
         if (((object) _actor) == null) {
-            _actor = (SK_Actor) ((object) obj as SK_Actor);
+            _actor = (object) obj as SK_Actor;
             _moveTo.x = (float) (_gotoX - _actor.px);
             _moveTo.y = (float) (_gotoY - _actor.py);
-            _moveTo.normalize((double) 4);
+            _moveTo.normalize(4);
         }
-        _actor.handleMove.x = (float) _moveTo.x;
-        _actor.handleMove.y = (float) _moveTo.y;
+        _actor.handleMove.x = _moveTo.x;
+        _actor.handleMove.y = _moveTo.y;
     }
 }

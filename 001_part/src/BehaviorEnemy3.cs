@@ -8,20 +8,20 @@ public class BehaviorEnemy3 : Behavior {
     }
     private SK_Actor _actor;
     public override void Init(MetaObject metaObject, Game context) {
-        base.Init((MetaObject) metaObject, (Game) context);
-        _actor = (SK_Actor) null;
+        base.Init(metaObject, context);
+        _actor = null;
     }
     public override void Control(Game context, IControllable obj) {
-        base.Control((Game) context, (IControllable) obj);
-        if (((object) _actor) == null) _actor = (SK_Actor) ((object) obj as SK_Actor);
+        base.Control(context, obj);
+        if (((object) _actor) == null) _actor = (object) obj as SK_Actor;
         // Assumes context is an SK_Game with a hero.
         if (!((SK_Actor) ((object) context as SK_Game).hero).isDead) {
-            _actor.handleMove.x = (float) ((object) context as SK_Game).hero.px - _actor.px;
-            _actor.handleMove.y = (float) ((object) context as SK_Game).hero.py - _actor.py;
-            _actor.handleMove.normalize((double) 1);
-            _actor.handleAim.x = (float) _actor.handleMove.x;
-            _actor.handleAim.y = (float) _actor.handleMove.y;
-            _actor.handleShoot = (bool) true;
+            _actor.handleMove.x = ((object) context as SK_Game).hero.px - _actor.px;
+            _actor.handleMove.y = ((object) context as SK_Game).hero.py - _actor.py;
+            _actor.handleMove.normalize(1);
+            _actor.handleAim.x = _actor.handleMove.x;
+            _actor.handleAim.y = _actor.handleMove.y;
+            _actor.handleShoot = true;
         } else {
             _actor.handleMove.x = 0;
             _actor.handleMove.y = 0;

@@ -8,12 +8,12 @@ public class BigShockWave : MK_Ammo {
     private float _scale;
     private float _maxScale;
     public override void Init(MetaObject metaObject, Game context) {
-        base.Init((MetaObject) metaObject, (Game) context);
+        base.Init(metaObject, context);
         _scale = 1;
         _maxScale = 2;
     }
     public override void Update(Game context) {
-        base.Update((Game) context);
+        base.Update(context);
         // Eases the scale 10% of the remaining gap each frame: 1, 1.1, 1.19, and so on, toward 2.
         // As scale nears 2, alpha drops from 1 to near 0.
         _scale += (_maxScale - _scale) * 0.1f;
