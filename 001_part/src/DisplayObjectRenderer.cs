@@ -73,9 +73,9 @@ public class DisplayObjectRenderer : MonoBehaviour
         int numTotalChildren = 0;
         int displayObjectsToRender = 1;
 
-        DisplayObject childToRandomize; 
-        DisplayObject child=displayObject;//temp
-        DisplayObject currentDisplayObject = child;//temp
+        DisplayObject childToPush; 
+        DisplayObject stackTop=displayObject;//temp
+        DisplayObject currentDisplayObject = stackTop;//temp
         bool textBatchEnabled=false; //temp
         ShapeObject shapeObj = null;//temp
         DisplayObjectContainer currentDisplayObjectContainer = null;//temp
@@ -103,8 +103,8 @@ public class DisplayObjectRenderer : MonoBehaviour
                     textBatchEnabled = true;
                     // Marks the next node to visit after this subtree, so the batch flushes when
                     // the walk leaves it.
-                    if (!RuntimeServices.EqualityOperator(child, null))
-                        child.endTextFieldBatch = true;
+                    if (!RuntimeServices.EqualityOperator(stackTop, null))
+                        stackTop.endTextFieldBatch = true;
                 }
                 if (currentDisplayObject.hasMouseEvent && currentDisplayObject.mouseEnabled)
                     AddMouseCollider(currentDisplayObject, currentDisplayObject.transform.concatenedMatrix);
@@ -142,14 +142,14 @@ public class DisplayObjectRenderer : MonoBehaviour
                     numTotalChildren = currentDisplayObjectContainer.numChildren;
                     currentDisplayObjectTransform = currentDisplayObject.transform;
                     mustUpdateWordTransform = currentDisplayObjectTransform.mustUpdateConcatened;
-                    childToRandomize = currentDisplayObjectContainer.lastChild;
+                    childToPush = currentDisplayObjectContainer.lastChild;
                     while (numTotalChildren > 0)
                     {
                         displayObjectsToRender++;
-                        childToRandomize.tempNext = child;
-                        child = childToRandomize;
+                        childToPush.tempNext = stackTop;
+                        stackTop = childToPush;
 
-                        currentChildTransform = childToRandomize.transform;
+                        currentChildTransform = childToPush.transform;
 
                         // A child's world matrix is rebuilt only if it or an ancestor changed; the
                         // flag is then passed down so its own children rebuild too.
@@ -168,16 +168,16 @@ public class DisplayObjectRenderer : MonoBehaviour
                         currentChildTransform.colorTransform.Concat(currentDisplayObjectTransform.colorTransform);
                         
                         numTotalChildren--;
-                        childToRandomize = childToRandomize.prevSibling;
+                        childToPush = childToPush.prevSibling;
                     }
                     // Cleared after its children have consumed the flag, so the next frame skips
                     // unchanged branches.
                     currentDisplayObjectTransform.mustUpdateConcatened = false;
                 }
             }
-            currentDisplayObject = child;
+            currentDisplayObject = stackTop;
             // Pops the next node and unlinks it so tempNext is empty for the next walk.
-            child = currentDisplayObject.tempNext;
+            stackTop = currentDisplayObject.tempNext;
             currentDisplayObject.tempNext = null;
             displayObjectsToRender--;
         }
@@ -201,10 +201,10 @@ public class DisplayObjectRenderer : MonoBehaviour
 
         
         int j=0;
-        // i counts the fields still undrawn; the outer loop ends once every slot has been drawn
+        // undrawn counts the fields not yet drawn; the outer loop ends once every slot has been drawn
         // and nulled.
-        int i = _txtFieldIndex;
-        while (i >= 0)
+        int undrawn = _txtFieldIndex;
+        while (undrawn >= 0)
         {
             isFontNameset = false;
             for(j = 0; j<= _txtFieldIndex;j++)
@@ -221,7 +221,7 @@ public class DisplayObjectRenderer : MonoBehaviour
                     {
                         DrawTextField(txt, txt.transform.concatenedMatrix, txt.transform.colorTransform);
                         _txtField[j] = null;
-                        i--;
+                        undrawn--;
                     }
                 }
                 
@@ -276,12 +276,12 @@ public class DisplayObjectRenderer : MonoBehaviour
     {
         _depth--;
         PackedSprite sprite = (PackedSprite)s.go.GetComponent(typeof(PackedSprite));
-        Color color2 = color.concatColor;
+        Color concatColor = color.concatColor;
         Vector3 position = s.go.transform.position;
         position.z = _depth;
         s.go.transform.position = position;
-        if(sprite.color.r != color2.r || sprite.color.g != color2.g || sprite.color.b != color2.b || sprite.color.a != color2.a)
-            sprite.SetColor(color2);
+        if(sprite.color.r != concatColor.r || sprite.color.g != concatColor.g || sprite.color.b != concatColor.b || sprite.color.a != concatColor.a)
+            sprite.SetColor(concatColor);
         float width = s.width;
         // Height is negative so the quad extends downward from its top-left origin.
         float height = -s.height;
@@ -348,23 +348,23 @@ public class DisplayObjectRenderer : MonoBehaviour
                     break;
             }
 
-            int i = (int)(txt.size + extraSizeAndroid);
-            bool enteret = true;
+            int fontSize = txt.size + extraSizeAndroid;
+            bool firstPass = true;
             int totalHeight = 0;
             // Sets the size at least once, then shrinks one step at a time while the rendered
             // height exceeds the box. For example, size 20 in a 30-unit box stops at the first
             // size whose text is at most 30 tall, or at 10.
-            while (((!(txt.height >= totalHeight) && i > minimumSize) || enteret))
+            while (((!(txt.height >= totalHeight) && fontSize > minimumSize) || firstPass))
             {
-                enteret = false;
-                st.SetCharacterSize(i);
+                firstPass = false;
+                st.SetCharacterSize(fontSize);
   
                 st.SetColor(txt.color);
 
                 totalHeight = (int) (st.TopLeft.y - st.BottomRight.y);
            
                
-                i--;
+                fontSize--;
             }
 
             if (txt.centerInY)
@@ -439,8 +439,8 @@ public class DisplayObjectRenderer : MonoBehaviour
             _depth--;
         MetaCachedGO meta;
         meta = PrefabManager.getInstance().GetPrefabByShapeObject(s);
-        LitePackedSprite st = meta.packedSprite as LitePackedSprite;
-        Color color2 = color.concatColor;
+        LitePackedSprite sprite = meta.packedSprite as LitePackedSprite;
+        Color concatColor = color.concatColor;
         Vector3 position = meta.transform.position;
         position.z = _depth;
         meta.transform.position = position;
@@ -460,13 +460,13 @@ public class DisplayObjectRenderer : MonoBehaviour
         {
             if (meta.firstDrawPerCache)
             {
-                st.SetColor(color2);
+                sprite.SetColor(concatColor);
                 meta.firstDrawPerCache = false;
                 s.transform.mustUpdateConcatened = true;
             }
-            else if(st.color.r != color2.r || st.color.g != color2.g || st.color.b != color2.b || st.color.a != color2.a)
+            else if(sprite.color.r != concatColor.r || sprite.color.g != concatColor.g || sprite.color.b != concatColor.b || sprite.color.a != concatColor.a)
             {
-                st.SetColor(color2);
+                sprite.SetColor(concatColor);
                 s.transform.mustUpdateConcatened = true;
             }
 			
