@@ -98,11 +98,11 @@ public class Boss : Enemy
 			int h = (int)(animationContainer.height * 0.75f);
 			// The static burst is placed at a random point in a box centred on the boss, sized at
 			// three quarters of its bounds.
-			int gapX = (int)(px + Math.random() * w + w/2 - w);
-			int gapY = (int)(py + Math.random() * h + h/2 - h);
+			int burstX = (int)(px + Math.random() * w + w/2 - w);
+			int burstY = (int)(py + Math.random() * h + h/2 - h);
 			
 			(context.gameEffectManager as SK_GameEffectManager).CreateBigExplosionBoss((int)px, (int)py, this);
-			context.gameEffectManager.CreateStaticFx(SK_AnimationFactory.ID_FX_EXPLOSION, GameEffectContainerId.ABOVE, gapX, gapY, layer.metaLayer);
+			context.gameEffectManager.CreateStaticFx(SK_AnimationFactory.ID_FX_EXPLOSION, GameEffectContainerId.ABOVE, burstX, burstY, layer.metaLayer);
 			
 			Jukebox.getinstance().PlaySound(SK_SfxFactory.getrandomDieSfx());
 		
