@@ -7,8 +7,8 @@ public class AdbuddizAdsController : IAdsController
 	private Callback _error;
 	public AdbuddizAdsController()
 	{
-		GameObject gameObject = new GameObject("AdbuddizAndroidManager");
-		_adBuddizListener = gameObject.AddComponent(typeof(AdBuddizListener)) as AdBuddizListener;
+		GameObject listenerHost = new GameObject("AdbuddizAndroidManager");
+		_adBuddizListener = listenerHost.AddComponent(typeof(AdBuddizListener)) as AdBuddizListener;
 		// This is a static event, so every instance adds one more handler and one more GameObject.
 		AdBuddizListener.didFailToLoadInterstitialEvent += onFailInterstitial;
 		AdBuddizListener.didShowInterstitialEvent += onFinishInterstitial;
