@@ -288,22 +288,22 @@ public class FF_Main : MainGame
         AchievementScreen achiev  = null;
         ControlsScreen controls = null;
         ControlsSelectScreen controlsSelect = null;
-        FlashScreen a = null;
+        FlashScreen screen = null;
         // Collects the first open screen of each kind; the else-if chain below then decides which
         // one the back button acts on, so the order of the branches is the priority.
         for (int i = 0; i < ScreenManager.getinstance().numActive; i++)
         {
-            a = ScreenManager.getinstance().activeFactoryObjects[i] as FlashScreen;
-            if (title == null) title = a as TitleScreen;
-            if (credits == null) credits = a as CreditsScreen;
-            if (options == null) options = a as OptionsScreen;
-            if (gameOver == null) gameOver = a as GameOverScreen;
-            if (shop == null) shop = a as Shop2Screen;
-            if (store == null) store = a as StoreScreen;
-            if (questionBox == null) questionBox = a as QuestionBoxScreen;
-            if (achiev == null) achiev = a as AchievementScreen;
-            if (controls == null) controls = a as ControlsScreen;
-            if (controlsSelect == null) controlsSelect = a as ControlsSelectScreen;
+            screen = ScreenManager.getinstance().activeFactoryObjects[i] as FlashScreen;
+            if (title == null) title = screen as TitleScreen;
+            if (credits == null) credits = screen as CreditsScreen;
+            if (options == null) options = screen as OptionsScreen;
+            if (gameOver == null) gameOver = screen as GameOverScreen;
+            if (shop == null) shop = screen as Shop2Screen;
+            if (store == null) store = screen as StoreScreen;
+            if (questionBox == null) questionBox = screen as QuestionBoxScreen;
+            if (achiev == null) achiev = screen as AchievementScreen;
+            if (controls == null) controls = screen as ControlsScreen;
+            if (controlsSelect == null) controlsSelect = screen as ControlsSelectScreen;
         }
 
         // The shop wins over every other screen; inside it, an open question box is answered yes,
@@ -503,12 +503,12 @@ public class SK_Game : Game
 
 
         //the game speed factor
-        float s = Time.deltaTime * 1000 / 16.666666f;
+        float speed = Time.deltaTime * 1000 / 16.666666f;
         // Caps the speed factor at 4, so one long frame (a stall or resume from background)
         // advances the game at most four normal 60 fps steps instead of jumping far ahead.
-        s = Math.Min(4, s);
+        speed = Math.Min(4, speed);
 
-        speedManager.SetSpeed(s);
+        speedManager.SetSpeed(speed);
 
 
         //the stats info
@@ -586,10 +586,10 @@ public class SK_Game : Game
     }
 
 
-    override public void AddMoney(int xp)
+    override public void AddMoney(int amount)
     {
-        _metaHero.gold += xp;
-        _metaHero.goldGained += xp;
+        _metaHero.gold += amount;
+        _metaHero.goldGained += amount;
         ingame.RefreshXp();
     }
 
@@ -772,8 +772,8 @@ public class BoatView : AnimationView
             // the movement.
             if (dx * dx + dy * dy > 400)
             {
-                GameEffect e = (SK_Game.instance.gameEffectManager as SK_GameEffectManager).CreatePointille((int)_actor.px, (int)(_actor.py + 15));
-                e.animation.rotation = EquationVecto.GetRotation(_actor.px, _lastPointille.x, _actor.py, _lastPointille.y);
+                GameEffect mark = (SK_Game.instance.gameEffectManager as SK_GameEffectManager).CreatePointille((int)_actor.px, (int)(_actor.py + 15));
+                mark.animation.rotation = EquationVecto.GetRotation(_actor.px, _lastPointille.x, _actor.py, _lastPointille.y);
 
                 _lastPointille.x = _actor.px;
                 _lastPointille.y = _actor.py;
@@ -815,9 +815,9 @@ public class BoatView : AnimationView
     }
 
 
-    virtual public void SetBoatAnim(int i)
+    virtual public void SetBoatAnim(int frame)
     {
-        boat.gotoAndStop(i);
+        boat.gotoAndStop(frame);
     }
 
 
