@@ -46,8 +46,8 @@ public class FF_Main : MainGame
                 new TeamFactory());
         // App resolution is the 1024x768 base plus the side offsets on both edges; e.g. a right
         // offset of 100 gives a width of 1224.
-        int resXApp = 1024 + (ResolutionManager.GetXOffsetRight() * 2);
-        int resYApp = 768 + (ResolutionManager.GetYOffsetDown() * 2);
+        int resXApp = ResolutionManager.RES_X + (ResolutionManager.GetXOffsetRight() * 2);
+        int resYApp = ResolutionManager.RES_Y + (ResolutionManager.GetYOffsetDown() * 2);
         UnityEngine.Debug.Log(resXApp + "/" + resYApp);
         _metaGame = MetaManager.getinstance().CreateMetaGame(resXApp, resYApp);
 
