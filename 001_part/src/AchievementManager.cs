@@ -79,7 +79,7 @@ public class AchievementManager
     {
         // A medal is shown at once when no popup is open, otherwise it is queued. The external API
         // is notified only when the medal is shown.
-        int queueIndex = IsInTrophyArray(metaAch);
+        int queueIndex = IndexInQueue(metaAch);
         if (IsBestowed(metaAch) && queueIndex != 0)
         {
             return;
@@ -110,7 +110,7 @@ public class AchievementManager
         }
     }
 
-    private int IsInTrophyArray(MetaTrophy trophy)
+    private int IndexInQueue(MetaTrophy trophy)
     {
         for (int i = 0; i < _nextAchIndex; i++)
         {
@@ -153,7 +153,7 @@ public class AchievementManager
     /// </summary>
     public virtual bool IsBestowed(MetaTrophy metaAch)
     {
-        return _achDone.Contains(metaAch.id) || IsInTrophyArray(metaAch) != -1;
+        return _achDone.Contains(metaAch.id) || IndexInQueue(metaAch) != -1;
     }
 
     private void CheckForNextPopup()
