@@ -25,8 +25,8 @@ public class BehaviorBoss4 : Behavior {
         if (((object) _actor) == null) _actor = (object) obj as Boss4;
         // Movement uses only the ellipse target. The sweep counter _x and the gotoX and gotoY
         // properties still update but do not move the actor.
-        _actor.handleMove.x = (gotoX1 - _actor.px) * 0.1f * context.speedManager.GetSpeed();
-        _actor.handleMove.y = (gotoY1 - _actor.py) * 0.1f * context.speedManager.GetSpeed();
+        _actor.handleMove.x = (gotoEllipseX - _actor.px) * 0.1f * context.speedManager.GetSpeed();
+        _actor.handleMove.y = (gotoEllipseY - _actor.py) * 0.1f * context.speedManager.GetSpeed();
         _actor.handleShoot = true;
         // Same turnaround at plus or minus 300 as Boss3, at double speed once specialActivated2 is
         // set.
@@ -45,8 +45,8 @@ public class BehaviorBoss4 : Behavior {
         _actor.handleAim.y = SK_Game.instance.hero.py - _actor.py;
         _actor.handleAim.normalize(1);
     }
-    private int gotoX1 => (int) (EquationVecto.MyCos(_rot) * _radiusX + SK_Game.instance.camera.GetX());
-    private int gotoY1 => (int) (EquationVecto.MySin(_rot) * _radiusY + SK_Game.instance.camera.GetY());
+    private int gotoEllipseX => (int) (EquationVecto.MyCos(_rot) * _radiusX + SK_Game.instance.camera.GetX());
+    private int gotoEllipseY => (int) (EquationVecto.MySin(_rot) * _radiusY + SK_Game.instance.camera.GetY());
     private int gotoX => (int) (SK_Game.instance.camera.GetX() + _x);
     private int gotoY => (int) (SK_Game.instance.camera.GetYUpBorder(SK_Game.instance.actionLayer) + 100);
 }
