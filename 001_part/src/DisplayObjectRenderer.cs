@@ -49,7 +49,7 @@ public class DisplayObjectRenderer : MonoBehaviour
             // Depth restarts at 0 each frame and is decremented per drawn item, so later items get
             // smaller z.
             _depth = 0;
-            DrawRecur2();
+            DrawTree();
             yield return null;                
         }
     
@@ -58,7 +58,7 @@ public class DisplayObjectRenderer : MonoBehaviour
     public virtual void Draw()
     {
         _depth = 0;
-        DrawRecur2();
+        DrawTree();
     }
 
 
@@ -67,7 +67,7 @@ public class DisplayObjectRenderer : MonoBehaviour
     /// Iterative depth-first walk using tempNext as an explicit stack; children are pushed
     /// last-to-first so the first child is popped first.
     /// </summary>
-    public virtual void DrawRecur2()
+    public virtual void DrawTree()
     {
         displayObject.transform.concatenedMatrix = _startMatrix;        
         int numTotalChildren = 0;
