@@ -130,58 +130,54 @@ public class QuestionBoxScreen : OpenCloseScreen
 
 	public virtual void InitMsgBox(int msgId, Callback yesCallback, Callback noCallback, int size, int typeMsg)
 	{
-		QuestionBoxScreen _local = this;
-		_local.desc.text = TextFactory.getinstance().GetMsg(msgId);
-		TextFormat format = _local.desc.getTextFormat();
+		this.desc.text = TextFactory.getinstance().GetMsg(msgId);
+		TextFormat format = this.desc.getTextFormat();
 		format.size = size;
-		_local.desc.setTextFormat(format);
+		this.desc.setTextFormat(format);
 		// An explicit TYPE_YES_NO shows yes/no even with both callbacks null, and then closing
 		// runs no callback. TYPE_OK forces the OK box and drops noCallback.
 		if ((typeMsg == TYPE_AUTO && (yesCallback != null || noCallback != null)) || typeMsg == TYPE_YES_NO)
 		{
-			_local.SetQuestionBox(yesCallback, noCallback);
+			this.SetQuestionBox(yesCallback, noCallback);
 		}
 		else
 		{
-			_local.SetMsgBox(yesCallback);
+			this.SetMsgBox(yesCallback);
 		}
 	}
 
 	public virtual void InitMsgBoxWithString(string msgText, Callback yesCallback, Callback noCallback)
 	{
-		QuestionBoxScreen _local = this;
-		_local.desc.text = msgText;
-		TextFormat format = _local.desc.getTextFormat();
+		this.desc.text = msgText;
+		TextFormat format = this.desc.getTextFormat();
 		// The text is first fitted to the field from a starting size of 20; the fixed size-20
 		// format is then applied to it as well.
 		format.size = 20;
-		Utils.SetMaxSizeOfTxtField(_local.desc, 20);
-		_local.desc.setTextFormat(format);
+		Utils.SetMaxSizeOfTxtField(this.desc, 20);
+		this.desc.setTextFormat(format);
 		// With no callbacks at all, this is a plain message box.
 		if (yesCallback == null && noCallback == null)
 		{
-			_local.SetMsgBox(yesCallback);
+			this.SetMsgBox(yesCallback);
 		}
 		else
 		{
-			_local.SetQuestionBox(yesCallback, noCallback);
+			this.SetQuestionBox(yesCallback, noCallback);
 		}
 	}
 
 	private void SetMsgBox(Callback y)
 	{
-		QuestionBoxScreen _local = this;
 		// The box starts with all three buttons present; each mode hides only the ones it does not
 		// use.
-		_local.yes.visible = false;
-		_local.no.visible = false;
+		this.yes.visible = false;
+		this.no.visible = false;
 		_yesCallback = y;
 	}
 
 	private void SetQuestionBox(Callback y, Callback n)
 	{
-		QuestionBoxScreen _local = this;
-		_local.ok.visible = false;
+		this.ok.visible = false;
 		_yesCallback = y;
 		_noCallback = n;
 	}
