@@ -58,9 +58,9 @@ public class RankUpScreen : SK_Screen
 		}
 	}
 
-	public virtual void SetRank(int i)
+	public virtual void SetRank(int rank)
 	{
-		_rank = i;
+		_rank = rank;
 		Refresh();
 	}
 
@@ -70,10 +70,10 @@ public class RankUpScreen : SK_Screen
 		// The bonus message has an "[x]" placeholder that is replaced by the gold amount. For
 		// example, with a bonus of 500, "+[x] gold" becomes "+500 gold".
 		rankTxt.text = (TextFactory.getinstance().GetMsg(SK_TextFactory.GetIdFromRank(_rank)));
-		string tmp = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_RANK_BONUS);
+		string bonusText = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_RANK_BONUS);
 		int gold = MiscConstants.GetRankUpgradeBonusAt(_rank);
-		tmp = FlashUtils.mySplit(tmp, "[x]").join(Boo.Lang.Runtime.RuntimeServices.op_Addition(gold, string.Empty));
-		startingGoldTxt.text = tmp;
+		bonusText = FlashUtils.mySplit(bonusText, "[x]").join(Boo.Lang.Runtime.RuntimeServices.op_Addition(gold, string.Empty));
+		startingGoldTxt.text = bonusText;
 	}
 
 	public virtual MovieClip ok
