@@ -78,32 +78,32 @@ public class RankView : ObjectView
 		}
 		// Tier counts from the remaining bonus; the first tier with a nonzero count sets this
 		// frame's payout and the coin frame.
-		int num = (int)Math.Floor(_bonus / MiscConstants.CASH3_BONUS);
-		int num2 = (int)Math.Floor(_bonus / MiscConstants.CASH2_BONUS);
-		int num3 = (int)Math.Ceiling(_bonus / MiscConstants.CASH1_BONUS);
-		int num4 = 0;
-		int num5 = 0;
+		int cash3Count = (int)Math.Floor(_bonus / MiscConstants.CASH3_BONUS);
+		int cash2Count = (int)Math.Floor(_bonus / MiscConstants.CASH2_BONUS);
+		int cash1Count = (int)Math.Ceiling(_bonus / MiscConstants.CASH1_BONUS);
+		int payout = 0;
+		int coinFrame = 0;
 		// Above 200 the payout is a tenth of the remainder rounded up, so a bonus of 1000 pays 100
 		// first and drains over several frames.
 		if (_bonus > 200)
 		{
-			num4 = (int)Math.Ceiling(_bonus * 0.1f);
-			num5 = 3;
+			payout = (int)Math.Ceiling(_bonus * 0.1f);
+			coinFrame = 3;
 		}
-		else if (num > 0)
+		else if (cash3Count > 0)
 		{
-			num4 = (int)MiscConstants.CASH3_BONUS;
-			num5 = 3;
+			payout = (int)MiscConstants.CASH3_BONUS;
+			coinFrame = 3;
 		}
-		else if (num2 > 0)
+		else if (cash2Count > 0)
 		{
-			num4 = (int)MiscConstants.CASH2_BONUS;
-			num5 = 2;
+			payout = (int)MiscConstants.CASH2_BONUS;
+			coinFrame = 2;
 		}
-		else if (num3 > 0)
+		else if (cash1Count > 0)
 		{
-			num4 = (int)MiscConstants.CASH1_BONUS;
-			num5 = 1;
+			payout = (int)MiscConstants.CASH1_BONUS;
+			coinFrame = 1;
 		}
 		else
 		{
@@ -115,15 +115,15 @@ public class RankView : ObjectView
 		// At max rank the whole remaining bonus goes in one step.
 		if (_progressUpgrade.isMaxed)
 		{
-			num4 = _bonus;
+			payout = _bonus;
 		}
-		if (num4 > 0)
+		if (payout > 0)
 		{
-			int crntLevel = _progressUpgrade.crntLevel;
-			_progressUpgrade.upgradeValue += num4;
+			int levelBefore = _progressUpgrade.crntLevel;
+			_progressUpgrade.upgradeValue += payout;
 			// Adding xp can raise the level; that shows the rank-up screen at once and shows the
 			// bar full.
-			if (crntLevel < _progressUpgrade.crntLevel)
+			if (levelBefore < _progressUpgrade.crntLevel)
 			{
 				LevelUp();
 				_progressView.SetPrct(1.0);
@@ -136,22 +136,22 @@ public class RankView : ObjectView
 			{
 				_progressView.SetPrct(1.0);
 			}
-			_bonus -= num4;
-			_bonusGiven += num4;
+			_bonus -= payout;
+			_bonusGiven += payout;
 			_progressView.SmallFlash();
 			scoreTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_SCORE_0), "$"), Utils.PutVirgules(_bonusGiven));
-			allCoins.gotoAndStop(num5);
+			allCoins.gotoAndStop(coinFrame);
 			coinAnim.visible = (_bonus > 0);
 			coinAnim.gotoAndStop(1);
 			lvlProgressTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(_progressUpgrade.upgradeValue, " / "), _progressUpgrade.xpToNext);
 			Jukebox.getinstance().PlaySound(SK_SfxFactory.ID_SFX_GET_MONEY);
 			// The high score shown is the larger of the stored best and the running tally.
-			int num6 = (int)Math.Max((float)_bonusGiven, (float)_highscore);
+			int shownHighscore = (int)Math.Max((float)_bonusGiven, (float)_highscore);
 			if (_bonusGiven > _highscore)
 			{
 				newHighScore.visible = true;
 			}
-			highscoreTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_HIGHSCORES_0), ": $"), Utils.PutVirgules(num6));
+			highscoreTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_HIGHSCORES_0), ": $"), Utils.PutVirgules(shownHighscore));
 		}
 		if (_progressUpgrade.isMaxed)
 		{
