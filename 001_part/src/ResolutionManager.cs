@@ -22,10 +22,10 @@ public class ResolutionManager{
 	/// position.
 	/// </summary>
 	public virtual void MoveDisplayObjectOf(DisplayObject d,int x,int y){
-		ResolutionObject m = new ResolutionObject(d,x,y);
-		_displayObjectsToOffset.push(m);
-		m.displayObj.x = m.startX + m.offsetX;
-		m.displayObj.y = m.startY + m.offsetY;
+		ResolutionObject record = new ResolutionObject(d,x,y);
+		_displayObjectsToOffset.push(record);
+		record.displayObj.x = record.startX + record.offsetX;
+		record.displayObj.y = record.startY + record.offsetY;
 	}
 	/// <summary>
 	/// Horizontal stretch needed after the layout is fitted to screen height. Example with w=1024,
@@ -127,10 +127,10 @@ public class ResolutionManager{
 	/// 1136x640: offset 169, scaleX = (960 + 338) / 960 ≈ 1.352.
 	/// </summary>
 	public static void SetBackgroundScale(DisplayObject d){
-		int newW = GetXOffsetRight() * 2 ;
-		int newH = GetYOffsetDown() * 2 ;
-		float newScaleX = (960f + newW)/(960f) ;
-		float newScaleY = (640f + newH)/(640f) ;
+		int extraW = GetXOffsetRight() * 2 ;
+		int extraH = GetYOffsetDown() * 2 ;
+		float newScaleX = (960f + extraW)/(960f) ;
+		float newScaleY = (640f + extraH)/(640f) ;
 		d.scaleX = newScaleX;
 		d.scaleY = newScaleY;
 		d.x += GetXOffsetLeft();
