@@ -21,8 +21,7 @@ public class SK_Actor : Actor, IHeurtableContainer {
     private bool _blinkWhite;
     private Callback _blinkCallback;
     public override void Init(MetaObject metaObject, Game context) {
-        SK_Actor self = this;
-        base.Init((MetaObject) metaObject, (Game) context);
+        base.Init(metaObject, context);
         // The collider is created before SetRayon so that the radius change can reach it, and it
         // is registered with this actor as its hit container.
         _circleCol = PhysicManager.getinstance().CreateCircleCollision(px, py, rayon, (IHeurtableContainer) this);
@@ -30,35 +29,34 @@ public class SK_Actor : Actor, IHeurtableContainer {
         // Team collision registration must be undone with the same team value in RemoveCol, or the
         // layer keeps a dangling circle.
         layer.AddTeamCollision((Circle) _circleCol, (float) metaMKActor.team);
-        _isDead = (bool) false;
+        _isDead = false;
         _hp.value = (float) metaMKActor.hp;
         _handleMove.x = _handleMove.y = _handleAim.x = _handleAim.y = 0;
-        _handleShoot = (bool) false;
+        _handleShoot = false;
         // Runs last because DestroyBehavior and the behavior factory both read context and
         // metaInfo set by base.Init.
-        self.SwitchBehavior(metaMKActor.metaBehavior);
+        this.SwitchBehavior(metaMKActor.metaBehavior);
     }
     public override void Talk(string msg) {
         // The bubble is created once on first talk and reused afterwards, so repeated calls only
         // restart the animation and replace the text.
         if (((object) _philactere) == null) _philactere = ((object) context.gameEffectManager.CreateStaticFx(SK_AnimationFactory.ID_FX_PHILACTERE, GameEffectContainerId.ABOVE, (int) px, (int) py, layer.metaLayer, -1, false)) as GameEffect;
-        philactereAnim.looping = (bool) false;
-        philactereAnim.SetCurrentFrame((int) 1);
-        philactereTxt.text = (string) msg;
+        philactereAnim.looping = false;
+        philactereAnim.SetCurrentFrame(1);
+        philactereTxt.text = msg;
     }
-    public override void TalkWithId(int msg) => this.Talk((string) TextFactory.getinstance().GetMsg((int) msg));
+    public override void TalkWithId(int msg) => this.Talk(TextFactory.getinstance().GetMsg(msg));
     /// <summary>
     /// The collider, behavior and speech bubble are released before base.Destroy, while layer,
     /// context and metaMKActor are still usable.
     /// </summary>
     public override void Destroy() {
-        SK_Actor self = this;
-        self.RemoveCol();
-        self.DestroyBehavior();
+        this.RemoveCol();
+        this.DestroyBehavior();
         if (((object) _philactere) != null) context.gameEffectManager.DestroyGameEffect((Actor) _philactere);
-        _philactere = (GameEffect) null;
+        _philactere = null;
         base.Destroy();
-        _isDead = (bool) true;
+        _isDead = true;
     }
     /// <summary>
     /// The shared BEHAVIOR_NULL instance and behaviors without metaInfo did not come from the
@@ -68,15 +66,14 @@ public class SK_Actor : Actor, IHeurtableContainer {
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object) _behavior, (object) null)) return;
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object) _behavior, (object) SK_BehaviorFactory.BEHAVIOR_NULL)) return;
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object) ((FactoryObject) _behavior).metaInfo, (object) null)) return;
-        context.behaviorManager.DestroyBehavior((Behavior) _behavior);
-        _behavior = (Behavior) null;
+        context.behaviorManager.DestroyBehavior(_behavior);
+        _behavior = null;
     }
     private void SwitchBehavior(MetaBehavior metaBehavior) {
-        SK_Actor self = this;
-        self.DestroyBehavior();
+        this.DestroyBehavior();
         // A null meta behavior maps to the shared do-nothing behavior, so Behave never needs a
         // null check.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object) metaBehavior, (object) null)) _behavior = (Behavior) SK_BehaviorFactory.BEHAVIOR_NULL; else _behavior = (Behavior) context.behaviorManager.CreateBehavior((MetaBehavior) metaBehavior);
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object) metaBehavior, (object) null)) _behavior = SK_BehaviorFactory.BEHAVIOR_NULL; else _behavior = context.behaviorManager.CreateBehavior(metaBehavior);
     }
     /// <summary>
     /// Idempotent: the reference is cleared after removal, so a second call does nothing.
@@ -85,11 +82,11 @@ public class SK_Actor : Actor, IHeurtableContainer {
         if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object) _circleCol, (object) null)) {
             layer.RemoveTeamCollision((Circle) _circleCol, (float) metaMKActor.team);
             PhysicManager.getinstance().DestroyPhysicObject((FactoryObject) _circleCol);
-            _circleCol = (CircleCollision) null;
+            _circleCol = null;
         }
     }
     public override void Update(Game context) {
-        base.Update((Game) context);
+        base.Update(context);
         if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object) _circleCol, (object) null)) {
             ((Circle) _circleCol).x = px;
             ((Circle) _circleCol).y = py;
@@ -110,10 +107,10 @@ public class SK_Actor : Actor, IHeurtableContainer {
             _blinkWhite = !_blinkWhite;
             // When time runs out the tint is reset to black and the callback fires once; it is
             // cleared so a later Blink starts clean.
-            if (!(_blinkTime <= 0)) if (_blinkWhite) SetTint((int) 255, (int) 255, (int) 255); else SetTint((int) 0, (int) 0, (int) 0); else {
-                SetTint((int) 0, (int) 0, (int) 0);
+            if (!(_blinkTime <= 0)) if (_blinkWhite) SetTint(255, 255, 255); else SetTint(0, 0, 0); else {
+                SetTint(0, 0, 0);
                 if (((object) _blinkCallback) != null) _blinkCallback.DoCallback();
-                _blinkCallback = (Callback) null;
+                _blinkCallback = null;
             }
         }
     }
@@ -121,11 +118,11 @@ public class SK_Actor : Actor, IHeurtableContainer {
     /// A time of zero or less leaves isBlinking false, so neither the blink nor the callback runs.
     /// </summary>
     public override void Blink(double time, Callback c) {
-        _blinkTime = (double) time;
-        _blinkCallback = (Callback) c;
+        _blinkTime = time;
+        _blinkCallback = c;
     }
     public virtual bool isBlinking => _blinkTime > 0;
-    public virtual void Behave() => _behavior.Control((Game) context, (IControllable) this);
+    public virtual void Behave() => _behavior.Control(context, (IControllable) this);
     public override void Move() {
     }
     protected virtual void Shoot() {
@@ -142,13 +139,13 @@ public class SK_Actor : Actor, IHeurtableContainer {
     public override void OnOwnerHit(IHeurtable victimCol, IHeurtable attackerCol, Collision2D_Flash oCol) {
         // Only hits on this actor's own collider from an Ammo count; other attacker types are
         // ignored.
-        if (this.canBeHit && Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object) victimCol, (object) _circleCol) && ((object) attackerCol) is Ammo) Hit((Ammo) ((object) attackerCol as Ammo));
+        if (this.canBeHit && Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object) victimCol, (object) _circleCol) && ((object) attackerCol) is Ammo) Hit((object) attackerCol as Ammo);
     }
     protected override void Hit(Ammo ammo) {
         hp = hp - ammo.dmg;
         if (this.IsDead()) Die();
     }
-    public override void Die() => _isDead = (bool) true;
+    public override void Die() => _isDead = true;
     public override bool canBeHit => true;
     public override void AddHp(int pHp) {
         hp = hp + pHp;
@@ -165,15 +162,15 @@ public class SK_Actor : Actor, IHeurtableContainer {
         set => _handleShoot = value;
     }
     public virtual FlashAnimation philactereAnim => _philactere.animation;
-    public virtual MovieClip philactereAnimMc => (object) ((DisplayObjectContainer) philactereAnim).getChildByName((string) "anim") as MovieClip;
-    public virtual TextField philactereTxt => (object) ((DisplayObjectContainer) philactereAnimMc).getChildByName((string) "theTxt") as TextField;
+    public virtual MovieClip philactereAnimMc => (object) ((DisplayObjectContainer) philactereAnim).getChildByName("anim") as MovieClip;
+    public virtual TextField philactereTxt => (object) ((DisplayObjectContainer) philactereAnimMc).getChildByName("theTxt") as TextField;
     public override double hp {
         get => _hp.value;
         set => _hp.value = (float) value;
     }
     public override bool isDead {
         get => _isDead;
-        set => _isDead = (bool) value;
+        set => _isDead = value;
     }
     public override CircleCollision circleCol => _circleCol;
 }
