@@ -33,15 +33,15 @@ public class SK_BehaviorFactory : BehaviorFactory {
     [System.NonSerialized]
     public static int ID_BEHAVIOR_BOSS_4;
     public SK_BehaviorFactory() {
-        ID_BEHAVIOR_PLAYER = (int) this.PushClassLink((System.Type) typeof(PlayerControl));
-        ID_BEHAVIOR_ENEMY_1 = (int) this.PushClassLink((System.Type) typeof(BehaviorEnemy1));
-        ID_BEHAVIOR_ENEMY_2 = (int) this.PushClassLink((System.Type) typeof(BehaviorEnemy2));
-        ID_BEHAVIOR_ENEMY_3 = (int) this.PushClassLink((System.Type) typeof(BehaviorEnemy3));
-        ID_BEHAVIOR_ENEMY_4 = (int) this.PushClassLink((System.Type) typeof(BehaviorEnemy3));
-        ID_BEHAVIOR_ENEMY_5 = (int) this.PushClassLink((System.Type) typeof(BehaviorEnemy3));
-        ID_BEHAVIOR_BOSS_1 = (int) this.PushClassLink((System.Type) typeof(BehaviorBoss1));
-        ID_BEHAVIOR_BOSS_2 = (int) this.PushClassLink((System.Type) typeof(BehaviorBoss1));
-        ID_BEHAVIOR_BOSS_3 = (int) this.PushClassLink((System.Type) typeof(BehaviorBoss3));
-        ID_BEHAVIOR_BOSS_4 = (int) this.PushClassLink((System.Type) typeof(BehaviorBoss4));
+        ID_BEHAVIOR_PLAYER = this.PushClassLink(typeof(PlayerControl));
+        ID_BEHAVIOR_ENEMY_1 = this.PushClassLink(typeof(BehaviorEnemy1));
+        ID_BEHAVIOR_ENEMY_2 = this.PushClassLink(typeof(BehaviorEnemy2));
+        ID_BEHAVIOR_ENEMY_3 = this.PushClassLink(typeof(BehaviorEnemy3));
+        ID_BEHAVIOR_ENEMY_4 = this.PushClassLink(typeof(BehaviorEnemy3));
+        ID_BEHAVIOR_ENEMY_5 = this.PushClassLink(typeof(BehaviorEnemy3));
+        ID_BEHAVIOR_BOSS_1 = this.PushClassLink(typeof(BehaviorBoss1));
+        ID_BEHAVIOR_BOSS_2 = this.PushClassLink(typeof(BehaviorBoss1));
+        ID_BEHAVIOR_BOSS_3 = this.PushClassLink(typeof(BehaviorBoss3));
+        ID_BEHAVIOR_BOSS_4 = this.PushClassLink(typeof(BehaviorBoss4));
     }
 }
