@@ -3,6 +3,6 @@
 /// </summary>
 [System.Serializable]
 public class SK_BehaviorManager : BehaviorManager {
-    public SK_BehaviorManager(Game context, BehaviorFactory behaviorFactory) : base((Game) context, (BehaviorFactory) behaviorFactory) {
+    public SK_BehaviorManager(Game context, BehaviorFactory behaviorFactory) : base(context, behaviorFactory) {
     }
 }
