@@ -15,8 +15,8 @@ public class CashBonus1 : SK_Item
 	override protected void Collect (Hero hero)
 	{
 		base.Collect(hero);
-		((context as SK_Game) as SK_Game).AddMoney((int)MiscConstants.CASH1_BONUS);
-		((context.gameEffectManager as SK_GameEffectManager) as SK_GameEffectManager).CreateCollectCoin((int)px, (int)py, animId);
+		(context as SK_Game).AddMoney((int)MiscConstants.CASH1_BONUS);
+		(context.gameEffectManager as SK_GameEffectManager).CreateCollectCoin((int)px, (int)py, animId);
 	}
 	
 	override protected int animId
@@ -30,8 +30,8 @@ public class CashBonus2 : SK_Item
 	override protected void Collect (Hero hero)
 	{
 		base.Collect(hero);
-		((context as SK_Game) as SK_Game).AddMoney((int)MiscConstants.CASH2_BONUS);
-		((context.gameEffectManager as SK_GameEffectManager) as SK_GameEffectManager).CreateCollectCoin((int)px, (int)py, animId);
+		(context as SK_Game).AddMoney((int)MiscConstants.CASH2_BONUS);
+		(context.gameEffectManager as SK_GameEffectManager).CreateCollectCoin((int)px, (int)py, animId);
 	}
 	
 	override protected int animId
@@ -45,8 +45,8 @@ public class CashBonus3 : SK_Item
 	override protected void Collect (Hero hero)
 	{
 		base.Collect(hero);
-		((context as SK_Game) as SK_Game).AddMoney((int)MiscConstants.CASH3_BONUS);
-		((context.gameEffectManager as SK_GameEffectManager) as SK_GameEffectManager).CreateCollectCoin((int)px, (int)py, animId);
+		(context as SK_Game).AddMoney((int)MiscConstants.CASH3_BONUS);
+		(context.gameEffectManager as SK_GameEffectManager).CreateCollectCoin((int)px, (int)py, animId);
 	}
 	
 	override protected int animId
@@ -65,8 +65,8 @@ public class HpItem : SK_Item
 	override protected void Collect (Hero hero)
 	{
 		base.Collect(hero);
-		(((context as SK_Game) as SK_Game).hero as SK_Actor).AddHp(1);
-		((context.gameEffectManager as SK_GameEffectManager) as SK_GameEffectManager).CreateCollectCoin((int)px, (int)py, animId);
+		((context as SK_Game).hero as SK_Actor).AddHp(1);
+		(context.gameEffectManager as SK_GameEffectManager).CreateCollectCoin((int)px, (int)py, animId);
 	}
 	
 	override protected int animId
@@ -153,7 +153,7 @@ public class SK_Item : SK_Actor
 
 		// This is the squared distance, so ingameMagnetRadius is compared as a squared value; for
 		// example dx 30 and dy 40 give 2500.
-		int distToHero = (int)(distToHero_x * distToHero_x + distToHero_y * distToHero_y);
+		int distToHero = distToHero_x * distToHero_x + distToHero_y * distToHero_y;
 		
 		MetaHeroProgress metaData = (context as SK_Game).metaHero;
 		if(distToHero <= metaData.ingameMagnetRadius && _frameBeforeMagnet <= 0 && !((context as SK_Game).hero as SK_Actor).isDead)
