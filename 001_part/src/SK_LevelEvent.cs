@@ -267,15 +267,15 @@ public class LevelEvent1 : SK_LevelEvent
 		
 	}
 	
-	virtual public void onBossDead(Enemy b)
+	virtual public void onBossDead(Enemy boss)
 	{
 		_isInBoss = false;
 		_boss = null;
 		
 		// Killing Boss3 immediately spawns Boss4 where it died.
-		if(b is Boss3)
+		if(boss is Boss3)
 		{
-			_metaBoss = (context.enemyManager as SK_EnemyManager).CreateMetaBoss4( (int)b.px, (int)b.py );
+			_metaBoss = (context.enemyManager as SK_EnemyManager).CreateMetaBoss4( (int)boss.px, (int)boss.py );
 			ScreenManager.getinstance().CreateFlashScreen(0xFFFFFF, 18);
 			SpawnBoss();
 		}
@@ -285,11 +285,11 @@ public class LevelEvent1 : SK_LevelEvent
 			
 			// The completion screen shows only on the first Boss4 kill; the game pauses until
 			// afterMsg resumes it.
-			if(!_hasCompletedGame && b is Boss4)
+			if(!_hasCompletedGame && boss is Boss4)
 			{
 				_hasCompletedGame = true;
-				GameCompletedScreen gcs = ScreenManager.getinstance().ShowScreen(SK_ScreenFactory.ID_GAME_COMPLETED_SCREEN) as GameCompletedScreen;
-				gcs.callback = new Callback(new AfterMsgCall(this), this, null);
+				GameCompletedScreen completedScreen = ScreenManager.getinstance().ShowScreen(SK_ScreenFactory.ID_GAME_COMPLETED_SCREEN) as GameCompletedScreen;
+				completedScreen.callback = new Callback(new AfterMsgCall(this), this, null);
 				
 				ScreenManager.getinstance().CreateFlashScreen(0xFFFFFF, 120);
 				
@@ -302,7 +302,7 @@ public class LevelEvent1 : SK_LevelEvent
 				
 			}
 			
-			if(b is Boss4)
+			if(boss is Boss4)
 				_hasKillLastBoss = true;
 		}
 		
@@ -338,11 +338,11 @@ public class LevelEvent1 : SK_LevelEvent
 		}
 	}
 	
-	virtual public void onEnemyDead(Enemy b)
+	virtual public void onEnemyDead(Enemy enemy)
 	{
 		// Only regular kills outside boss phases advance progress, and only until the spawn track
 		// is maxed.
-		if(!_isInBoss && !_readyToCreateBoss && !(b is EnemyTreasure) && !_metaBossSpawn.isMaxed)
+		if(!_isInBoss && !_readyToCreateBoss && !(enemy is EnemyTreasure) && !_metaBossSpawn.isMaxed)
 		{
 			int oldLvl = _metaBossSpawn.crntLevel;
 			
