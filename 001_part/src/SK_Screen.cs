@@ -41,12 +41,12 @@ public class SK_Screen : OpenCloseScreen
 		Close(true, new Callback(onClose, this, new int[1] { i }));
 	}
 
-	private void onClose(int i)
+	private void onClose(int screenId)
 	{
 		if (_closeCall != null)
 		{
 			_closeCall.DoCallback();
 		}
-		ScreenManager.getinstance().ShowScreen(i);
+		ScreenManager.getinstance().ShowScreen(screenId);
 	}
 }
