@@ -9,8 +9,8 @@ public class GameOverScreen : SK_Screen
 	private StoryProgressView _storyProgress;
 	private RankView _rankView;
 	private TotalGoldAnimView _totalGold;
-	private bool _clearCache;
-	private bool _hasShownChartBoost;
+	private bool _cachesCleared;
+	private bool _hasShownInterstitial;
 
 	public override void Init (MetaObject metaObject, Game context)
 	{
@@ -19,7 +19,7 @@ public class GameOverScreen : SK_Screen
 		UnityEngine.Object.Instantiate (Resources.Load ("showads"));
 		base.Init(metaObject, context);
 		_context = context as SK_Game;
-		_hasShownChartBoost = false;
+		_hasShownInterstitial = false;
 		_storyProgress = new StoryProgressView(progressMc);
 		MetaHeroProgress heroProgress = _context.metaHero;
 		_rankView = new RankView(panel);
@@ -54,11 +54,11 @@ public class GameOverScreen : SK_Screen
 			SK_GameProgress.getgameProgess().SetHighscore(_context.metaHero.score);
 			ExternalAPIManager.getscoreAPI().SendScore(_context.metaHero.score, null, MetaExternalItemEnum.HIGHSCORE_BOARD);
 		}
-		Jukebox.getinstance().FadeToMusic(SK_SfxFactory.ID_MUSIC_UI, 36);
+		Jukebox.getinstance().FadeToMusic(SK_SfxFactory.ID_MUSIC_UI, Jukebox.DEFAULT_FADE_FRAMES);
 		// Saves after all of the progress above has been updated, so the saved data holds this
 		// run's changes.
 		FileManager.getinstance().SaveToExternalAPI();
-		_clearCache = false;
+		_cachesCleared = false;
 		coinAnim.visible = false;
 		animation.playChildren = false;
 		DisplayObject back = panel.getChildByClassName(SK_Screen.BACK_PAPER_CLASSNAME);
@@ -74,7 +74,7 @@ public class GameOverScreen : SK_Screen
 		if (!SK_VersionInfo.HasMTX()) storeBtn.visible = false;
 		// With no ads the interstitial counts as already shown, so the menu and retry buttons act
 		// on the first tap.
-		if (!SK_VersionInfo.HasAds()) _hasShownChartBoost = true;
+		if (!SK_VersionInfo.HasAds()) _hasShownInterstitial = true;
 		Refresh();
 	}
 
@@ -84,7 +84,7 @@ public class GameOverScreen : SK_Screen
 		// The finished game is destroyed first; caches are cleared on a later idle frame, once the
 		// game is no longer initialised.
 		if (context.game.isInit) context.game.DestroyAfterUpdate();
-		 else if (!_clearCache) MainGame.instance.ClearAllCaches();
+		 else if (!_cachesCleared) MainGame.instance.ClearAllCaches();
 		if (!_rankView.hasFinishedAnim)
 		{
 			_rankView.Update();
@@ -101,10 +101,10 @@ public class GameOverScreen : SK_Screen
 			}
 			 else 
 			{
-				if (!_hasShownChartBoost)
+				if (!_hasShownInterstitial)
 				{
 					FF_Main.ShowInterstitial();
-					_hasShownChartBoost = true;
+					_hasShownInterstitial = true;
 				}
 				if (!_totalGold.hasFinished) _totalGold.Update();
 			}
@@ -126,10 +126,10 @@ public class GameOverScreen : SK_Screen
 	/// </summary>
 	public virtual void onMenu (MouseEvent @event)
 	{
-		if (!_hasShownChartBoost)
+		if (!_hasShownInterstitial)
 		{
 			FF_Main.ShowInterstitial();
-			_hasShownChartBoost = true;
+			_hasShownInterstitial = true;
 		}
 		 else 
 		CloseToScreen(SK_ScreenFactory.ID_TITLE_SCREEN);
@@ -137,10 +137,10 @@ public class GameOverScreen : SK_Screen
 
 	private void onRetry (MouseEvent @event)
 	{
-		if (!_hasShownChartBoost)
+		if (!_hasShownInterstitial)
 		{
 			FF_Main.ShowInterstitial();
-			_hasShownChartBoost = true;
+			_hasShownInterstitial = true;
 		}
 		 else 
 		Close(true, new Callback(onRetryClosed, this));
