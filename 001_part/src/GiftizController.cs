@@ -17,7 +17,7 @@ public class GiftizController {
 		if(_init)
 			return;
 		
-		GameObject obj = new GameObject("GiftizListener");
+		GameObject listener = new GameObject("GiftizListener");
 		_init = true;
 	}
 
