@@ -22,7 +22,7 @@ public class Hero : SK_Actor
 
     private GameEffect _gameFx;
 
-    private GameEffect _gameFx_x;
+    private GameEffect _cursorFx;
 
     private Point _pDist;
 
@@ -53,7 +53,7 @@ public class Hero : SK_Actor
         _grafitiWait = 5;
         // The cursor effect starts on the hero, and gotoPos is set to the same point so the cursor
         // does not ease in from the origin.
-        _gameFx_x = context.gameEffectManager.CreateStaticFx(SK_AnimationFactory.ID_FX_CURSEUR, GameEffectContainerId.ABOVE, (int)px, (int)py, layer.metaLayer, -1, true);
+        _cursorFx = context.gameEffectManager.CreateStaticFx(SK_AnimationFactory.ID_FX_CURSEUR, GameEffectContainerId.ABOVE, (int)px, (int)py, layer.metaLayer, -1, true);
         gotoPos.x = px;
         gotoPos.y = py;
         Refresh();
@@ -65,10 +65,10 @@ public class Hero : SK_Actor
     public override void Destroy()
     {
         DestroyWeapon();
-        if (_gameFx_x != null)
+        if (_cursorFx != null)
         {
-            context.gameEffectManager.DestroyGameEffect(_gameFx_x);
-            _gameFx_x = null;
+            context.gameEffectManager.DestroyGameEffect(_cursorFx);
+            _cursorFx = null;
         }
         base.Destroy();
     }
@@ -122,7 +122,7 @@ public class Hero : SK_Actor
                 (context as SK_Game).GameOver();
             }
             // The cursor stays hidden for as long as the hero is dead.
-            _gameFx_x.animationContainer.visible = false;
+            _cursorFx.animationContainer.visible = false;
         }
         else
         {
@@ -132,8 +132,8 @@ public class Hero : SK_Actor
             }
             // Eases the cursor 10% of the remaining distance each update. For example, 100 units
             // away becomes 90 after one update and 81 after two.
-            _gameFx_x.px = _gameFx_x.px + (gotoPos.x - _gameFx_x.px) * 0.1f;
-            _gameFx_x.py = _gameFx_x.py + (gotoPos.y - _gameFx_x.py) * 0.1f;
+            _cursorFx.px = _cursorFx.px + (gotoPos.x - _cursorFx.px) * 0.1f;
+            _cursorFx.py = _cursorFx.py + (gotoPos.y - _cursorFx.py) * 0.1f;
         }
     }
 
@@ -273,7 +273,7 @@ public class Hero : SK_Actor
         context.camera.ShakeCamera(30);
         animationContainer.visible = false;
         _boatView.waterFx.animation.visible = false;
-        Jukebox.getinstance().FadeAllMusicToDestroy(36);
+        Jukebox.getinstance().FadeAllMusicToDestroy(Jukebox.DEFAULT_FADE_FRAMES);
         Jukebox.getinstance().PlaySound(SK_SfxFactory.ID_SFX_HERO_DIE);
     }
 
