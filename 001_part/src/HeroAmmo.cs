@@ -11,15 +11,15 @@ public class HeroAmmo : MK_Ammo {
     private int _rayonDmg;
     private double _waitBetweenDetection;
     public override void Init(MetaObject metaObject, Game context) {
-        base.Init((MetaObject) metaObject, (Game) context);
-        ((DisplayObject) this.anim).rotation = (double) EquationVecto.GetRotation((float) 0, this.vx, (float) 0, this.vy) - 90;
-        _rayonDmg = (int) 400;
+        base.Init(metaObject, context);
+        this.anim.rotation = (double) EquationVecto.GetRotation((float) 0, this.vx, (float) 0, this.vy) - 90;
+        _rayonDmg = 400;
         _scale = (float) 1;
         _maxScale = (float) 2;
         _waitBetweenDetection = (double) 2;
     }
     public override void Update(Game context) {
-        base.Update((Game) context);
+        base.Update(context);
         this.px = this.px + this.vx * context.speedManager.GetSpeed();
         this.py = this.py + this.vy * context.speedManager.GetSpeed();
         _waitBetweenDetection -= context.speedManager.GetSpeed();
@@ -27,14 +27,14 @@ public class HeroAmmo : MK_Ammo {
         // trigger several checks in one frame.
         if (!(_waitBetweenDetection > 0)) {
             _waitBetweenDetection = (double) 2;
-            if (MakeSplashDmg((int) _rayonDmg, (bool) false)) {
-                context.ammoManager.DestroyAmmo((Actor) this);
+            if (MakeSplashDmg(_rayonDmg, false)) {
+                context.ammoManager.DestroyAmmo(this);
                 // Returns at once after destroying, so the view check below cannot destroy it a
                 // second time.
                 return;
             }
         }
-        if (!context.camera.IsInFieldOfView((Actor) this)) context.ammoManager.DestroyAmmo((Actor) this);
+        if (!context.camera.IsInFieldOfView(this)) context.ammoManager.DestroyAmmo(this);
     }
     protected override int animId => metaSKAmmo.animId;
     protected override MetaSKAmmo metaSKAmmo => (object) this.metaInfo as MetaSKAmmo;
