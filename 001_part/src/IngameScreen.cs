@@ -83,23 +83,23 @@ public class IngameScreen : FlashScreen
 
 	public virtual void RefreshTime ()
 	{
-		LevelEvent1 levelEvent1 = _context.levelEventManager.GetCurrentLevelEvent()as LevelEvent1;
+		LevelEvent1 levelEvent = _context.levelEventManager.GetCurrentLevelEvent()as LevelEvent1;
 		// Once the boss is ready the time bar is shown full, whatever the level progress is.
-		if (levelEvent1.readyToCreateBoss) _timeView.SetPrct(1);
-		 else _timeView.SetPrct(levelEvent1.metaBossSpawn.lvlProgressPrct);
+		if (levelEvent.readyToCreateBoss) _timeView.SetPrct(1);
+		 else _timeView.SetPrct(levelEvent.metaBossSpawn.lvlProgressPrct);
 		_timeView.Flash();
 	}
 
-	public virtual void RefreshBossBar (Boss b)
+	public virtual void RefreshBossBar (Boss boss)
 	{
-		if (b == null) _bossView.show = false;
+		if (boss == null) _bossView.show = false;
 		 else 
 		{
 			// A boss at zero health or below hides the bar, but the percentage is still set and
 			// flashed.
-			if (!(b.hpPrct > 0)) _bossView.show = false;
+			if (!(boss.hpPrct > 0)) _bossView.show = false;
 			 else _bossView.show = true;
-			_bossView.SetPrct(b.hpPrct);
+			_bossView.SetPrct(boss.hpPrct);
 			_bossView.Flash();
 		}
 
