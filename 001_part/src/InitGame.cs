@@ -9,11 +9,11 @@ public class InitGame : MonoBehaviour {
 	/// </summary>
 	public virtual void Start ()
 	{
-		GameObject a ;
+		GameObject prefab ;
 		
-		a = (GameObject) Resources.Load("FlashManager");
+		prefab = (GameObject) Resources.Load("FlashManager");
 		
-		GameObject.Instantiate(a);
+		GameObject.Instantiate(prefab);
 	}
 	
 }
