@@ -54,9 +54,8 @@ public class InventoryPanelView : ObjectGroupView
 		_btnGroup.AddButton(_heroDetails.itemequipped3);
 		_btnGroup.AddButton(_heroDetails.itemequipped4);
 		
-		// Pressing the ship icon on mouse down clears the selection, even though the handler is
-		// named onMouseUp.
-		shipIcon.addEventListener(MouseEvent.MOUSE_DOWN, onMouseUp);
+		// Pressing the ship icon on mouse down clears the selection.
+		shipIcon.addEventListener(MouseEvent.MOUSE_DOWN, onShipIcon);
 		
 	}
 	
@@ -82,27 +81,27 @@ public class InventoryPanelView : ObjectGroupView
 		
 		_heroDetails.Destroy();
 		
-		shipIcon.removeEventListener(MouseEvent.MOUSE_DOWN, onMouseUp);
+		shipIcon.removeEventListener(MouseEvent.MOUSE_DOWN, onShipIcon);
 	}
 	
 	void onSelectEquipped0(MouseEvent e) {
-		StartDrag(_heroDetails.itemequipped0);
+		SelectEquipped(_heroDetails.itemequipped0);
 	}
 	
 	void onSelectEquipped1(MouseEvent e) {
-		StartDrag(_heroDetails.itemequipped1);
+		SelectEquipped(_heroDetails.itemequipped1);
 	}
 	
 	void onSelectEquipped2(MouseEvent e) {
-		StartDrag(_heroDetails.itemequipped2);
+		SelectEquipped(_heroDetails.itemequipped2);
 	}
 	
 	void onSelectEquipped3(MouseEvent e) {
-		StartDrag(_heroDetails.itemequipped3);
+		SelectEquipped(_heroDetails.itemequipped3);
 	}
 	
 	void onSelectEquipped4(MouseEvent e) {
-		StartDrag(_heroDetails.itemequipped4);
+		SelectEquipped(_heroDetails.itemequipped4);
 	}
 	
 	void onSelect() {
@@ -121,8 +120,8 @@ public class InventoryPanelView : ObjectGroupView
 		
 	}
 	
-	void StartDrag(ButtonSelect b) {
-		_btnGroup.SelectButton(b);
+	void SelectEquipped(ButtonSelect button) {
+		_btnGroup.SelectButton(button);
 		
 		Refresh();
 	}
@@ -138,7 +137,7 @@ public class InventoryPanelView : ObjectGroupView
 		}
 	}
 	
-	void onMouseUp(MouseEvent @event) {
+	void onShipIcon(MouseEvent @event) {
 		_btnGroup.Deselect();
 		Refresh();
 	}
