@@ -66,24 +66,24 @@ public class LifeBarView : ObjectView
 			return;
 		}
 		// hp is truncated to int, so 2.9 shows as 2.
-		int num = (int)(SK_Game.instance.hero.hp);
-		int num2 = 0;
-		if (num > 5)
+		int hp = (int)(SK_Game.instance.hero.hp);
+		int i = 0;
+		if (hp > 5)
 		{
 			// Starts at 1, so life0 stays visible beside the text count, e.g. hp 7 shows life0 and
 			// "x7".
-			for (num2 = 1; num2 < 5; num2++)
+			for (i = 1; i < 5; i++)
 			{
-				GetLife(num2).visible = false;
+				GetLife(i).visible = false;
 			}
 			lifeTxt.visible = true;
-			lifeTxt.text = RuntimeServices.op_Addition("x", num);
+			lifeTxt.text = RuntimeServices.op_Addition("x", hp);
 			return;
 		}
-		for (num2 = 0; num2 < 5; num2++)
+		for (i = 0; i < 5; i++)
 		{
 			// Icon i shows when hp > i, e.g. hp 3 shows life0 to life2; hp 0 or below shows none.
-			GetLife(num2).visible = (num - 1 >= num2);
+			GetLife(i).visible = (hp - 1 >= i);
 		}
 		lifeTxt.visible = false;
 	}
