@@ -7,11 +7,11 @@ public class MK_Ammo : Ammo {
     }
     private AnimationView _animView;
     public override void Init(MetaObject metaObject, Game context) {
-        base.Init((MetaObject) metaObject, (Game) context);
-        _animView = new AnimationView((MovieClip) this.animationContainer);
+        base.Init(metaObject, context);
+        _animView = new AnimationView(this.animationContainer);
         // animId is virtual and read here during Init, so subclasses must be able to return it
         // before their own Init runs.
-        _animView.SetAnim((int) animId);
+        _animView.SetAnim(animId);
     }
     public override void Destroy() {
         base.Destroy();
