@@ -9,7 +9,7 @@ public class MK_AmmoFactory : AmmoFactory {
     [System.NonSerialized]
     public static int ID_BIGSHOCKWAVE;
     public MK_AmmoFactory() {
-        ID_SHOCKWAVE = (int) this.PushClassLink((System.Type) typeof(HeroAmmo));
-        ID_BIGSHOCKWAVE = (int) this.PushClassLink((System.Type) typeof(BigShockWave));
+        ID_SHOCKWAVE = this.PushClassLink(typeof(HeroAmmo));
+        ID_BIGSHOCKWAVE = this.PushClassLink(typeof(BigShockWave));
     }
 }
