@@ -9,8 +9,8 @@ public class MetaAdsController {
 	/// Case-insensitive substring test, so one reply naming several networks enables each of them.
 	/// </summary>
 	public virtual bool IsEquals(string str){
-		string n = adController.getnameOfSystem().ToLower();
-		string n2 = str.ToLower();
-		return (n2.IndexOf(n) != -1);
+		string systemName = adController.getnameOfSystem().ToLower();
+		string reply = str.ToLower();
+		return (reply.IndexOf(systemName) != -1);
 	}
 }
