@@ -122,15 +122,14 @@ public class MetaHeroProgress
 		// and removes there.
 		AutoEquip(metaShopItem);
 		SK_Game.instance.hero.Refresh();
-		AchievementManager achManager = AchievementManager.getinstance();
-		achManager.BestowAchievement(MetaTrophyEnum.TROPHY_10);
+		AchievementManager.getinstance().BestowAchievement(MetaTrophyEnum.TROPHY_10);
 		ScreenManager.getinstance().RefreshAll();
 		return true;
 	}
 	
 	virtual public bool Sell (MetaShopItem m)
 	{
-		bool hasEquip = false;
+		bool foundInInv = false;
 		// Unequip first pushes an equipped item back into _inv, so the loop below finds it and
 		// removes it in the same way as an unequipped one.
 		this.Unequip(m);
@@ -141,10 +140,10 @@ public class MetaHeroProgress
 		if (_inv[i] as MetaShopItem == m)
 		{
 			_inv.splice(i, 1);
-			hasEquip = true;
+			foundInInv = true;
 		}
 		
-		if (hasEquip)
+		if (foundInInv)
 		{
 			// The item is refunded at its sellCost only if it was found; selling an unknown item
 			// changes nothing and returns false.
@@ -181,7 +180,7 @@ public class MetaHeroProgress
 	
 	virtual public void EquipSlot (MetaShopItem m, int id, bool playSound)
 	{
-		bool hasEquip = false;
+		bool foundInInv = false;
 		
 		// Equipping is only allowed for an item currently sitting in the inventory; otherwise the
 		// call does nothing.
@@ -189,10 +188,10 @@ public class MetaHeroProgress
 		if (_inv[i] as MetaShopItem == m)
 		{
 			_inv.splice(i, 1);
-			hasEquip = true;
+			foundInInv = true;
 		}
 		
-		if (hasEquip)
+		if (foundInInv)
 		{
 			// Clears any slot still holding m without putting it back in the inventory, because it
 			// has just been taken out of _inv.
@@ -729,20 +728,20 @@ public class MetaHeroProgress
 	{
 		get
 		{
-			int num = 0;
+			int count = 0;
 	
 			if (_equipSlot0 != MetaShopItem.NULL)
-			num++;
+			count++;
 			if (_equipSlot1 != MetaShopItem.NULL)
-			num++;
+			count++;
 			if (_equipSlot2 != MetaShopItem.NULL)
-			num++;
+			count++;
 			if (_equipSlot3 != MetaShopItem.NULL)
-			num++;
+			count++;
 			if (_equipSlot4 != MetaShopItem.NULL)
-			num++;
+			count++;
 	
-			return num;
+			return count;
 		}
 	}
 	
