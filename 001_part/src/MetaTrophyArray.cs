@@ -12,31 +12,31 @@ public class MetaTrophyArray {
     public MetaTrophy[] vectorArray;
     public int length;
     public virtual void AddObject(MetaTrophy obj) {
-        if (Boo.Lang.Runtime.RuntimeServices.op_Equality((System.Array) vectorArray, (System.Array) null)) vectorArray = (MetaTrophy[]) new MetaTrophy[START_UNIT];
-        vectorArray[length] = (MetaTrophy) obj;
+        if (Boo.Lang.Runtime.RuntimeServices.op_Equality((System.Array) vectorArray, (System.Array) null)) vectorArray = new MetaTrophy[START_UNIT];
+        vectorArray[length] = obj;
         length += 1;
         // Growth by STEP_UNIT happens as soon as the array fills, so a free slot always remains at
         // index length. RemoveObject relies on this when it reads one slot past the end.
         if (length >= UnityScript.Lang.Extensions.get_length((System.Array) vectorArray)) {
-            MetaTrophy[] grown = (MetaTrophy[]) new MetaTrophy[UnityScript.Lang.Extensions.get_length((System.Array) vectorArray) + STEP_UNIT];
+            MetaTrophy[] grown = new MetaTrophy[UnityScript.Lang.Extensions.get_length((System.Array) vectorArray) + STEP_UNIT];
             for (int i = 0; i < UnityScript.Lang.Extensions.get_length((System.Array) vectorArray); i += 1) {
-                grown[i] = (MetaTrophy) vectorArray[i];
+                grown[i] = vectorArray[i];
             }
-            vectorArray = (MetaTrophy[]) grown;
+            vectorArray = grown;
         }
     }
     public virtual void RemoveObject(MetaTrophy obj) {
-        bool found = (bool) false;
+        bool found = false;
         int i = 0;
         for (; i < length; i++) {
-            if (!found && Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object) vectorArray[i], (object) obj)) found = (bool) true;
+            if (!found && Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object) vectorArray[i], (object) obj)) found = true;
             // Once the match is found, each later slot takes its right neighbour, closing the gap
             // in order.
             if (found) vectorArray[i] = vectorArray[i + 1];
         }
         // When not found, nothing changes and only a warning is logged.
         if (found) {
-            vectorArray[i] = (MetaTrophy) null;
+            vectorArray[i] = null;
             length--;
         } else UnityEngine.Debug.Log((object) "WARNING :: MetaTrophyArray::RemoveObject :: Object not found not found");
     }
@@ -51,8 +51,8 @@ public class MetaTrophyArray {
     }
     public virtual int GetIndex(MetaTrophy obj) {
         int i = 0;
-        for (; i < length; i++) if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object) vectorArray[i], (object) obj)) return (int) i;
-        return (int) -1;
+        for (; i < length; i++) if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object) vectorArray[i], (object) obj)) return i;
+        return -1;
     }
     public virtual bool Contains(MetaTrophy c) {
         int i = 0;
@@ -61,41 +61,41 @@ public class MetaTrophyArray {
     }
     public virtual void Clear() {
         for (int i = 0; i < length; i += 1) {
-            vectorArray[i] = (MetaTrophy) null;
+            vectorArray[i] = null;
         }
         length = 0;
     }
     public virtual void AddIfNotIn(MetaTrophy obj) {
-        if (((bool) Contains((MetaTrophy) obj))) return;
-        AddObject((MetaTrophy) obj);
+        if (Contains(obj)) return;
+        AddObject(obj);
     }
     /// <summary>
     /// Always returns null, not the pushed object or a count.
     /// </summary>
     public virtual MetaTrophy push(MetaTrophy o) {
-        AddObject((MetaTrophy) o);
-        return (MetaTrophy) null;
+        AddObject(o);
+        return null;
     }
     /// <summary>
     /// Removes from the front in O(n). It must not be called when empty, because length would
     /// become negative.
     /// </summary>
     public virtual MetaTrophy shift() {
-        MetaTrophy returnObj = (MetaTrophy) vectorArray[0];
+        MetaTrophy returnObj = vectorArray[0];
         int i = 0;
         for (i = 0; i < length - 1; i += 1) {
-            vectorArray[i] = (MetaTrophy) vectorArray[i + 1];
+            vectorArray[i] = vectorArray[i + 1];
         }
-        vectorArray[i] = (MetaTrophy) null;
+        vectorArray[i] = null;
         length--;
-        return (MetaTrophy) returnObj;
+        return returnObj;
     }
     public virtual MetaTrophy pop() {
         // Returns null when empty and leaves length unchanged.
         if (length <= 0) return null;
         length--;
-        MetaTrophy o = (MetaTrophy) vectorArray[length];
-        vectorArray[length] = (MetaTrophy) null;
+        MetaTrophy o = vectorArray[length];
+        vectorArray[length] = null;
         return o;
     }
 }
