@@ -80,20 +80,17 @@ public class MetaTrophyEnum
 	public static MetaTrophy GetAchById(int id)
 	{
 		int i = 0;
-		MetaTrophy found;
 		
 		for (i = 0; i < _allTrophies.length; i++)
 		{
-			if ((_allTrophies.vectorArray[i] as MetaTrophy).id == id)
+			if (_allTrophies.vectorArray[i].id == id)
 			{
-				found = _allTrophies.vectorArray[i] as MetaTrophy;
-				return found;
+				return _allTrophies.vectorArray[i];
 			}
 		}
 		
 		// This is reached on an empty array or an unknown id such as -1.
-		found = NULL_TROPHY;
-		return found;
+		return NULL_TROPHY;
 	}
 	
 	/// <summary>
@@ -109,11 +106,11 @@ public class MetaTrophyEnum
 	/// This indexes by list position, not by id. It relies on position and id staying equal through
 	/// the sequential numbering above.
 	/// </summary>
-	public static MetaTrophy GetAchByRefId(int id)
+	public static MetaTrophy GetAchByRefId(int index)
 	{
-		if ((_allTrophies.vectorArray[id] as MetaTrophy) != null)
+		if (_allTrophies.vectorArray[index] != null)
 		{
-			return _allTrophies.vectorArray[id] as MetaTrophy;
+			return _allTrophies.vectorArray[index];
 		}
 		else
 		{
