@@ -212,15 +212,15 @@ public class OptionsWidget : ObjectView
 
 	private void onSfx(MouseEvent @event)
 	{
-		SK_GamePrefs sK_GamePrefs = (FileManager.getinstance().gamePrefs as SK_GamePrefs);
-		sK_GamePrefs.ToggleSound();
+		SK_GamePrefs prefs = (FileManager.getinstance().gamePrefs as SK_GamePrefs);
+		prefs.ToggleSound();
 		Refresh();
 	}
 
 	private void onMusic(MouseEvent @event)
 	{
-		SK_GamePrefs sK_GamePrefs = (FileManager.getinstance().gamePrefs as SK_GamePrefs);
-		sK_GamePrefs.ToggleMusic();
+		SK_GamePrefs prefs = (FileManager.getinstance().gamePrefs as SK_GamePrefs);
+		prefs.ToggleMusic();
 		Refresh();
 	}
 
@@ -254,9 +254,9 @@ public class OptionsWidget : ObjectView
 		{
 			qualityTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_ACCELEROMETER_0);
 		}
-		SK_GamePrefs sK_GamePrefs = (FileManager.getinstance().gamePrefs as SK_GamePrefs);
-		musicTxt.text = ((!sK_GamePrefs.musicOn) ? TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_OFF_0) : TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_ON_0));
-		sfxTxt.text = ((!sK_GamePrefs.soundOn) ? TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_OFF_0) : TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_ON_0));
+		SK_GamePrefs prefs = (FileManager.getinstance().gamePrefs as SK_GamePrefs);
+		musicTxt.text = ((!prefs.musicOn) ? TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_OFF_0) : TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_ON_0));
+		sfxTxt.text = ((!prefs.soundOn) ? TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_OFF_0) : TextFactory.getinstance().GetMsg(SK_TextFactory.ID_AUTO_ON_0));
 		// Calibrate is shown only in accelerometer mode.
 		calibrateBtn.visible = SK_VersionInfo.IsControlAcc();
 	}
