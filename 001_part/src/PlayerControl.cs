@@ -12,13 +12,13 @@ public class PlayerControl : Behavior {
     /// base.Init is not called, so metaInfo-based state from the base is not set for this behavior.
     /// </summary>
     public override void Init(MetaObject metaObject, Game context) {
-        _hero = (Hero) null;
-        _init = (bool) false;
+        _hero = null;
+        _init = false;
     }
     public override void Control(Game context, IControllable obj) {
-        base.Control((Game) context, (IControllable) obj);
+        base.Control(context, obj);
         // _init is never set to true, so the hero is fetched again on every call.
-        if (!_init) _hero = (Hero) ((object) obj as Hero);
+        if (!_init) _hero = (object) obj as Hero;
         if (UnityEngine.Application.platform != UnityEngine.RuntimePlatform.IPhonePlayer && UnityEngine.Application.platform != UnityEngine.RuntimePlatform.Android) {
             var screenMouseX = KeyManager.GetMousePos().x - UnityEngine.Screen.width * 0.5f;
             var screenMouseY = KeyManager.GetMousePos().y - UnityEngine.Screen.height * 0.5f;
@@ -33,7 +33,7 @@ public class PlayerControl : Behavior {
             _hero.handleMove.x = currentCamX - _hero.px;
             _hero.handleMove.y = currentCamY - _hero.py;
             var heroSpeed = (int)_hero.handleMove.length;
-            var maxSpeed = (int) ((object) context as SK_Game).metaHero.ingameSpd;
+            var maxSpeed = ((object) context as SK_Game).metaHero.ingameSpd;
             // Far targets are capped at the hero's speed. Near ones move at half the offset,
             // giving an ease-in.
             if (heroSpeed > maxSpeed) _hero.handleMove.normalize((double) maxSpeed); else {
@@ -44,7 +44,7 @@ public class PlayerControl : Behavior {
             _hero.gotoPos.y = currentCamY;
         } else if (SK_VersionInfo.IsControlAcc()) {
             var accel = KeyManager.FixAcceleration((UnityEngine.Vector3) UnityEngine.Input.acceleration);
-            var maxSpeed = (int) ((object) context as SK_Game).metaHero.ingameSpd;
+            var maxSpeed = ((object) context as SK_Game).metaHero.ingameSpd;
             // Tilt axes are swapped and negated for the device orientation, and amplified 8 times
             // before the speed cap.
             _hero.handleMove.x = -accel.y * maxSpeed * 8;
@@ -58,7 +58,7 @@ public class PlayerControl : Behavior {
             _hero.gotoPos.x = _hero.px + _hero.handleMove.x * 50;
             _hero.gotoPos.y = _hero.py + _hero.handleMove.y * 50;
         } else if (SK_VersionInfo.IsControlJoystick()) {
-            var speed = (int) ((object) context as SK_Game).metaHero.ingameSpd;
+            var speed = ((object) context as SK_Game).metaHero.ingameSpd;
             _hero.handleMove.x = FF_Main.joyStick.position.x * speed;
             _hero.handleMove.y = -FF_Main.joyStick.position.y * speed;
             _hero.gotoPos.x = _hero.px + _hero.handleMove.x * 50;
@@ -82,7 +82,7 @@ public class PlayerControl : Behavior {
             _hero.handleMove.x = (_hero.gotoPos.x - _hero.px) * 0.5f;
             _hero.handleMove.y = (_hero.gotoPos.y - _hero.py) * 0.5f;
             var heroSpeed = (int) _hero.handleMove.length;
-            var maxSpeed = (int) ((object) context as SK_Game).metaHero.ingameSpd;
+            var maxSpeed = ((object) context as SK_Game).metaHero.ingameSpd;
             if (heroSpeed > maxSpeed) _hero.handleMove.normalize((double) maxSpeed); else {
                 _hero.handleMove.x = _hero.handleMove.x * 0.5f;
                 _hero.handleMove.y = _hero.handleMove.y * 0.5f;
@@ -104,6 +104,6 @@ public class PlayerControl : Behavior {
             _hero.handleAim.y = 1;
         }
         // The hero always fires.
-        _hero.handleShoot = (bool) true;
+        _hero.handleShoot = true;
     }
 }
