@@ -49,7 +49,7 @@ public class HeroShipDetailsView : ObjectView
 		// Frames are 1-based and levels 0-based, so a weaponDmg of 0 shows frame 1 and a level of
 		// 3 shows frame 4.
 		weaponUpgradeBar.gotoAndStop(meta.weaponDmg + 1);
-		defUpgradeBar.gotoAndStop(meta.hpDropRate + 1);
+		defUpgradeBar.gotoAndStop(meta.def + 1);
 		speedUupgradeBar.gotoAndStop(meta.speed + 1);
 		lootUpgradeBar.gotoAndStop(meta.loot + 1);
 		magnetUpgradeBar.gotoAndStop(meta.magnet + 1);

@@ -294,9 +294,9 @@ public class MetaHeroProgress
 	{
 		get
 		{
-			// Fire rate falls as the defense total rises: hpDropRate 1 gives 13 and hpDropRate 8
+			// Fire rate falls as the defense total rises: def 1 gives 13 and def 8
 			// gives 6.
-			return (7 - (this.hpDropRate-1)*(1))+6;
+			return (7 - (this.def-1)*(1))+6;
 		}
 	}
 	
@@ -558,7 +558,7 @@ public class MetaHeroProgress
 		}
 	}
 	
-	virtual public int hpDropRate
+	virtual public int def
 	{
 		get
 		{
