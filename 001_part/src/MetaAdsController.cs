@@ -8,7 +8,7 @@ public class MetaAdsController {
 	/// <summary>
 	/// Case-insensitive substring test, so one reply naming several networks enables each of them.
 	/// </summary>
-	public virtual bool IsEquals(string str){
+	public virtual bool IsNamedIn(string str){
 		string systemName = adController.getnameOfSystem().ToLower();
 		string reply = str.ToLower();
 		return (reply.IndexOf(systemName) != -1);

@@ -63,7 +63,7 @@ public class RenroLixNetworkAdsController : IAdsController
 		Debug.Log("msg : " + msg);
 		for(int i = 0 ; i < _adsControllerArray.Length ; i++){
 			MetaAdsController ad = _adsControllerArray[i];
-			if(ad.IsEquals(msg)){
+			if(ad.IsNamedIn(msg)){
 				 ad.activated = true;
 				 Debug.Log("activating AdController: " + ad.adController.getnameOfSystem());
 			}
