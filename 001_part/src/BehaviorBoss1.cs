@@ -16,9 +16,9 @@ public class BehaviorBoss1 : Behavior {
         _rot = 270;
         _actor = null;
     }
-    public override void Control(Game context, IControllable obj) {
-        base.Control(context, obj);
-        if (((object) _actor) == null) _actor = (object) obj as SK_Actor;
+    public override void Control(Game context, IControllable actor) {
+        base.Control(context, actor);
+        if (((object) _actor) == null) _actor = (object) actor as SK_Actor;
         // Moves 10% of the remaining distance each frame, scaled by game speed, so it eases toward
         // the moving ellipse point.
         _actor.handleMove.x = (gotoX - _actor.px) * 0.1f * context.speedManager.GetSpeed();

@@ -14,9 +14,9 @@ public class BehaviorBoss3 : Behavior {
         _x = 0;
         _actor = null;
     }
-    public override void Control(Game context, IControllable obj) {
-        base.Control(context, obj);
-        if (((object) _actor) == null) _actor = (object) obj as Boss3;
+    public override void Control(Game context, IControllable actor) {
+        base.Control(context, actor);
+        if (((object) _actor) == null) _actor = (object) actor as Boss3;
         _actor.handleMove.x = (gotoX - _actor.px) * 0.1f * context.speedManager.GetSpeed();
         _actor.handleMove.y = (gotoY - _actor.py) * 0.1f * context.speedManager.GetSpeed();
         _actor.handleAim.x = SK_Game.instance.hero.px - _actor.px;

@@ -20,9 +20,9 @@ public class BehaviorBoss4 : Behavior {
         _radiusX = 300;
         _radiusY = 220;
     }
-    public override void Control(Game context, IControllable obj) {
-        base.Control(context, obj);
-        if (((object) _actor) == null) _actor = (object) obj as Boss4;
+    public override void Control(Game context, IControllable actor) {
+        base.Control(context, actor);
+        if (((object) _actor) == null) _actor = (object) actor as Boss4;
         // Movement uses only the ellipse target. The sweep counter _x and the gotoX and gotoY
         // properties still update but do not move the actor.
         _actor.handleMove.x = (gotoEllipseX - _actor.px) * 0.1f * context.speedManager.GetSpeed();

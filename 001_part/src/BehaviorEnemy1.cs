@@ -16,12 +16,12 @@ public class BehaviorEnemy1 : Behavior {
         _moveTo = new Point();
         _actor = null;
     }
-    public override void Control(Game context, IControllable obj) {
-        base.Control(context, obj);
+    public override void Control(Game context, IControllable actor) {
+        base.Control(context, actor);
         // The direction is fixed on the first Control call from the spawn position. The enemy does
         // not stop at the target and keeps going past it.
         if (((object) _actor) == null) {
-            _actor = (object) obj as SK_Actor;
+            _actor = (object) actor as SK_Actor;
             _moveTo.x = (float) (_gotoX - _actor.px);
             _moveTo.y = (float) (_gotoY - _actor.py);
             _moveTo.normalize(2);

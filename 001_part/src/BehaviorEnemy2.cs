@@ -16,11 +16,11 @@ public class BehaviorEnemy2 : Behavior {
         _moveTo = new Point();
         _actor = null;
     }
-    public override void Control(Game context, IControllable obj) {
-        base.Control(context, obj);
+    public override void Control(Game context, IControllable actor) {
+        base.Control(context, actor);
         // The heading is computed once on the first Control call and reused afterwards.
         if (((object) _actor) == null) {
-            _actor = (object) obj as SK_Actor;
+            _actor = (object) actor as SK_Actor;
             _moveTo.x = (float) (_gotoX - _actor.px);
             _moveTo.y = (float) (_gotoY - _actor.py);
             _moveTo.normalize(4);

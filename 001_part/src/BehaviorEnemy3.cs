@@ -11,9 +11,9 @@ public class BehaviorEnemy3 : Behavior {
         base.Init(metaObject, context);
         _actor = null;
     }
-    public override void Control(Game context, IControllable obj) {
-        base.Control(context, obj);
-        if (((object) _actor) == null) _actor = (object) obj as SK_Actor;
+    public override void Control(Game context, IControllable actor) {
+        base.Control(context, actor);
+        if (((object) _actor) == null) _actor = (object) actor as SK_Actor;
         // Assumes context is an SK_Game with a hero.
         if (!((SK_Actor) ((object) context as SK_Game).hero).isDead) {
             _actor.handleMove.x = ((object) context as SK_Game).hero.px - _actor.px;

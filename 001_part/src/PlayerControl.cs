@@ -15,10 +15,10 @@ public class PlayerControl : Behavior {
         _hero = null;
         _init = false;
     }
-    public override void Control(Game context, IControllable obj) {
-        base.Control(context, obj);
+    public override void Control(Game context, IControllable actor) {
+        base.Control(context, actor);
         // _init is never set to true, so the hero is fetched again on every call.
-        if (!_init) _hero = (object) obj as Hero;
+        if (!_init) _hero = (object) actor as Hero;
         if (UnityEngine.Application.platform != UnityEngine.RuntimePlatform.IPhonePlayer && UnityEngine.Application.platform != UnityEngine.RuntimePlatform.Android) {
             var screenMouseX = KeyManager.GetMousePos().x - UnityEngine.Screen.width * 0.5f;
             var screenMouseY = KeyManager.GetMousePos().y - UnityEngine.Screen.height * 0.5f;
