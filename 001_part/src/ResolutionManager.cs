@@ -107,19 +107,19 @@ public class ResolutionManager{
 		return (Screen.width == 1136);
 	}
 	public static int GetXOffsetLeft(){
-		return -GetXOffset(1024,768);
+		return -GetXOffset(RES_X,RES_Y);
 	}
 	public static int GetXOffsetRight(){
-		return GetXOffset(1024,768);
+		return GetXOffset(RES_X,RES_Y);
 	}
 	public static int GetYOffsetUp(){
-		return -GetYOffset(1024,768);
+		return -GetYOffset(RES_X,RES_Y);
 	}
 	public static int GetYOffsetPanel(){
 		return 0;
 	}
 	public static int GetYOffsetDown(){
-		return GetYOffset(1024,768);
+		return GetYOffset(RES_X,RES_Y);
 	}
 	/// <summary>
 	/// Stretches a 960x640 background by twice the side offsets, then shifts it left and up. The

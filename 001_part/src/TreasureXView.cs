@@ -74,7 +74,7 @@ public class TreasureXView : ObjectView
 				// Treasure offset from the camera over half the view size, plus 0.5: a treasure at
 				// the camera maps to the middle.
 				float viewPrct = (_treasure.px - camera.GetX()) / ((float)SK_Game.instance.metaGame.width * 0.5f) + 0.5f;
-				int frameWidth = 1024 + ResolutionManager.GetXOffsetRight();
+				int frameWidth = ResolutionManager.RES_X + ResolutionManager.GetXOffsetRight();
 				// Clamped to 50..974 to keep the marker inside a 1024-wide frame.
 				result = (int)Math.Max(50f, Math.Min(viewPrct * (float)frameWidth, 974f));
 			}
@@ -94,7 +94,7 @@ public class TreasureXView : ObjectView
 			else
 			{
 				float viewPrct = (_treasure.py - camera.GetY()) / ((float)SK_Game.instance.metaGame.height * 0.5f) + 0.5f;
-				int frameHeight = 768 + ResolutionManager.GetYOffsetDown();
+				int frameHeight = ResolutionManager.RES_Y + ResolutionManager.GetYOffsetDown();
 				// Clamped to 100..668, the vertical counterpart of the horizontal limits.
 				result = (int)Math.Max(100f, Math.Min(viewPrct * (float)frameHeight, 668f));
 			}
